@@ -609,7 +609,7 @@ namespace ReportGeneratorWinApp
 								{
 									isProcessRunning = true;
 									pbw.SetIndeterminate(true);
-									foreach (ERSFieldError msg in oReport.Reports(callRpt,txtHousePath.Text.Trim(), txtPicturePath.Text.Trim(), culture))
+									foreach (ERSFieldError msg in (IList<ERSFieldError>)oReport.Reports(callRpt,txtHousePath.Text.Trim(), txtPicturePath.Text.Trim(), culture))
 									{
 										errorList.Add(msg);
 										// Codes starting with "C" mark house-file errors. They
