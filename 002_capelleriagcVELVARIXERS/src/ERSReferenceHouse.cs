@@ -3,12 +3,8 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using ca.pelleria.gc.VELVARIX.ProgramSDK;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kCode;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kCode.Appliances;
-using Vectors = ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kCode.VectorHelpers;
 using H2kResources = ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
-using static ca.pelleria.gc.VELVARIX.ERS.Constants;
-using ca.pelleria.gc.VELVARIX.SdkCommon;
+using ca.pelleria.gc.VELVARIX.ERS.Constants;
 
 namespace ca.pelleria.gc.VELVARIX.ERS
 {

@@ -2,6 +2,7 @@
 
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
+using H2kResources = ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 
 #endregion
 

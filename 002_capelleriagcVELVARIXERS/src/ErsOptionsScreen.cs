@@ -8,6 +8,7 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary; // Required for accessing H2K ob
 using ca.pelleria.gc.VELVARIX.ProgramSDK;
 using System.ComponentModel.Composition;
 using ca.pelleria.gc.VELVARIX.ERS.Resources; // For labels.
+using Labels = ca.pelleria.gc.VELVARIX.ERS.Resources.Labels;
 using ca.pelleria.gc.VELVARIX.ERS.Options;
 using System.Globalization;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
@@ -910,7 +911,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             lblAreaUnitBg.Text = areaUnits;
 
             // The shared-building loads apply only to buildings that are not detached houses.
-            bool visibility = BuildingType != ESTORHouseType.DETACHED;
+            bool visibility = BuildingType != building_types.Detached;
             chkCommonSpace.Visible = visibility;
             chkElevator.Visible = visibility;
             chkFitnessRoom.Visible = visibility;

@@ -7,8 +7,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.AirTightnessComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DHWDrawComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
@@ -19,9 +17,7 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.GenerationComponents;
-using HOTYPE = ca.pelleria.gc.VELVARIX.HouseFileLibrary.Common.Horizontal_Ownership_type;  //added for phase 2 Group Dwellings
 using System.Xml.Linq;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.MurbWallComponent;
 using ca.pelleria.gc.VELVARIX.ProgramSDK;
 
 namespace ca.pelleria.gc.VELVARIX.ERS

@@ -966,7 +966,8 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             return HousesToCalculate;
         }
 
-        public override bool OptionsFromXml(HouseFileVersion fileVersion, XElement optionsXml, bool skipVersionCheck = false)
+        public override bool OptionsFromXml(HouseFileVersion fileVersion, XElement optionsXml) => OptionsFromXml(fileVersion, optionsXml, false);
+        public bool OptionsFromXml(HouseFileVersion fileVersion, XElement optionsXml, bool skipVersionCheck = false)
         {
             // Files written by a newer plug-in version are refused unless the version check is
             // skipped.
@@ -978,7 +979,8 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             return options != null;
         }
 
-        public override bool ResultsFromXml(HouseFileVersion fileVersion, XElement resultsXml, bool skipVersionCheck = false)
+        public override bool ResultsFromXml(HouseFileVersion fileVersion, XElement resultsXml) => ResultsFromXml(fileVersion, resultsXml, false);
+        public bool ResultsFromXml(HouseFileVersion fileVersion, XElement resultsXml, bool skipVersionCheck = false)
         {
             if (!skipVersionCheck && fileVersion > this.Version)
             {

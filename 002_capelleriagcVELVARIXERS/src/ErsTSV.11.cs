@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.AirTightnessComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CeilingComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DHWDrawComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HouseComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.MurbWallComponent;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
 using ca.pelleria.gc.VELVARIX.ProgramSDK;

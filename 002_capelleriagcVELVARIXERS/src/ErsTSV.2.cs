@@ -6,7 +6,6 @@ namespace ca.pelleria.gc.VELVARIX.ERS
     using HouseFileLibrary;
     using HouseFileLibrary.Components;
     using HouseFileLibrary.Components.HotWaterComponents;
-    using HouseFileLibrary.Components.OtherApplianceLighting.LightingComponents;
     using H2kResources = HouseFileLibrary.H2kResources;
     using HouseFileLibrary.Components.ResultsComponents;
     using Resources;

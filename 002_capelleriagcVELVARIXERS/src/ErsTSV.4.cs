@@ -5,16 +5,11 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CeilingComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.TypeXComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.DataTables;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Utility;
 using ca.pelleria.gc.VELVARIX.ERS.Resources;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type1;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.TypeX;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.MasterComponents;
 
 namespace ca.pelleria.gc.VELVARIX.ERS
 {

@@ -7,9 +7,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Conversions;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.GeneralComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DoorComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;

@@ -8,6 +8,7 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponen
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
+using H2kResources = ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 
 namespace ca.pelleria.gc.VELVARIX.ERS {
     public partial class ErsTSV {
@@ -529,14 +530,14 @@ namespace ca.pelleria.gc.VELVARIX.ERS {
 					// here but true for space heating.
 					if (HotWaterLST[0].Primary != null) {
 						energySource = Convert.ToInt16(((ResourceList)HotWaterLST[0].Primary.EnergySource).Code);
-						if (DomesticHotWater.IsHotWaterSourceWood(energySource)) {
+						if (global::ca.pelleria.gc.VELVARIX.ERS.DomesticHotWater.IsHotWaterSourceWood(energySource)) {
 							woodConsumptionTonnage += (decimal)Conversions.GigaJoulesToTonneOfWood((Double)results.Annual.Consumption.HotWater.Primary, energySource, false);
 						}
 					}
 
 					if (HotWaterLST[0].Secondary != null) {
 						energySource = Convert.ToInt16(((ResourceList)HotWaterLST[0].Secondary.EnergySource).Code);
-						if (DomesticHotWater.IsHotWaterSourceWood(energySource)) {
+						if (global::ca.pelleria.gc.VELVARIX.ERS.DomesticHotWater.IsHotWaterSourceWood(energySource)) {
 
 							woodConsumptionTonnage +=
 								(decimal)Conversions.GigaJoulesToTonneOfWood((Double)results.Annual.Consumption.HotWater.Secondary, energySource, false);

@@ -2,17 +2,11 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 
 using ca.pelleria.gc.VELVARIX.ProgramSDK;
-using ca.pelleria.gc.VELVARIX.SdkCommon;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kCode;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kCode.Appliances;
-using static ca.pelleria.gc.VELVARIX.ERS.Constants;
+using ca.pelleria.gc.VELVARIX.ERS.Constants;
 
-using static ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
-using ca.pelleria.gc.VELVARIX.ERS.SideTables;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 
-using UnitTypes=ca.pelleria.gc.VELVARIX.ERS.UnitTypesInfo;
-using MyInfo=ca.pelleria.gc.VELVARIX.ERS.InfoFileDepricated;
 
 namespace ca.pelleria.gc.VELVARIX.ERS
 {

@@ -1,13 +1,11 @@
 using System;
-using ca.pelleria.gc.VELVARIX.Object;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.program.Logging;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
-using static ca.pelleria.gc.VELVARIX.program.Logging.AllLogging;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;
 using System.Windows.Forms;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.BaseLoadsComponents;
+using BaseLoadsComponents = ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.BaseLoadsComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HouseComponents;

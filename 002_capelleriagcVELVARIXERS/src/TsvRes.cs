@@ -1,8 +1,6 @@
 using System;
 
-using ca.pelleria.gc.VELVARIX.ProgramSDK.Interfaces;
 using ca.pelleria.gc.VELVARIX.ProgramSDK;
-using ca.pelleria.gc.VELVARIX.ProgramSDK.Exceptions;
 using System.Xml.Serialization;
 using ca.pelleria.gc.VELVARIX.ERS;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;

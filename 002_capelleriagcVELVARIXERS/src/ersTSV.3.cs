@@ -8,16 +8,8 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.NaturalAirInfiltrationComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.PhotovoltaicSystemComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.RenewableEnergySourceComponents.GenericPowerSystemComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Models;
-using HeatingSourcesA = ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.AirHeatingComponents.HeatingSources;
-using HeatingSourcesB = ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.BoilerHeatingComponents.HeatingSources;
-using HeatingSourcesC = ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CombinationHeatDhwComponents.HeatingSources;
-using HeatingSourcesE = ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ElectricBaseboardHeatingComponents.HeatingSources;
-using HeatingSourcesF = ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FurnaceHeatingComponents.HeatingSources;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type1;
 namespace ca.pelleria.gc.VELVARIX.ERS
 {

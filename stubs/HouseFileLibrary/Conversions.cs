@@ -33,7 +33,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
         /// Higher heating values: air-dried cordwood at 20 % moisture holds 80 % of oven-dry hardwood (19.9 GJ/t) or
         /// softwood (20.5 GJ/t), mixed wood in between; pellets at 8 % moisture hold 92 % of 20.1 GJ/t.
         /// </summary>
-        public static double GigaJoulesToTonneOfWood(double gigaJoules, short energySource, bool spaceHeating)
+        public static double GigaJoulesToTonneOfWood(double gigaJoules, short energySource, bool spaceHeating = false)
         {
             int wood = spaceHeating ? energySource - 5 : (energySource == 5 ? 0 : energySource - 7);
             double[] gigaJoulesPerTonne = { 16.1, 15.9, 16.4, 18.5 };   // mixed, hard, soft, pellets

@@ -1,7 +1,6 @@
 // Stand-in for the host program's house model (HouseFileLibrary): the house file, read and written as XML.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using System.Xml.Serialization;

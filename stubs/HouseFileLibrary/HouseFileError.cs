@@ -16,8 +16,12 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
         public Labels Labels { get; set; } = new Labels();
         public ErrorLevels ErrorLevel { get; set; } = ErrorLevels.Error;
 
-        public static HouseFileError CreateErrorFromException(Exception exception) =>
-            new HouseFileError(exception.ToString(), exception.ToString(), ErrorLevels.Error);
+        /// <summary>An error with the exception's message (and its inner exception's, which XmlSerializer wraps).</summary>
+        public static HouseFileError CreateErrorFromException(Exception exception)
+        {
+            string message = exception.InnerException == null ? exception.Message : exception.Message + " " + exception.InnerException.Message;
+            return new HouseFileError(message, message, ErrorLevels.Error);
+        }
 
         public override string ToString() => ErrorLevel + ": " + Labels.English;
     }

@@ -13,7 +13,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
 
         ProvinceOrTerritory(string code, string english, string french) { Code = code; English = english; French = french; }
 
-        internal static readonly ProvinceOrTerritory[] All =
+        static readonly ProvinceOrTerritory[] all =
         {
             new ProvinceOrTerritory("NL", "Newfoundland and Labrador", "Terre-Neuve-et-Labrador"),
             new ProvinceOrTerritory("PE", "Prince Edward Island", "Île-du-Prince-Édouard"),
@@ -32,8 +32,8 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
 
         /// <summary>The province or territory with this English or French name (case ignored), else null.</summary>
         public static ProvinceOrTerritory GetByName(string name) =>
-            All.FirstOrDefault(p => string.Equals(p.English, name?.Trim(), StringComparison.CurrentCultureIgnoreCase)
-                                 || string.Equals(p.French, name?.Trim(), StringComparison.CurrentCultureIgnoreCase));
+            all.FirstOrDefault(p => string.Equals(p.English, name?.Trim(), StringComparison.OrdinalIgnoreCase)
+                                 || string.Equals(p.French, name?.Trim(), StringComparison.OrdinalIgnoreCase));
 
         public static bool IsValidName(string name) => GetByName(name) != null;
     }
@@ -45,11 +45,10 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
         {
             new[] { "NL", "Nain", "Hopedale", "Makkovik", "Postville", "Rigolet", "Black Tickle" },
             new[] { "QC", "Îles-de-la-Madeleine", "Kuujjuaq", "Inukjuak", "Salluit", "Schefferville" },
-            new[] { "ON", "Fort Severn", "Sandy Lake", "Kasabonika Lake", "Webequie" },
+            new[] { "ON", "Fort Severn", "Peawanuck" },
             new[] { "MB", "Brochet", "Lac Brochet", "Tadoule Lake", "Shamattawa" },
-            new[] { "SK", "Uranium City" },
             new[] { "AB", "Fort Chipewyan" },
-            new[] { "BC", "Masset", "Daajing Giids", "Atlin", "Bella Bella" },
+            new[] { "BC", "Masset", "Daajing Giids", "Atlin", "Bella Coola" },
             new[] { "YT", "Old Crow", "Watson Lake", "Beaver Creek" },
             new[] { "NT", "Inuvik", "Tuktoyaktuk", "Aklavik", "Paulatuk", "Sachs Harbour" },
             new[] { "NU", "Iqaluit", "Rankin Inlet", "Cambridge Bay", "Pond Inlet", "Arviat" },

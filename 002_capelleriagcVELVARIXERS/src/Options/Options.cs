@@ -627,4 +627,35 @@ namespace ca.pelleria.gc.VELVARIX.ERS.Options
             set { Cooling = Decimal.Round(Conversions.FahrenheitToCelcius(value), TEMPERATURE_DECIMALS, MidpointRounding.AwayFromZero); }
         }
     }
+
+    /// <summary>
+    /// Greener Homes evaluation items, written as XML attributes. Community is null unless remote
+    /// communities is checked, and "N/A" when no community is chosen.
+    /// </summary>
+    [Serializable]
+    public class GreenerHomes
+    {
+        [XmlAttribute("basementSlabInsulated")]
+        public bool BasementSlabInsulated { get; set; }
+        [XmlAttribute("moistureProofCrawlSpace")]
+        public bool MoistureProofCrawlSpace { get; set; }
+        [XmlAttribute("waterproofing")]
+        public bool Waterproofing { get; set; }
+        [XmlAttribute("roofingMembrane")]
+        public bool RoofingMembrane { get; set; }
+        [XmlAttribute("minR10ContinuousExposedFloors")]
+        public bool MinR10ContinuousExposedFloors { get; set; }
+        [XmlAttribute("backwaterValve")]
+        public bool BackwaterValve { get; set; }
+        [XmlAttribute("sumpPump")]
+        public bool SumpPump { get; set; }
+        [XmlAttribute("smartThermostats")]
+        public bool SmartThermostats { get; set; }
+        [XmlAttribute("evaluationCost")]
+        public string EvaluationCostString { get; set; }
+        [XmlAttribute("remoteCommunities")]
+        public bool RemoteCommunities { get; set; }
+        [XmlAttribute("community")]
+        public string Community { get; set; }
+    }
 }

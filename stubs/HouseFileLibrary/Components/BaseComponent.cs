@@ -11,7 +11,8 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components
     [XmlInclude(typeof(FoundationComponents.Basement)), XmlInclude(typeof(FoundationComponents.Walkout))]
     [XmlInclude(typeof(FoundationComponents.Crawlspace)), XmlInclude(typeof(FoundationComponents.Slab))]
     [XmlInclude(typeof(HotWaterComponents.HotWater)), XmlInclude(typeof(HeatingCoolingComponents.HeatingCooling))]
-    [XmlInclude(typeof(VentilationComponents.Ventilation)), XmlInclude(typeof(BaseLoadsComponents.BaseLoads))]
+    [XmlInclude(typeof(VentilationComponents.Ventilation)), XmlInclude(typeof(VentilationComponents.VentilatorObjects)), XmlInclude(typeof(BaseLoadsComponents.BaseLoads))]
+    [XmlInclude(typeof(FoundationComponents.AttachmentFoundation))]
     [XmlInclude(typeof(NaturalAirInfiltrationComponents.NaturalAirInfiltration)), XmlInclude(typeof(GenerationComponents.Generation))]
     public partial class BaseComponent
     {

@@ -17,12 +17,13 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HouseComponents
         public string Code { get; set; } = string.Empty;
         public Labels Labels { get; set; } = new Labels();
         public Specifications Specifications { get; set; } = new Specifications();
-        public Temperatures Temperatures { get; set; } = new Temperatures();
-        public BaseLoads BaseLoads { get; set; } = new BaseLoads();
-        public HeatingCooling HeatingCooling { get; set; } = new HeatingCooling();
-        public Ventilation Ventilation { get; set; } = new Ventilation();
-        public NaturalAirInfiltration NaturalAirInfiltration { get; set; } = new NaturalAirInfiltration();
-        public Generation Generation { get; set; } = new Generation();
+        // The house is component 0; its sections have ids of their own so that upgrades can name them.
+        public Temperatures Temperatures { get; set; } = new Temperatures { Id = 1 };
+        public BaseLoads BaseLoads { get; set; } = new BaseLoads { Id = 2 };
+        public HeatingCooling HeatingCooling { get; set; } = new HeatingCooling { Id = 3 };
+        public Ventilation Ventilation { get; set; } = new Ventilation { Id = 4 };
+        public NaturalAirInfiltration NaturalAirInfiltration { get; set; } = new NaturalAirInfiltration { Id = 5 };
+        public Generation Generation { get; set; } = new Generation { Id = 6 };
 
         public override IEnumerable<BaseComponent> Children() =>
             new BaseComponent[] { Temperatures, BaseLoads, HeatingCooling, Ventilation, NaturalAirInfiltration, Generation }.Concat(Components);

@@ -1,9 +1,28 @@
-// Stand-in for the host program's house model (HouseFileLibrary): the Wall component.
+// Stand-in for the host program's house model (HouseFileLibrary): main walls (lengths in m, RSI in m2.K/W).
+using System.Xml.Serialization;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 
 namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents
 {
     public partial class Wall : BaseComponent
     {
+        public WallConstruction Construction { get; set; } = new WallConstruction();
+        public WallMeasurements Measurements { get; set; } = new WallMeasurements();
+        public WallDirections FacingDirection { get; set; } = new WallDirections();
+        public bool AdjacentEnclosedSpace { get; set; }
     }
 
+    public partial class WallConstruction
+    {
+        public CodeReference Type { get; set; } = new CodeReference();
+        public decimal Corners { get; set; }
+    }
+
+    public partial class WallMeasurements
+    {
+        [XmlAttribute("height")] public decimal Height { get; set; }
+        [XmlAttribute("perimeter")] public decimal Perimeter { get; set; }
+        /// <summary>Gross wall area, m2.</summary>
+        public decimal Area => Height * Perimeter;
+    }
 }
