@@ -1,8 +1,6 @@
 using ca.pelleria.gc.VELVARIX.ERS;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CeilingComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ComponentsHelpers;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ComponentsHelpers.MixedComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
@@ -16,6 +14,7 @@ using System.Configuration;
 using System.Linq;
 using System.Text.RegularExpressions;
 using ResourcesLibrary;
+using Labels = ResourcesLibrary.Labels;
 
 namespace BusinessObjects.ERS
 {

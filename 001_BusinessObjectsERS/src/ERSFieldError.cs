@@ -14,6 +14,8 @@ namespace BusinessObjects.ERS
             Information = 0,
             Warning = 1,
             Critical = 2,
+            // Spellings used by the report plug-in and the window.
+            Info = Information, WARNING = Warning, Error = Critical, ERR = Critical, Mandatory = Critical,
         };
         public string FieldName { get; set; }
         public enErrorLevel ErrorLevel { get; set; }

@@ -6,8 +6,6 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type1;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.PhotoVoltaicComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ServiceWaterHeatingComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;

@@ -6,8 +6,7 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type2;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.SupplementaryHeat;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FuelCosts;
-using ERSHouseInput;
+using static BusinessObjects.ERS.ERSHouseInput;
 using System.Threading;
 
 namespace BusinessObjects.ERS

@@ -4,9 +4,7 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.CodesComponent;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CeilingComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.GeneralComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.SurfaceCoatingsComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
@@ -432,6 +430,17 @@ namespace BusinessObjects.ERS
             }
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-CA");
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-CA");
+        }
+
+        /// <summary>
+        /// Text of a coded house-file value in the report language (CultureLanguage): French for a
+        /// French culture, else English. A missing value gives an empty string.
+        /// </summary>
+        public string TextByCulture(CodeAndText value)
+        {
+            if (value == null)
+                return string.Empty;
+            return CultureLanguage != null && CultureLanguage.StartsWith("fr") ? value.French : value.English;
         }
     }
 }

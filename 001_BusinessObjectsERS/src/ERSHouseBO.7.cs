@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.XPath;
 using BusinessObjects;
-using BusinessObjects.HOT2000;
 using System.Data;
 using System.Threading;
 using System.Globalization;
@@ -12,13 +11,10 @@ using ResourcesLibrary;
 using ResourcesLibrary.ERSReports;
 using ca.pelleria.gc.VELVARIX.ERS;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.ERS.ARE;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.CodesComponent;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents;
 
-using Display = ca.pelleria.gc.VELVARIX.ERS.ARE.Display;
-using House = BusinessObjects.HOT2000.House;
 
 namespace BusinessObjects.ERS
 {

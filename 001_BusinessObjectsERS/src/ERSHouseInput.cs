@@ -12,7 +12,7 @@ using iTextSharp.text.pdf;
 using iTextSharp.text;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
-using ca.pelleria.gc.Web.ERSTool;
+using Components = ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 
 namespace BusinessObjects.ERS
 {

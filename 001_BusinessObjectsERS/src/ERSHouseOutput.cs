@@ -2,6 +2,8 @@ using ca.pelleria.gc.VELVARIX.ERS;
 using System;
 using System.Collections.Generic;
 using static BusinessObjects.ERS.ERSHouseInput;
+using SourcesOfEnergy = BusinessObjects.ERS.ERSHouseInput.SourcesOfEnergy;
+using EnergySourcePerformance = BusinessObjects.ERS.ERSHouseInput.EnergySourcePerformance;
 
 namespace BusinessObjects.ERS
 {

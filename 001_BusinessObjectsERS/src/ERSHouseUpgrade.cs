@@ -7,14 +7,13 @@ namespace BusinessObjects.ERS
     using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DoorComponents;
     using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorComponents;
     using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
-    using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationHeaderComponents;
+    using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents;
     using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.GenerationComponents;
     using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;
     using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.NaturalAirInfiltrationComponents;
     using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents;
     using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
     using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents;
-    using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WaterHeatingComponents;
     using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
     using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
     using ca.pelleria.gc.VELVARIX.ProgramSDK;

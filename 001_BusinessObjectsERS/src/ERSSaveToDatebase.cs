@@ -45,7 +45,9 @@ namespace BusinessObjects.ERS
     /// </summary>
     public enum ERSReportType
     {
-        ERSLabel, HOIS, RUR, SRUR
+        ERSLabel, HOIS, RUR, SRUR,
+        // Spellings used by the report plug-in: the label report, the HOIS report (which ends with the label), the simplified upgrade report.
+        ERS = ERSLabel, LabelAndHOIS = HOIS, SUR = SRUR
     }
 
     /// <summary>

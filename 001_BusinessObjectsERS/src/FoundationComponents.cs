@@ -5,7 +5,6 @@ using System.Xml.XPath;
 using ca.pelleria.gc.VELVARIX.ERS;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
-using ResourcesLibrary.ERS;
 using ResourcesLibrary.ERSReports;
 using BaseComponent = ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.BaseComponent;
 using Conversions = ca.pelleria.gc.VELVARIX.HouseFileLibrary.Conversions;

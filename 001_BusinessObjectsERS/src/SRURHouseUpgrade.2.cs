@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorComponents;
-using Ers;
 using ResourcesLibrary;
 using ca.pelleria.gc.VELVARIX.ERS;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
@@ -19,25 +18,8 @@ namespace BusinessObjects.ERS
    /// Compares the upgraded house model with the base model and adds one report item for each
    /// upgrade category that really changes.
    /// </summary>
-   public class SRURHouseUpgrade
+   public partial class SRURHouseUpgrade
     {
-       public UpgradeType UpgradeType;
-       
-       /// <summary>
-       /// Static, so all instances share the same house file; every upgrade method reads both the
-       /// base components and the upgrades from it.
-       /// </summary>
-       public static HouseFile h2k;
-
-       public ERSHouseOutput HouseOutput { get; set; }
-       public ErsProgram ersProgram;
-  
-       /// <summary>
-       /// Collects the items produced by the upgrade methods; it must be assigned before they run,
-       /// since they add to it directly.
-       /// </summary>
-       private IList<UpgradeItem> UpgradeList;
-
        #region "InfoAndOptions"
        private void FloorUpgrade()
        {

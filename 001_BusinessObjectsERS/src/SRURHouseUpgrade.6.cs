@@ -10,7 +10,7 @@ namespace BusinessObjects.ERS
 {
 	public partial class SRURHouseUpgrade
 	{
-		private static bool WaterHeatingType(HotWaterComponent componentUpgrade, HotWaterComponent componentBase,
+		private bool WaterHeatingType(HotWaterComponent componentUpgrade, HotWaterComponent componentBase,
 			UpgradeItem upgrade, ErsProgram ersProgram, bool primary)
 		{
 			var op = new UpgradeOption();
@@ -244,7 +244,7 @@ namespace BusinessObjects.ERS
 			return fSolar;
 		}
 
-		private static bool DrainWaterHeatRecoveryUpgrade(HotWaterComponent componentUpgrade,
+		private bool DrainWaterHeatRecoveryUpgrade(HotWaterComponent componentUpgrade,
 			HotWaterComponent componentBase, UpgradeItem upgrade)
 		{
 			var fDrain = false;

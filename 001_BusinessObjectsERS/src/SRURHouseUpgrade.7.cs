@@ -1,16 +1,11 @@
 using ca.pelleria.gc.VELVARIX.ERS;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Helpers;
-using HouseFileLibrary;
 using System.Web;
 using System.Xml.XPath;
 using System;
-using recommendEnergyRatingSystem.SRUR;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type1;
 using ResourcesLibrary;
 using ResourcesLibrary.ERSReports;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Exceptions;
-using ResourcesLibrary.Helpers;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 
 namespace BusinessObjects.ERS

@@ -3,9 +3,7 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CeilingComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Conditions;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
-using Ers;
 using ResourcesLibrary.ERSReports;
 using System;
 using System.Collections.Generic;
@@ -28,7 +26,6 @@ namespace BusinessObjects.ERS
         public ca.pelleria.gc.VELVARIX.ERS.ErsProgram ersProgram = new ca.pelleria.gc.VELVARIX.ERS.ErsProgram();
         string zone = string.Empty;
         public decimal m_totalHeatLoss = default(decimal);
-        public static HouseFile h2k;
         private string CultureLanguage = string.Empty;
         public static string CultureLanguageStatic = string.Empty;
         public SRURHouseUpgrade(string cultureLanguage, ERSHouseOutput houseOutput)

@@ -26,6 +26,10 @@ namespace BusinessObjects.ERS
         NotInRating, 
         AirSeal, 
         Renewables,
-        WaterConservation 
+        WaterConservation,
+        // Used by the upgrade report (003): Ducting (no upgrade here sets it) and its spellings of the members above.
+        Ducting,
+        Wall = Walls, AttachAttic = Ceilings, Basement = Foundation, AirSealing = AirSeal, Insulation = Floors, PVSystem = Renewables,
+        HeatingSystem = Heating, CoolingSystem = Cooling, DuctSealing = Ventilation, WaterHeater = HotWater, Water = WaterConservation, WaterUpgrades = WaterConservation
     };
 }

@@ -89,6 +89,16 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
         public string Description { get; set; }
         [XmlArrayItem("Section")] public List<RsiSection> Composite { get; set; } = new List<RsiSection>();
 
+        /// <summary>Nominal RSI of the sections, weighted by their share of the area; 0 when there is no section.</summary>
+        public decimal NominalInsulation
+        {
+            get
+            {
+                decimal percentage = Composite.Sum(s => s.Percentage);
+                return percentage == 0 ? 0 : Composite.Sum(s => s.Percentage * s.NominalRsi) / percentage;
+            }
+        }
+
         /// <summary>Parallel-path RSI of the sections, each with extraRsi added in series; 0 when there is no section.</summary>
         public decimal EffectiveRsiValue(decimal extraRsi)
         {

@@ -4,11 +4,26 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 
 namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
 {
-    /// <summary>Kinds of quantity that ConvertUnits and GetFactor convert.</summary>
-    public enum eConversionType { TEMPERATURE, Volume }
+    /// <summary>
+    /// Kinds of quantity that ConvertUnits and GetFactor convert. The kinds after Volume always go from SI to imperial:
+    /// RSI to R, m2 to ft2, cm2 to in2 (AreaRes), kW to Btu/h (Capacity); the report library names them several ways.
+    /// </summary>
+    public enum eConversionType
+    {
+        TEMPERATURE, Volume,
+        Rsi, RSI = Rsi, RSIToR = Rsi, RSI_TO_IP = Rsi, SI = Rsi, SIToMetric = Rsi, AREA_INSULATION = Rsi, r_USI = Rsi, Rx1000 = Rsi,
+        temperaturecoefficient_rsi_RSI_to_r_power_temperaturecoefficient_btu = Rsi,
+        AREA, AreaBldg = AREA, Area_m2_ft2 = AREA, area_m2_to_ft2 = AREA,
+        AreaRes,
+        Capacity, GJ_to_MBH = Capacity, Consumption = Capacity,
+    }
 
-    /// <summary>The unit system a value is given in; ConvertUnits turns it into the other system.</summary>
-    public enum eUnitType { Metric, Imperial }
+    /// <summary>The unit system a value is given in; ConvertUnits turns it into the other system (the report kinds ignore it).</summary>
+    public enum eUnitType
+    {
+        Metric, native = Metric, NA = Metric, ENERGY = Metric, LowestAllowed = Metric, kW = Metric,
+        Imperial, IMPERIAL = Imperial, IP = Imperial, US = Imperial,
+    }
 
     public static class Conversions
     {
@@ -19,10 +34,20 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
         const decimal SquareFeetPerSquareMetre = 10.7639104M;      // 1 ft = 0.3048 m
         const double CubicFeetPerCubicMetre = 35.3146667;
         const decimal BtuPerWattHour = 3.412142M;                  // HSPF and SEER are Btu/Wh; COP is W/W
+        const double RPerRsi = 5.678263;                           // h.ft2.F/Btu per m2.K/W
+        const double SquareCentimetresPerSquareInch = 6.4516;
+        const double LitresPerUsGallon = 3.785411784;
 
         public static double GigaJoulesToKiloWattHours(double gigaJoules) => gigaJoules * KiloWattHoursPerGigaJoule;
         public static decimal GigaJoulesToKiloWattHours(decimal gigaJoules) => gigaJoules * 1000M / 3.6M;
         public static decimal KiloWattHoursToGigaJoules(decimal kiloWattHours) => kiloWattHours * 0.0036M;
+        public static double KiloWattHoursToGigaJoules(double kiloWattHours) => kiloWattHours * 0.0036;
+        public static double MegaJoulesToGigaJoules(double megaJoules) => megaJoules / 1000;
+        public static double CubicMetersToGigaJoulesOfNaturalGas(double cubicMetres) => cubicMetres * GigaJoulesPerCubicMetreOfNaturalGas;
+        public static double LitresToGigaJoulesOfOil(double litres) => litres * GigaJoulesPerLitreOfOil;
+        public static double LitresToGigaJoulesOfPropane(double litres) => litres * GigaJoulesPerLitreOfPropane;
+        public static double LitresToGallonsUS(double litres) => litres / LitresPerUsGallon;
+        public static decimal BritishThermalUnitPerHourToKiloWatts(decimal btuPerHour) => btuPerHour / BtuPerWattHour / 1000M;
         public static double GigaJoulesToCubicMetersOfNaturalGas(double gigaJoules) => gigaJoules / GigaJoulesPerCubicMetreOfNaturalGas;
         public static double GigaJoulesToLitresOfOil(double gigaJoules) => gigaJoules / GigaJoulesPerLitreOfOil;
         public static double GigaJoulesToLitresOfPropane(double gigaJoules) => gigaJoules / GigaJoulesPerLitreOfPropane;
@@ -79,6 +104,13 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
         /// <summary>Factor from the given system to the other one (for TEMPERATURE, the factor of the difference).</summary>
         public static double GetFactor(eConversionType conversion, eUnitType from)
         {
+            switch (conversion)
+            {
+                case eConversionType.Rsi: return RPerRsi;
+                case eConversionType.AREA: return (double)SquareFeetPerSquareMetre;
+                case eConversionType.AreaRes: return 1 / SquareCentimetresPerSquareInch;
+                case eConversionType.Capacity: return (double)BtuPerWattHour * 1000;
+            }
             double factor = conversion == eConversionType.Volume ? CubicFeetPerCubicMetre : 1.8;
             return from == eUnitType.Metric ? factor : 1 / factor;
         }
@@ -89,5 +121,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
                 return from == eUnitType.Metric ? CelciusToFahrenheit(value) : FahrenheitToCelcius(value);
             return value * (decimal)GetFactor(conversion, from);
         }
+
+        public static decimal ConvertUnits(eConversionType conversion, eUnitType from, double value) => ConvertUnits(conversion, from, (decimal)value);
     }
 }

@@ -14,11 +14,15 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
     public partial class HouseFile
     {
         [XmlAttribute("uiUnits")] public string UiUnits { get; set; } = "Metric";
+        /// <summary>Language the house file was written in ("en" or "fr").</summary>
+        [XmlAttribute("lang", Namespace = "http://www.w3.org/XML/1998/namespace")] public string XmlLang { get; set; } = "en";
         public HouseFileVersion Version { get; set; } = new HouseFileVersion(1, 0);
         public Application Application { get; set; } = new Application();
         public ProgramInformation ProgramInformation { get; set; } = new ProgramInformation();
         public House House { get; set; } = new House();
         public EnergyUpgrades EnergyUpgrades { get; set; } = new EnergyUpgrades();
+        /// <summary>Assembly codes (walls, windows) that components name by IdRef.</summary>
+        public CodesComponent.Codes Codes { get; set; } = new CodesComponent.Codes();
         /// <summary>The rating program's element (Program class=...), kept as written.</summary>
         [XmlAnyElement("Program")] public XElement Program { get; set; }
         public List<Results> AllResults { get; set; }
@@ -47,11 +51,22 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
             }
         }
 
+        /// <summary>Reads a house file document into this instance; the errors of this load are also added to errors when given.</summary>
+        public bool Load(XDocument document, List<HouseFileError> errors)
+        {
+            int known = Errors.Count;
+            bool loaded = document != null && Load(document.Root);
+            errors?.AddRange(Errors.Skip(known));
+            return loaded;
+        }
+
         bool Load(XElement xml)
         {
             HouseFile copy = XmlDeserializer<HouseFile>(xml);
             if (copy == null) return false;
             UiUnits = copy.UiUnits;
+            XmlLang = copy.XmlLang;
+            Codes = copy.Codes;
             Version = copy.Version;
             Application = copy.Application;
             ProgramInformation = copy.ProgramInformation;
@@ -214,6 +229,31 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
         /// <summary>Upgraded copies of house components, each with the id of the component it replaces.</summary>
         [XmlArrayItem("Component")] public List<BaseComponent> Components { get; set; } = new List<BaseComponent>();
         public GreenerHomes GreenerHomes { get; set; } = new GreenerHomes();
+        public UpgradeSettings Settings { get; set; } = new UpgradeSettings();
+    }
+
+    /// <summary>The upgrade categories the advisor chose, each with its priority; null when a category is not upgraded.</summary>
+    public partial class UpgradeSettings
+    {
+        public UpgradeSetting AirTightness { get; set; }
+        public UpgradeSetting Ceilings { get; set; }
+        public UpgradeSetting CathedralCeilingsFlat { get; set; }
+        public UpgradeSetting MainWalls { get; set; }
+        public UpgradeSetting Floor { get; set; }
+        public UpgradeSetting Foundation { get; set; }
+        public UpgradeSetting Doors { get; set; }
+        public UpgradeSetting Windows { get; set; }
+        public UpgradeSetting Heating { get; set; }
+        public UpgradeSetting Cooling { get; set; }
+        public UpgradeSetting HotWater { get; set; }
+        public UpgradeSetting Ventilation { get; set; }
+        public UpgradeSetting PhotovoltaicGeneration { get; set; }
+    }
+
+    public partial class UpgradeSetting
+    {
+        /// <summary>Order of the category in the upgrade report, 1 first.</summary>
+        [XmlAttribute("priority")] public uint priority { get; set; }
     }
 
     public partial class GreenerHomes

@@ -23,6 +23,8 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
         public string ApplicationNumber { get; set; }
         public string HomeownerAuthorizationId { get; set; }
         public string EnteredBy { get; set; }
+        /// <summary>Company of the energy advisor.</summary>
+        public string Company { get; set; }
         public DateTime EvaluationDate { get; set; } = DateTime.Today;
         public HouseOwnerships Ownership { get; set; } = new HouseOwnerships();
         public string TaxNumber { get; set; }

@@ -40,6 +40,13 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents
         public AnnualLoad Load { get; set; } = new AnnualLoad();
         public FuelCosts ActualFuelCosts { get; set; } = new FuelCosts();
         public ResultValue UtilizedSolarGains { get; set; } = new ResultValue();
+        public AnnualAirChangeRate AirChangeRate { get; set; } = new AnnualAirChangeRate();
+    }
+
+    /// <summary>Annual air changes per hour.</summary>
+    public partial class AnnualAirChangeRate
+    {
+        public decimal Total { get; set; }
     }
 
     public partial class ResultValue

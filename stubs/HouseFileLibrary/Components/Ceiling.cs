@@ -6,6 +6,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CeilingComponents
 {
     public partial class Ceiling : BaseComponent
     {
+        public string Label { get; set; }
         public CeilingConstruction Construction { get; set; } = new CeilingConstruction();
         public CeilingMeasurements Measurements { get; set; } = new CeilingMeasurements();
     }

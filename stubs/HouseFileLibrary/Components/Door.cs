@@ -6,9 +6,12 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DoorComponents
 {
     public partial class Door : BaseComponent
     {
+        public string Label { get; set; }
         public DoorConstruction Construction { get; set; } = new DoorConstruction();
         public DoorMeasurements Measurements { get; set; } = new DoorMeasurements();
         public bool AdjacentEnclosedSpace { get; set; }
+        /// <summary>RSI of the door, from its type.</summary>
+        public decimal RValue => Construction.Type.Value;
     }
 
     public partial class DoorConstruction

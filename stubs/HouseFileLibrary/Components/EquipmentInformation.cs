@@ -8,6 +8,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components
     {
         public string Manufacturer { get; set; }
         public string Model { get; set; }
+        public string Description { get; set; }
         public bool EnergyStar { get; set; }
         /// <summary>Listed to EPA or CSA emission standards.</summary>
         public bool EpaCsa { get; set; }

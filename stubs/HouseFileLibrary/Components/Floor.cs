@@ -5,6 +5,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorComponents
 {
     public partial class Floor : BaseComponent
     {
+        public string Label { get; set; }
         public FloorConstruction Construction { get; set; } = new FloorConstruction();
         public ExposedFloorMeasurements Measurements { get; set; } = new ExposedFloorMeasurements();
     }

@@ -5,6 +5,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderCompone
 {
     public partial class FloorHeader : BaseComponent
     {
+        public string Label { get; set; }
         public FloorHeaderConstruction Construction { get; set; } = new FloorHeaderConstruction();
         public FloorHeaderMeasurements Measurements { get; set; } = new FloorHeaderMeasurements();
     }

@@ -12,7 +12,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponen
         public Configuration Configuration { get; set; } = new Configuration();
         public FoundationFloor Floor { get; set; } = new FoundationFloor();
         /// <summary>Length of the foundation perimeter exposed to outside air or ground.</summary>
-        public MeasuredValue ExposedSurfacePerimeter { get; set; } = new MeasuredValue();
+        public decimal? ExposedSurfacePerimeter { get; set; } = 0M;
 
         /// <summary>Floor perimeter.</summary>
         protected decimal Perimeter => Floor.Measurements.IsRectangular ? 2 * (Floor.Measurements.Width + Floor.Measurements.Length) : Floor.Measurements.Perimeter;
@@ -20,7 +20,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponen
         /// <summary>Wall areas above and below grade: exterior over the exposed perimeter, interior over the rest.</summary>
         protected ExposedSurfaces WallAreas(decimal height, decimal depth)
         {
-            decimal exposed = Math.Min(ExposedSurfacePerimeter.Value, Perimeter);
+            decimal exposed = Math.Min(ExposedSurfacePerimeter.GetValueOrDefault(), Perimeter);
             decimal above = Math.Max(0, height - depth);
             return new ExposedSurfaces
             {
@@ -122,6 +122,8 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponen
         public bool HeatedFloor { get; set; }
         public bool IsBelowFrostline { get; set; }
         public CodeReference AddedToSlab { get; set; } = new CodeReference();
+        /// <summary>The floor above a crawlspace.</summary>
+        public CodeReference FloorsAbove { get; set; } = new CodeReference();
     }
 
     public partial class FoundationWall
@@ -184,13 +186,5 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponen
         [XmlAttribute("l2")] public decimal L2 { get; set; }
         [XmlAttribute("l3")] public decimal L3 { get; set; }
         [XmlAttribute("l4")] public decimal L4 { get; set; }
-    }
-}
-
-namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components
-{
-    public partial class MeasuredValue
-    {
-        [XmlAttribute("value")] public decimal Value { get; set; }
     }
 }

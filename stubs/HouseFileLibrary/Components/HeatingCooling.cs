@@ -134,6 +134,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComp
     {
         public EquipmentInformation EquipmentInformation { get; set; } = new EquipmentInformation();
         public bool IsUserSpecified { get; set; }
+        public int NumberOfSystems { get; set; } = 1;
         /// <summary>Space heating capacity, W.</summary>
         public decimal SpaceHeatingCapacity { get; set; }
         public decimal SpaceHeatingEfficiency { get; set; }
@@ -216,6 +217,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComp
         public EquipmentInformation EquipmentInformation { get; set; } = new EquipmentInformation();
         public HeatPumpSpecifications Specifications { get; set; } = new HeatPumpSpecifications();
         public CoolingParameters CoolingParameters { get; set; } = new CoolingParameters();
+        public HeatPumpTemperature Temperature { get; set; } = new HeatPumpTemperature();
         /// <summary>Cold-climate ratings; null when the heat pump is not a cold-climate unit.</summary>
         public ColdClimateHeatPump ColdClimateHeatPump { get; set; }
     }
@@ -237,6 +239,13 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComp
         public Efficiency CoolingEfficiency { get; set; } = new Efficiency();
     }
 
+    /// <summary>How the heat pump stops in the cold (cutoff type) and the outdoor temperature of its rating (Value, degrees C).</summary>
+    public partial class HeatPumpTemperature
+    {
+        public ResourceList CutoffType { get; set; } = new ResourceList();
+        public CodeTextAndValue RatingType { get; set; } = new CodeTextAndValue();
+    }
+
     public partial class ColdClimateHeatPump
     {
         public decimal HeatingEfficiency { get; set; }
@@ -251,6 +260,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComp
 {
     public partial class SupplementaryHeat
     {
+        [XmlAttribute("rank")] public int Rank { get; set; }
         public SupplementaryEquipment Equipment { get; set; } = new SupplementaryEquipment();
         public EquipmentInformation EquipmentInformation { get; set; } = new EquipmentInformation();
         public SupplementarySpecifications Specifications { get; set; } = new SupplementarySpecifications();
@@ -268,6 +278,11 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComp
         public decimal PilotLight { get; set; }
         public CodeTextAndValue OutputCapacity { get; set; } = new CodeTextAndValue("2", "Calculated", "Calculé", 0M);
         public Flue Flue { get; set; } = new Flue();
+        public bool DamperClosed { get; set; }
+        /// <summary>How the heater is used (e.g. never, occasionally, daily).</summary>
+        public ResourceList Usage { get; set; } = new ResourceList();
+        /// <summary>Where it heats; Value is the heated floor area, m2.</summary>
+        public CodeTextAndValue LocationHeated { get; set; } = new CodeTextAndValue();
     }
 
     /// <summary>Flue size: diameter in mm, area in mm2.</summary>

@@ -74,6 +74,10 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents
         public decimal Effectiveness { get; set; }
         public decimal DailyShowers { get; set; }
         public ShowerFlowRates ShowerHead { get; set; } = new ShowerFlowRates();
+        /// <summary>The recovered heat preheats the shower water and the water heater tank.</summary>
+        public bool PreheatShowerTank { get; set; }
+        /// <summary>Efficiency rating of the unit (code 2: user specified).</summary>
+        public CodeAndText Efficiency { get; set; } = new CodeAndText();
     }
 
     public partial class SolarHotWater

@@ -55,6 +55,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationCompone
         public bool IsDefaultFanpower { get; set; } = true;
         public decimal FanPower1 { get; set; }
         public bool IsHomeVentilatingInstituteCertified { get; set; }
+        public bool IsEnergyStar { get; set; }
     }
 
     public partial class Dryer : VentilatorObjects
@@ -66,5 +67,15 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationCompone
     public partial class Hrv : VentilatorObjects
     {
         public decimal Efficiency1 { get; set; }
+        /// <summary>Sensible efficiency at the second (colder) test temperature, percent.</summary>
+        public decimal Efficiency2 { get; set; }
+        /// <summary>Fan power at the second test temperature, W.</summary>
+        public decimal FanPower2 { get; set; }
+        /// <summary>Preheater capacity, W.</summary>
+        public decimal PreheaterCapacity { get; set; }
+        /// <summary>Ventilation reduction at low temperature, percent.</summary>
+        public decimal LowTempVentReduction { get; set; }
+        /// <summary>Cooling efficiency, percent.</summary>
+        public decimal CoolingEfficiency { get; set; }
     }
 }

@@ -6,6 +6,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents
 {
     public partial class Window : BaseComponent
     {
+        public string Label { get; set; }
         public WindowConstruction Construction { get; set; } = new WindowConstruction();
         public WindowMeasurements Measurements { get; set; } = new WindowMeasurements();
         public WindowDirections FacingDirection { get; set; } = new WindowDirections();
@@ -23,6 +24,15 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents
         /// <summary>The window code; user-defined windows carry their layers.</summary>
         public CodeReference Type { get; set; } = new CodeReference();
         public bool EnergyStar { get; set; }
+        /// <summary>Glazing of a library window code (double, triple ...), frame material, and whether a pane has a low-e coating.</summary>
+        public CodeAndText Glazing { get; set; } = new CodeAndText();
+        public CodeAndText FrameMaterial { get; set; } = new CodeAndText();
+        public bool LowEmissivity { get; set; }
+
+        public string numberPanes(bool french) => (french ? Glazing.French : Glazing.English) ?? string.Empty;
+        public string frameMaterialType(bool french) => (french ? FrameMaterial.French : FrameMaterial.English) ?? string.Empty;
+        /// <summary>"Yes" or "No" ("Oui"/"Non" in French).</summary>
+        public string isLowEmissivity(bool french) => LowEmissivity ? (french ? "Oui" : "Yes") : (french ? "Non" : "No");
     }
 
     public partial class WindowMeasurements
