@@ -314,7 +314,10 @@ namespace BusinessObjects.ERS
             Type1,
             Type2,
             SupplementaryHeating1,
-            SupplementaryHeating2
+            SupplementaryHeating2,
+            // The report's spellings: main heating entries are Type1, cooling entries Type2.
+            HEATING = Type1,
+            COOLING = Type2
         }
 
         /// <summary>

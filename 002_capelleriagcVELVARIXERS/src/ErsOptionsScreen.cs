@@ -842,6 +842,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
         private void tabsERS_ControlAdded(object sender, ControlEventArgs e)
         {
             ErsProgram ers = (ErsProgram)programInstance;
+            ResetBindings(e.Control);
 
             if (e.Control == tabROC)
             {

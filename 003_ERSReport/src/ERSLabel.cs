@@ -320,20 +320,20 @@ namespace ERSReport
 
         private void DrawLogoERS(PdfContentByte cb)
         {
-            Image logo = ERSReport.Reports.Utility.SetImage(ERSImages.Image_logo, "");
+            Image logo = global::ERSReport.Reports.Utility.SetImage(ERSImages.Image_logo, "");
             logo.Alt = "EnerGuide Logo";
             // The logo sits just below the address band and is inset 0.094 in from the frame's
             // left edge.
             logo.SetAbsolutePosition(Utilities.InchesToPoints(0.094f) + xTopPage, yTopPage - Utilities.InchesToPoints(yTopLogo) - Utilities.InchesToPoints(yAddress));
             logo.ScaleAbsolute(Utilities.InchesToPoints(4.125f), Utilities.InchesToPoints(yTopLogo));
-            cb.BeginMarkedContentSequence(PdfName.FIGURE);
+            cb.BeginMarkedContentSequence(PdfName.FIGURE, new PdfDictionary(), true); // the port leaves the one-argument form unbalanced
             cb.AddImage(logo);
             cb.EndMarkedContentSequence();
         }
 
         private void DrawFooter(PdfContentByte cb)
         {
-            Image footer = ERSReport.Reports.Utility.SetImage(ERSImages.Image_footer, "");
+            Image footer = global::ERSReport.Reports.Utility.SetImage(ERSImages.Image_footer, "");
             footer.SetAccessibleAttribute(PdfName.ALT, new PdfString("PELLERIA Canada"));
             footer.ScaleAbsolute(frameWidth - Utilities.InchesToPoints(0.094f) - Utilities.InchesToPoints(0.094f), Utilities.InchesToPoints(0.75f));
             // The footer is placed at a fixed height above the page bottom, 1 in plus 5 points,
@@ -465,7 +465,7 @@ namespace ERSReport
             // This shift stays in the field. The tables, the legend and the text beside the QR
             // area all sit 0.1 in higher as a result.
             yGreen = yGreen + (Utilities.InchesToPoints(0.1f));
-            Image firstImage = ERSReport.Reports.Utility.SetImage(ERSImages.Image_Green, "");
+            Image firstImage = global::ERSReport.Reports.Utility.SetImage(ERSImages.Image_Green, "");
             firstImage.SetAbsolutePosition(xTopPage + Utilities.InchesToPoints(xHouseMargin), yGreen);
             firstImage.ScaleAbsolute(frameWidth - Utilities.InchesToPoints(xHouseMargin) - Utilities.InchesToPoints(xHouseMargin), Utilities.InchesToPoints(yGreenHeight));
             firstImage.Alt = "";

@@ -11,7 +11,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
     public enum eConversionType
     {
         TEMPERATURE, Volume,
-        Rsi, RSI = Rsi, RSIToR = Rsi, RSI_TO_IP = Rsi, SI = Rsi, SIToMetric = Rsi, AREA_INSULATION = Rsi, r_USI = Rsi, Rx1000 = Rsi,
+        Rsi, RSI = Rsi, RSIToR = Rsi, RSI_TO_IP = Rsi, SI = Rsi, SIToMetric = Rsi, AREA_INSULATION = Rsi, r_USI = Rsi, Rx1000 = Rsi, CtoR = Rsi,
         temperaturecoefficient_rsi_RSI_to_r_power_temperaturecoefficient_btu = Rsi,
         AREA, AreaBldg = AREA, Area_m2_ft2 = AREA, area_m2_to_ft2 = AREA,
         AreaRes,

@@ -205,7 +205,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
     {
         public Application() { }
         public string Name { get; set; } = string.Empty;
-        public HouseFileVersion Version { get; set; } = new HouseFileVersion(1, 0);
+        public HouseFileVersion Version { get; set; } = new HouseFileVersion(11, 13) { Build = 80 };
         public SimulationSettings SimulationSettings { get; set; } = new SimulationSettings();
     }
 

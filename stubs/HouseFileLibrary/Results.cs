@@ -193,6 +193,18 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents
         [XmlElement("Month")] public List<decimal> Months { get; set; } = new List<decimal>();
         public decimal Annual { get; set; }
         public decimal this[int month] => month < Months.Count ? Months[month] : 0M;
+        public decimal January => this[0];
+        public decimal February => this[1];
+        public decimal March => this[2];
+        public decimal April => this[3];
+        public decimal May => this[4];
+        public decimal June => this[5];
+        public decimal July => this[6];
+        public decimal August => this[7];
+        public decimal September => this[8];
+        public decimal October => this[9];
+        public decimal November => this[10];
+        public decimal December => this[11];
     }
 
     public partial class OtherResults

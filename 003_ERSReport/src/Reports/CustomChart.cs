@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Ers.Reports;
 using System.Drawing;
 using System.IO;
 using System.Threading;

@@ -1,4 +1,3 @@
-using ERSRegulation2015.SupportFunctions;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System;

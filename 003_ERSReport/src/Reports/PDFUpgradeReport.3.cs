@@ -4,10 +4,8 @@ using System;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using BusinessObjects.ERS;
-using IOLibrary.ERS;
 using ResourcesLibrary.ERSReports;
 using iTextSharp.text.pdf.draw;
-using HPlus.UT.BusinessEntity;
 
 namespace ERSReport.Reports
 {

@@ -1,17 +1,11 @@
 using BusinessObjects.ERS;
-using Ers.Info;
-using Ers.Info.Reports;
-using ERSReport.Data;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using iTextSharp.text.pdf.draw;
-using ProgramSDK;
 using ResourcesLibrary.ERSReports;
-using RT2020.Utility;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using ERSReport.Utility;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using Image = iTextSharp.text.Image;
 

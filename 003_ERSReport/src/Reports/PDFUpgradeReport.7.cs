@@ -417,7 +417,7 @@ namespace ERSReport.Reports
         /// </summary>
         /// <param name="FixedHeight">The height to draw at.</param>
         /// <returns>A cell.</returns>
-        private PdfPCell SpacerCell(float FixedHeight)
+        private PdfPCell SpacerCell(float FixedHeight = 5f)
         {
             // A borderless empty cell of exactly FixedHeight points.
             return new PdfPCell() { FixedHeight = FixedHeight, Border = 0 };

@@ -9,7 +9,7 @@ using iTextSharp.text.pdf;
 using iTextSharp.text.xml;
 using iTextSharp.text.html;
 using System.Xml.XPath;
-using BusinessObjects.ERS.ERSHouseInput;
+using static BusinessObjects.ERS.ERSHouseInput;
 
 
 namespace ERSReport.Reports

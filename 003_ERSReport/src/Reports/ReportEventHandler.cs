@@ -6,10 +6,9 @@ using iTextSharp.text.pdf;
 
 using ERSReport.Reports;
 
-using HouseFileLibrary;
 using BusinessObjects.ERS;
 using ResourcesLibrary.ERSReports;
-using BusinessObjects.ERS.ERSHouseInput;
+using static BusinessObjects.ERS.ERSHouseInput;
 
 namespace ERSReport.Reports
 {

@@ -31,7 +31,7 @@ namespace ERSReport.Reports
         /// <summary>
         /// actualPosition is in points, measured from the page bottom.
         /// </summary>
-        public RowActualPosition(float actualPosition, int lastCompletedRowIndex)
+        public RowActualPosition(float actualPosition, int lastCompletedRowIndex = 0)
         {
             this.ActualPosition = actualPosition;
             this.LastCompletedRowIndex = lastCompletedRowIndex;

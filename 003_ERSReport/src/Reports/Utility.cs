@@ -76,7 +76,7 @@ namespace ERSReport.Reports //House Report
                         image = iTextSharp.text.Image.GetInstance(srcImage, BaseColor.WHITE);
                 }
                 else
-                    image = Utility.SetImage(ERSReports.HOISLabels.Image_DefaultHouse);                
+                    image = Utility.SetImage(ResourcesReports.HOISLabels.Image_DefaultHouse);                
 
                 //*//scale according to height or width having higher value
                 float sizeX, sizeY;
@@ -97,7 +97,7 @@ namespace ERSReport.Reports //House Report
             catch
             {
                 // Any failure above, including a bad photo, yields the default image.
-                image = Utility.SetImage(ERSReports.HOISLabels.Default_image);
+                image = Utility.SetImage(ResourcesReports.HOISLabels.Default_image);
             }
      
             return image;
