@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -134,6 +135,8 @@ namespace Host
             }
             var rated = new HouseFile();
             rated.Load(house);
+            // The host saves the house under its own name, which the report validations check (C10004).
+            rated.Application.Name = HostName();
             rated.Program = program.ToXml();
             rated.AllResults = houses.SelectMany(h => h.AllResults).ToList();
             return rated;
@@ -161,6 +164,10 @@ namespace Host
                     return copy;
                 }).ToList();
         }
+
+        /// <summary>The host program's name as the report validations of BusinessObjectsERS (beside the host) expect it.</summary>
+        static string HostName() => (string)Assembly.ReflectionOnlyLoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BusinessObjectsERS.dll"))
+            .GetType("BusinessObjects.ERS.CommonValidation").GetField("H2KApplicationName", BindingFlags.NonPublic | BindingFlags.Static).GetRawConstantValue();
 
         /// <summary>The run part of a results label ("Base Case" of "House with ...-----Base Case").</summary>
         static string Run(string label) => label.Split(new[] { "-----" }, StringSplitOptions.None).Last();
