@@ -22,6 +22,11 @@ namespace Host
         public const string ErsClass = "ca.pelleria.gc.VELVARIX.ERS.ErsProgram";
         const string Usage = "Host <house.h2k> <rated.h2k> [--options] [--no-ui] [--french] [--window-ac n;m] [--check-updates] [--write-updates list.xml]";
 
+        static Host()
+        {
+            AppDomain.CurrentDomain.ReflectionOnlyAssemblyResolve += (s, e) => Assembly.ReflectionOnlyLoad(e.Name);
+        }
+
         [STAThread]
         public static int Main(string[] args)
         {
@@ -166,8 +171,11 @@ namespace Host
         }
 
         /// <summary>The host program's name as the report validations of BusinessObjectsERS (beside the host) expect it.</summary>
-        static string HostName() => (string)Assembly.ReflectionOnlyLoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BusinessObjectsERS.dll"))
+        static string HostName()
+        {
+            return (string)Assembly.ReflectionOnlyLoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BusinessObjectsERS.dll"))
             .GetType("BusinessObjects.ERS.CommonValidation").GetField("H2KApplicationName", BindingFlags.NonPublic | BindingFlags.Static).GetRawConstantValue();
+        }
 
         /// <summary>The run part of a results label ("Base Case" of "House with ...-----Base Case").</summary>
         static string Run(string label) => label.Split(new[] { "-----" }, StringSplitOptions.None).Last();
