@@ -2,9 +2,9 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml.Linq;
 using BusinessObjects.ERS;
+using ca.pelleria.gc.VELVARIX.ERS;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents;
@@ -19,13 +19,20 @@ namespace ERS.Tests
     // The report data rules (001): the label, HOIS and upgrade report validations, and the report data of a rated house.
     public class ReportDataTests
     {
-        /// <summary>data/rated.h2k: a house rated by the host stand-in (options, results and every calculated house's results).</summary>
+        /// <summary>The example house (examples/house.h2k) rated as the host stand-in rates it, with its saved options.</summary>
+        static readonly Lazy<HouseFile> rated = new Lazy<HouseFile>(() =>
+        {
+            var house = new HouseFile();
+            Assert.True(house.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "house.h2k")));
+            var program = new ErsProgram();
+            Assert.True(program.FromXml(house.Program));
+            return Host.Host.Rate(program, house, TextWriter.Null);
+        });
+
         static HouseFile RatedHouse()
         {
             var house = new HouseFile();
-            Assert.True(house.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "rated.h2k")));
-            // The host program's name the validations expect; the stand-in host does not write it.
-            house.Application.Name = (string)typeof(CommonValidation).GetField("H2KApplicationName", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.True(house.Load(rated.Value));
             return house;
         }
 

@@ -121,7 +121,7 @@ namespace ERSReport
                     // With a path such as C:\houses\home.h2k, this gives "home.h2k", and the next
                     // line gives "home". Validation has already required the .h2k extension, so a
                     // dot is always present.
-                    string houseFileName = houseFileName = housePath.Substring(housePath.LastIndexOf("\\") + 1);
+                    string houseFileName = houseFileName = Path.GetFileName(housePath);
                     string output = houseFileName.Substring(0, houseFileName.Length - (houseFileName.Length - houseFileName.LastIndexOf(".")));
                     // Builds a name such as "homeLBL(EN)", used for the label and for the PDF
                     // written to disk.

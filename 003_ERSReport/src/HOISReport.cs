@@ -118,9 +118,9 @@ namespace ERSReport
                         ersHOISReport.HousePictureOnFirstPage = null;
 
                     //all initialization goes in here.
-                    string fullFileName = housePath.Substring(housePath.LastIndexOf("\\") + 1);
+                    string fullFileName = Path.GetFileName(housePath);
                     // This is Substring(0, LastIndexOf(".")). A dot always exists because
-                    // validation required ".h2k". Only "\\" is treated as a separator. Example:
+                    // validation required ".h2k". Example:
                     // "C:\\h\\abc.h2k" gives "abc.h2k", then "abc", then "abcHOIS(EN)".
                     string shortFileName = fullFileName.Substring(0, fullFileName.Length - (fullFileName.Length - fullFileName.LastIndexOf(".")));
                     string houseName = string.Format("{0}HOIS({1})", shortFileName, cultureFile);

@@ -108,7 +108,7 @@ namespace ERSReport
                         ersUpgradeReport.HousePictureOnFirstPage = null;
 
                     //Initialize name for report
-                    string fullFileName = housePath.Substring(housePath.LastIndexOf("\\") + 1);
+                    string fullFileName = Path.GetFileName(housePath);
                     // This is Substring(0, LastIndexOf(".")), and validation guarantees a dot.
                     // Example: "C:\\h\\abc.h2k" gives "abc", then "abcRUR(EN)".
                     string shortFileName = fullFileName.Substring(0, fullFileName.Length - (fullFileName.Length - fullFileName.LastIndexOf(".")));

@@ -86,7 +86,7 @@ namespace ReportGeneratorWinApp
 			}
 			else
 			{
-				directoryPath = string.Format("{0}{1}\\", AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["ReportsFolder"].ToString());
+				directoryPath = string.Format("{0}{1}{2}", AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["ReportsFolder"].ToString(), Path.DirectorySeparatorChar);
 			}
 			// The culture is set before InitializeComponent so the resource strings assigned there
 			// load in the saved language.
@@ -727,7 +727,7 @@ namespace ReportGeneratorWinApp
                 default:
                     break;
             }
-            string file = filePath.Substring(filePath.LastIndexOf("\\") + 1);
+            string file = Path.GetFileName(filePath);
             return file.Substring(0, file.Length - (file.Length - file.LastIndexOf("."))) + string.Format("{0}({1})", shortFileName, callRpt[4].ToString());
         }
 		private void aboutToolStripMenuItem_Click(object sender, EventArgs e)

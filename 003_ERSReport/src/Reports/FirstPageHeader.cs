@@ -89,7 +89,8 @@ namespace ERSReport.Reports
 			};
 			tbHouseLeft.AddCell(houseCell);
 
-			houseCell = new PdfPCell(Utility.HousePicture(reportHOIS.HouseOutput.HouseInfo.HousePicture, houseImageHeight, houseImageWidth)) {
+			// Fitted to the cell: the PDF library drops a picture taller than the fixed height.
+			houseCell = new PdfPCell(Utility.HousePicture(reportHOIS.HouseOutput.HouseInfo.HousePicture, houseImageHeight, houseImageWidth), true) {
 				BorderWidth = 0.0f,
 				FixedHeight = houseImageHeight,
 				HorizontalAlignment = Element.ALIGN_CENTER,

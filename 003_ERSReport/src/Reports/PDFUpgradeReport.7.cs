@@ -169,6 +169,7 @@ namespace ERSReport.Reports
                         ev.yTop = yTop;
                         ev.HouseInfo = reportUR.HouseOutput.HouseInfo;
                         ev.xLeft = Utilities.InchesToPoints(0.63f);
+                        ev.FooterFontSize = 9f;
                         ev.WaterMarkText = HOISLabels.Sample;
                         ev.WaterMark = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["watermarkrur"]);
                         // The page event must be attached before Open, or the first page misses

@@ -43,6 +43,7 @@ namespace ERSReport.Reports
             {
                 p1.xLeft = xLeft;
                 p1.yTop = docPdf.PageSize.Height + 15;
+                p1.contentWidth = ContentWidth;
                 p1.reportHOIS = reportUR;
                 p1.ContentByte = cb;
                 p1.TextGreenLeft = URLabels.Renovation_Upgrade_Report.ToUpper();

@@ -537,8 +537,9 @@ namespace ERSReport.Reports
             // so the two must be kept equal for the total to line up.
             total.SetFontAndSize(bf, FooterFontSize);
             total.SetTextMatrix(0, 0);
-            // The total comes from the writer's page number, not from countPages.
-            total.ShowText((writer.PageNumber).ToString());
+            // The total comes from the writer's page number, not from countPages; the PDF library's
+            // close has already counted the page after the last one.
+            total.ShowText((writer.PageNumber - 1).ToString());
 
 
             total.EndText();

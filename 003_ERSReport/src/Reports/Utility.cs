@@ -39,7 +39,7 @@ namespace ERSReport.Reports //House Report
             if (current > 0)
                 subdirectory = AppDomain.CurrentDomain.BaseDirectory.Substring(0, current) + "\\" + ConfigurationManager.AppSettings["ReportsFolder"].ToString() + "\\";
             else
-                subdirectory = AppDomain.CurrentDomain.BaseDirectory + ConfigurationManager.AppSettings["ReportsFolder"].ToString() + "\\";
+                subdirectory = AppDomain.CurrentDomain.BaseDirectory + ConfigurationManager.AppSettings["ReportsFolder"].ToString() + Path.DirectorySeparatorChar;
 
             if (!Directory.Exists(subdirectory))
                 Directory.CreateDirectory(subdirectory);
@@ -56,8 +56,12 @@ namespace ERSReport.Reports //House Report
             memoryStr.Close();
             fileStream.Close();
 
-            // Opens the file with the shell's default handler for .pdf.
-            System.Diagnostics.Process.Start(subdirectory + reportFileName + ".pdf");
+            // Opens the file with the shell's default handler for .pdf; Mono hands a document to no
+            // handler itself, so outside Windows xdg-open is called.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + subdirectory + reportFileName + ".pdf\"");
+            else
+                System.Diagnostics.Process.Start(subdirectory + reportFileName + ".pdf");
         }
 
         //*// Create house picture to be printed in the pdf file

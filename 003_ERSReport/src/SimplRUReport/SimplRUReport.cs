@@ -646,7 +646,8 @@ namespace ERSReport.SimplRUReport
             };
             table.AddCell(cell);
 
-            cell = new PdfPCell(Utility.HousePicture(ReportSurHouseBo.HouseOutput.HouseInfo.HousePicture, houseImageHeight, houseImageWidth))
+            // Fitted to the cell: the PDF library drops a picture taller than the fixed height.
+            cell = new PdfPCell(Utility.HousePicture(ReportSurHouseBo.HouseOutput.HouseInfo.HousePicture, houseImageHeight, houseImageWidth), true)
             {
                 BorderWidth = 0,
                 HorizontalAlignment = Element.ALIGN_CENTER,

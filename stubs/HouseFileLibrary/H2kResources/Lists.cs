@@ -156,8 +156,8 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources
 
     public class GasPropaneFurnaceTypes : ResourceList
     {
-        public static GasPropaneFurnaceTypes InducedDraftFanFurnace => Item.Of<GasPropaneFurnaceTypes>("2", "Induced draft fan", "Ventilateur à tirage induit");
-        public static GasPropaneFurnaceTypes Condensing => Item.Of<GasPropaneFurnaceTypes>("3", "Condensing", "À condensation");
+        public static GasPropaneFurnaceTypes InducedDraftFanFurnace => Item.Of<GasPropaneFurnaceTypes>("4", "Induced draft fan", "Ventilateur à tirage induit");
+        public static GasPropaneFurnaceTypes Condensing => Item.Of<GasPropaneFurnaceTypes>("5", "Condensing", "À condensation");
     }
 
     public class GasPropaneSupplementaryHeatingTypes : ResourceList
