@@ -1,15 +1,14 @@
 using System;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using BusinessObjects.ERS;
-using ca.pelleria.gc.VELVARIX.ERS;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
 using Xunit;
+using static ERS.Tests.TestHouse;
 
 // Test classes run one after another: ErsProgram builds a form, and Mono's WinForms crashes when two threads do that at once.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -19,23 +18,6 @@ namespace ERS.Tests
     // The report data rules (001): the label, HOIS and upgrade report validations, and the report data of a rated house.
     public class ReportDataTests
     {
-        /// <summary>The example house (examples/house.h2k) rated as the host stand-in rates it, with its saved options.</summary>
-        static readonly Lazy<HouseFile> rated = new Lazy<HouseFile>(() =>
-        {
-            var house = new HouseFile();
-            Assert.True(house.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "house.h2k")));
-            var program = new ErsProgram();
-            Assert.True(program.FromXml(house.Program));
-            return Host.Host.Rate(program, house, TextWriter.Null);
-        });
-
-        static HouseFile RatedHouse()
-        {
-            var house = new HouseFile();
-            Assert.True(house.Load(rated.Value));
-            return house;
-        }
-
         /// <summary>The codes that a validation of the rated house with one fault gives.</summary>
         static string[] Codes(Action<HouseFile> fault, Func<HouseFile, CommonValidation> validate = null)
         {

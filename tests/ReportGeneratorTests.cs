@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ReportGeneratorWinApp;
 using Xunit;
+using static ERS.Tests.TestHouse;
 
 namespace ERS.Tests
 {
@@ -22,48 +23,29 @@ namespace ERS.Tests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static ReportGeneratorTests()
-        {
-            // 007 adds "reports" to the base folder, which .NET ends with a separator; Mono leaves it
-            // off for the test runner's domain.
-            var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", Private).GetValue(AppDomain.CurrentDomain);
-            if (!setup.ApplicationBase.EndsWith("/"))
-                setup.ApplicationBase += "/";
-        }
-
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
+        static ReportGeneratorTests() => Init();
 
         // Shows a new window on its own STA thread and runs body there; each dialog that body opens
         // (a shown form whose window this thread made) is handed to answer, which must close it.
         static void WithWindow(Action<ReportGenerator> body, Action<Form> answer = null)
         {
-            Exception error = null;
-            var thread = new Thread(() =>
+            OnSta(() =>
             {
-                try
+                using (var form = new ReportGenerator())
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
                 {
-                    using (var form = new ReportGenerator())
-                    using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                    form.Show();
+                    timer.Tick += (s, e) =>
                     {
-                        form.Show();
-                        timer.Tick += (s, e) =>
-                        {
-                            Form dialog = null;
-                            try { dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != form && f.IsHandleCreated && !f.InvokeRequired && f.Visible); }
-                            catch (InvalidOperationException) { }   // a form of another test's thread opened or closed meanwhile
-                            if (dialog != null && answer != null) answer(dialog);
-                        };
-                        timer.Start();
-                        body(form);
-                    }
+                        Form dialog = null;
+                        try { dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != form && f.IsHandleCreated && !f.InvokeRequired && f.Visible); }
+                        catch (InvalidOperationException) { }   // a form of another test's thread opened or closed meanwhile
+                        if (dialog != null && answer != null) answer(dialog);
+                    };
+                    timer.Start();
+                    body(form);
                 }
-                catch (Exception ex) { error = ex; }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
-            Assert.True(thread.Join(60000), "the window did not finish");
-            if (error != null) throw new Exception("window thread", error);
         }
 
         [Fact]

@@ -1,16 +1,13 @@
-using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using BusinessObjects.ERS;
-using ca.pelleria.gc.VELVARIX.ERS;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using iTextSharp.text.pdf;
 using ResourcesLibrary.ERSReports;
 using Xunit;
+using static ERS.Tests.TestHouse;
 
 namespace ERS.Tests
 {
@@ -18,54 +15,11 @@ namespace ERS.Tests
     // called through 007 as the window calls them, and the upgrade lists of 001 they are built from.
     public class UpgradeReportTests
     {
-        static readonly string dir = Path.Combine(Path.GetTempPath(), "ers-upgrades");
+        static UpgradeReportTests() => Init();
 
-        static UpgradeReportTests()
-        {
-            // 007 and the report add "reports" and the ReportsFolder to the base folder, which .NET ends with a separator;
-            // Mono leaves it off for the test runner's domain.
-            var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
-            if (!setup.ApplicationBase.EndsWith("/"))
-                setup.ApplicationBase += "/";
-            // The report opens the PDF with xdg-open; here a stand-in that opens nothing.
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\nexit 0\n");
-            Process.Start("chmod", "+x " + Path.Combine(dir, "xdg-open")).WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", dir + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
-        }
+        static IList<ERSFieldError> Report(string report, HouseFile house) => TestHouse.Report(report, Save(house, "upgrades.h2k"));
 
-        /// <summary>The example house rated in-process as the host stand-in rates it.</summary>
-        static readonly Lazy<HouseFile> rated = new Lazy<HouseFile>(() =>
-        {
-            var house = new HouseFile();
-            Assert.True(house.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "house.h2k")));
-            var program = new ErsProgram();
-            Assert.True(program.FromXml(house.Program));
-            return Host.Host.Rate(program, house, TextWriter.Null);
-        });
-
-        static HouseFile RatedHouse()
-        {
-            var house = new HouseFile();
-            Assert.True(house.Load(rated.Value));
-            return house;
-        }
-
-        static IList<ERSFieldError> Report(string report, HouseFile house)
-        {
-            string path = Path.Combine(dir, "upgrades.h2k");
-            Assert.True(house.Save(path));
-            return (IList<ERSFieldError>)new ReportGeneratorCore.Report().Reports(new List<string> { "ERSReport", report, "Report", report, "EN" }, path, "", new CultureInfo("en-CA"));
-        }
-
-        static string Pdf(string name) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "upgrades" + name + "(EN).pdf");
-
-        static string Text(string pdf)
-        {
-            var info = new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
-            using (var process = Process.Start(info))
-                return process.StandardOutput.ReadToEnd();
-        }
+        static string Pdf(string name) => TestHouse.Pdf("upgrades" + name + "(EN)");
 
         static IList<UpgradeItem> Upgrades(HouseFile house, ERSReportType type)
         {
