@@ -30,6 +30,10 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
         /// <summary>Every component of the house (not the upgrades), the house first.</summary>
         [XmlIgnore] public List<BaseComponent> HouseComponents => House == null ? new List<BaseComponent>() : House.Descendants().ToList();
 
+        /// <summary>Every upgrade component and its children.</summary>
+        IEnumerable<BaseComponent> UpgradeComponents =>
+            EnergyUpgrades?.Components.Where(c => c != null).SelectMany(c => c.Descendants()) ?? Enumerable.Empty<BaseComponent>();
+
         /// <summary>Deep copy of another house file; false if it cannot be copied.</summary>
         public bool Load(HouseFile other)
         {
@@ -97,16 +101,14 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
         public List<T> GetComponentsByType<T>() => HouseComponents.OfType<T>().ToList();
 
         /// <summary>Upgrade components of type T (and their children).</summary>
-        public List<T> GetUpgradesByType<T>() =>
-            EnergyUpgrades == null ? new List<T>() : EnergyUpgrades.Components.Where(c => c != null).SelectMany(c => c.Descendants()).OfType<T>().ToList();
+        public List<T> GetUpgradesByType<T>() => UpgradeComponents.OfType<T>().ToList();
 
         public BaseComponent GetComponentById(uint id) => HouseComponents.FirstOrDefault(c => c.Id == id);
 
         /// <summary>A free component id: one more than the highest in the house and its upgrades.</summary>
         [XmlIgnore]
         public uint NextId =>
-            HouseComponents.Concat(EnergyUpgrades?.Components.Where(c => c != null).SelectMany(c => c.Descendants()) ?? Enumerable.Empty<BaseComponent>())
-                .Select(c => c.Id).DefaultIfEmpty(0u).Max() + 1;
+            HouseComponents.Concat(UpgradeComponents).Select(c => c.Id).DefaultIfEmpty(0u).Max() + 1;
 
         /// <summary>Adds the component under parent (the house when null), replacing one with the same id.</summary>
         public void SaveComponent(BaseComponent component, BaseComponent parent)
