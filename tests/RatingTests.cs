@@ -150,8 +150,10 @@ namespace ERS.Tests
             loader.SetLanguage(LanguageOptions.English);
             loader.LoadScreen(program, ScreenLoader.Screens.Results);
             Assert.Equal("129", Find<TextBox>(loader, "txtRating").Text);
+            Assert.Equal("ERS rating", Find<Label>(loader, "labelRating").Text);
             loader.SetLanguage(LanguageOptions.French);
             Assert.Contains(Find<ListView>(loader, "BaseResultsListView").Items.Cast<ListViewItem>(), i => i.Text.StartsWith("Maison référence"));
+            Assert.Equal("Cote SCE", Find<Label>(loader, "labelRating").Text);
             loader.SetLanguage(LanguageOptions.English);
         }
 

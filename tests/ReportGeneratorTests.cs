@@ -72,11 +72,10 @@ namespace ERS.Tests
                 WithWindow(form =>
                 {
                     var label = Field<Label>(form, "lblHouseFile");
-                    string text = label.Text;
-                    label.Text = "";
+                    Assert.Equal("House Text File", label.Text);
                     Field<ToolStripMenuItem>(form, "frenchToolStripMenuItem").PerformClick();
                     Assert.Equal("fr-CA", Thread.CurrentThread.CurrentUICulture.Name);
-                    Assert.Equal(text, label.Text);
+                    Assert.Equal("Fichier de la maison", label.Text);
                     Assert.False(Field<ToolStripMenuItem>(form, "englishToolStripMenuItem").Checked);
                 });
                 settings.Reload();

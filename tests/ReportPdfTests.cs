@@ -34,26 +34,34 @@ namespace ERS.Tests
         public void R2_LabelShowsTheRatingOfTheHouseInBothLanguages()
         {
             string house = Save("label.h2k");
-            foreach (string language in new[] { "EN", "FR" })
+            // Each language reads its own texts: the French label's come from the French resources.
+            foreach (var (language, unit, typical, other) in new[] { ("EN", "year", "A typical new house", "Une maison neuve typique"), ("FR", "année", "Une maison neuve typique", "A typical new house") })
             {
                 string pdf = Pdf("labelLBL(" + language + ")");
                 File.Delete(pdf);
                 Assert.Empty(Report("ERSReport", house, language));
                 Assert.Equal(1, new PdfReader(pdf).NumberOfPages);
-                Assert.Matches(@"\b" + Rating + @"\s+GJ/year", Text(pdf));
+                string text = Text(pdf);
+                Assert.Matches(@"\b" + Rating + @"\s+GJ/" + unit, text);
+                Assert.Contains(typical, text);
+                Assert.DoesNotContain(other, text);
             }
         }
 
         [Fact]
         public void R3_HoisHasFourPagesWithTheRatingAndTheLabelPage()
         {
-            string pdf = Pdf("hoisHOIS(EN)");
-            File.Delete(pdf);
-            Assert.Empty(Report("HOISReport", Save("hois.h2k"), "EN", Path.Combine(data, "house.jpg")));
-            Assert.Equal(4, new PdfReader(pdf).NumberOfPages);
-            string text = Text(pdf);
-            Assert.Contains("Rating " + Rating, text);
-            Assert.Contains("Page 4 of 4", text);
+            string house = Save("hois.h2k");
+            foreach (var (language, rating, page) in new[] { ("EN", "Rating ", "Page 4 of 4"), ("FR", "Cote ", "Page 4 de 4") })
+            {
+                string pdf = Pdf("hoisHOIS(" + language + ")");
+                File.Delete(pdf);
+                Assert.Empty(Report("HOISReport", house, language, Path.Combine(data, "house.jpg")));
+                Assert.Equal(4, new PdfReader(pdf).NumberOfPages);
+                string text = Text(pdf);
+                Assert.Contains(rating + Rating, text);
+                Assert.Contains(page, text);
+            }
         }
 
         [Fact]
