@@ -190,8 +190,6 @@ namespace BusinessObjects.ERS
             HouseOutput.HouseComponentsList.Foundations.OrderBy(x => x.type).ThenBy(x => x.exposed_area_m2);
             
 
-            PopulateComponentHotWater(h2k.GetComponentsByType<HotWater>(), h2k);
-
             foreach (Ventilation vent in h2k.GetComponentsByType<Ventilation>())
             {
                 PopulateComponentVentilation(vent, h2k);
@@ -200,6 +198,8 @@ namespace BusinessObjects.ERS
             // Type1 heating is always populated and is not null-checked here, while Type2 is
             // optional and guarded just below.
             PopulateComponentHeating(h2k.House.HeatingCooling.Type1, h2k);
+            // Hot water runs after heating, since a P9 system is read from the heating list.
+            PopulateComponentHotWater(h2k.GetComponentsByType<HotWater>(), h2k);
             if (h2k.House.HeatingCooling.Type2 != null)
             {
                 PopulateComponentCooling(h2k.House.HeatingCooling.Type2);

@@ -47,7 +47,8 @@ namespace BusinessObjects.ERS
                     hotwater1.type = Element.type;
                     hotwater1.efficiency_level = Element.efficiency_level;
                     hotwater1.size_l = Element.Size;
-                    hotwater1.EfficiencyUnit = hotwater1.EfficiencyUnit;
+                    hotwater1.EfficiencyUnit = Element.EfficiencyUnit;
+                    this.HouseOutput.HouseComponentsList.Hotwaters.Add(hotwater1);
                 }
             }
             else
@@ -480,6 +481,7 @@ namespace BusinessObjects.ERS
         }
         private void PopulateComponentCrawlspace(Crawlspace component, HouseFile h2k)
         {
+            int foundationsBefore = HouseOutput.HouseComponentsList.Foundations.Count;
             Thread.CurrentThread.CurrentCulture = new CultureInfo(CultureLanguage);
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(CultureLanguage);
 
@@ -617,14 +619,14 @@ namespace BusinessObjects.ERS
                 foundation.exposed_area_ft2 = Conversions.ConvertUnits(eConversionType.Area_m2_ft2, eUnitType.US, foundation.exposed_area_m2);
                 this.HouseOutput.HouseComponentsList.Foundations.Add(foundation);
             }
-            // For ventilation code "2", the whole foundation list is filtered, not just this
-            // crawlspace's items. Only floor-above-crawlspace entries survive, including any added
-            // earlier by other components.
+            // For ventilation code "2", only this crawlspace's items are filtered, and of those
+            // only floor-above-crawlspace entries survive. Items added earlier by other
+            // components are kept.
             if (HouseOutput.HouseComponentsList.Foundations.Count > 0 && string.Equals(component.VentilationType.Code, "2"))
             {
                 // Headers are added after this filter, so they are kept regardless of ventilation
                 // type.
-                HouseOutput.HouseComponentsList.Foundations = HouseOutput.HouseComponentsList.Foundations.FindAll(i => i.SubCategoryType == "floorAboveCrawlspace");
+                HouseOutput.HouseComponentsList.Foundations = HouseOutput.HouseComponentsList.Foundations.Where((i, idx) => idx < foundationsBefore || i.SubCategoryType == "floorAboveCrawlspace").ToList();
             }
 
             //Loop for Components in Component (aka floor / header)
