@@ -111,9 +111,10 @@ namespace BusinessObjects.ERS
                         houseFoundation.type = component.Label + " " + HOISLabels.PonyWallType;
                     }
                     houseFoundation.composition = true;
-                    // The pony wall area uses only the exposed perimeter times the pony height.
+                    // The pony wall area uses the exposed perimeter (or the floor perimeter when it
+                    // is zero) times the pony height.
                     // For example, a 20 m perimeter and a 0.6 m pony wall give 12 m².
-                    houseFoundation.exposed_area_m2 = (((Foundation)component).ExposedSurfacePerimeter.Value) * component.Wall.Measurements.PonyWallHeight;
+                    houseFoundation.exposed_area_m2 = (((Foundation)component).ExposedSurfacePerimeter == decimal.Zero ? (component.Floor.Measurements.IsRectangular ? (component.Floor.Measurements.Length + component.Floor.Measurements.Width) * 2 : component.Floor.Measurements.Perimeter) : ((Foundation)component).ExposedSurfacePerimeter.Value) * component.Wall.Measurements.PonyWallHeight;
                     houseFoundation.exposed_area_ft2 = Conversions.ConvertUnits(eConversionType.AREA, eUnitType.IMPERIAL, houseFoundation.exposed_area_m2);
                     foreach (RsiSection section in component.Wall.Construction.PonyWallType.Composite)
                     {
@@ -276,7 +277,7 @@ namespace BusinessObjects.ERS
                 // The walkout wall area is 2·H·L1 + 2·H·L2. For example, H 2.4 m, L1 10 m and L2 8
                 // m give 48 + 38.4 = 86.4 m².
                 houseFoundation.exposed_area_m2 = ((2 * (component.Measurements.Height * component.Measurements.L1)) + (2 * (component.Measurements.Height * component.Measurements.L2)));
-                houseFoundation.exposed_area_ft2 = Conversions.SquareFeetToSquareMeters(houseFoundation.exposed_area_m2);
+                houseFoundation.exposed_area_ft2 = Conversions.ConvertUnits(eConversionType.AREA, eUnitType.IMPERIAL, houseFoundation.exposed_area_m2);
                 if (component.Wall.Construction.InteriorAddedInsulation != null)
                 {
                     // The effective RSI is worked out by EffectiveRsiValue with a zero argument.
@@ -315,7 +316,7 @@ namespace BusinessObjects.ERS
                     houseFoundation.nominal_rsi = component.Wall.Construction.ExteriorAddedInsulation.NominalInsulation;
                     houseFoundation.nominal_r = Math.Round(Conversions.ConvertUnits(eConversionType.AREA_INSULATION, eUnitType.IMPERIAL, houseFoundation.nominal_rsi), 1);
                     houseFoundation.exposed_area_m2 = ((2 * (component.Measurements.Height * component.Measurements.L1)) + (2 * (component.Measurements.Height * component.Measurements.L2)));
-                    houseFoundation.exposed_area_ft2 = Conversions.SquareFeetToSquareMeters(houseFoundation.exposed_area_m2);
+                    houseFoundation.exposed_area_ft2 = Conversions.ConvertUnits(eConversionType.AREA, eUnitType.IMPERIAL, houseFoundation.exposed_area_m2);
                     foreach (RsiSection section in component.Wall.Construction.ExteriorAddedInsulation.Composite)
                     {
                         ERSHouseInput.Section newSection = new ERSHouseInput.Section(section);
@@ -347,7 +348,7 @@ namespace BusinessObjects.ERS
                 }
                 houseFoundation.composition = true;
                 houseFoundation.exposed_area_m2 = ((2 * (component.Measurements.Height * component.Measurements.L1)) + (2 * (component.Measurements.Height * component.Measurements.L2)));
-                houseFoundation.exposed_area_ft2 = Conversions.SquareFeetToSquareMeters(houseFoundation.exposed_area_m2);
+                houseFoundation.exposed_area_ft2 = Conversions.ConvertUnits(eConversionType.AREA, eUnitType.IMPERIAL, houseFoundation.exposed_area_m2);
                 foreach (RsiSection section in component.Wall.Construction.PonyWallType.Composite)
                 {
                     ERSHouseInput.Section newSection = new ERSHouseInput.Section(section);
@@ -369,7 +370,7 @@ namespace BusinessObjects.ERS
                 houseFoundation.type = string.Format("{0} {1}", component.Label, HOISLabels.Slab_basement);
                 // The walkout slab area is L1 × L2, for example 10 m × 8 m = 80 m².
                 houseFoundation.exposed_area_m2 = component.Measurements.L1 * component.Measurements.L2;
-                houseFoundation.exposed_area_ft2 = Conversions.SquareFeetToSquareMeters(houseFoundation.exposed_area_m2);
+                houseFoundation.exposed_area_ft2 = Conversions.ConvertUnits(eConversionType.AREA, eUnitType.IMPERIAL, houseFoundation.exposed_area_m2);
                 houseFoundation.SubCategoryType = "AddedToSlab";
                 houseFoundation.SubCategory = "Walkout";
                 if (component.Floor.Construction.AddedToSlab == null)
