@@ -208,7 +208,7 @@ namespace BusinessObjects.ERS
                     ersProgram.ErsResults.Tsv.nELECTHERMOS.Value);
                 // A difference of exactly 1 uses the singular label, and more than 1 formats the
                 // count into the plural label. Zero or a negative difference adds no upgrade text,
-                // but the option and its bullets are still added below.
+                // and the option is then not added to the list below.
                 if (tempDiff.Equals(1)) {
                     upgradeOption.UpgradeText.Add(
                         SRURLabels.Heating_System_Upgrade_thermostat_one);
@@ -225,7 +225,8 @@ namespace BusinessObjects.ERS
                     SRURLabels.Heating_System_Bullet2);
                 upgradeOption.BulletTextList.Add(SRURLabels.Heating_System_Bullet3_URL,
                     SRURLabels.Heating_System_Bullet3);
-                upgradeItem.OptionList.Add(upgradeOption);
+                if (tempDiff > 0)
+                    upgradeItem.OptionList.Add(upgradeOption);
             }
         }
     }
