@@ -744,7 +744,6 @@ namespace ca.pelleria.gc.VELVARIX.ERS
         /// </summary>
         private void chkGreenerHomes_CheckedChanged(object sender, EventArgs e)
         {
-            UpdateTab(tabGreener, chkGreenerHomesTab.Checked);
             if (!chkGreenerHomesTab.Checked)
             {
                 chkBSI.Checked = false;
@@ -759,7 +758,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
 
                 this.txtEvaluationCost.Text = "";
             }
-            
+            UpdateTab(tabGreener, chkGreenerHomesTab.Checked);
         }
 
         private void chkHeatPump_CheckedChanged(object sender, EventArgs e)
@@ -836,13 +835,16 @@ namespace ca.pelleria.gc.VELVARIX.ERS
 
         /// <summary>
         /// A tab page that is removed loses its bindings in ControlRemoved. Re-adding the page
-        /// binds its controls again here, so they show the current model values. The comments and
-        /// Greener Homes tabs are never removed by the checkboxes, so they are not rebound.
+        /// binds its controls again here, so they show the current model values. The comments tab
+        /// is never removed and the Greener Homes tab keeps its bindings, so they are not rebound.
         /// </summary>
         private void tabsERS_ControlAdded(object sender, ControlEventArgs e)
         {
             ErsProgram ers = (ErsProgram)programInstance;
-            ResetBindings(e.Control);
+            if (e.Control != tabGreener)
+            {
+                ResetBindings(e.Control);
+            }
 
             if (e.Control == tabROC)
             {
@@ -873,7 +875,10 @@ namespace ca.pelleria.gc.VELVARIX.ERS
         /// </summary>
         private void tabsERS_ControlRemoved(object sender, ControlEventArgs e)
         {
-            ResetBindings(e.Control);
+            if (e.Control != tabGreener)
+            {
+                ResetBindings(e.Control);
+            }
             this.tabsERS.Refresh();
         }
 
