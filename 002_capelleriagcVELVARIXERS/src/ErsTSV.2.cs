@@ -420,11 +420,11 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             this.ErsRes.Tsv.HOCERSRating.Value = this.HOCERSRating();
             this.ErsRes.Tsv.HOCUGRERSRating.Value = this.HOCUGRERSRating();
             this.ErsRes.Tsv.ERSRefHouseRating.Value = this.ERSRefHouseRating();
-            // The ruleset version is written as "Major.Minor" and parsed with the current
+            // The ruleset version is written as "Major.Minor" and parsed with the invariant
             // culture's number format. Example: version 15.3 gives 15.3m.
             this.ErsRes.Tsv.RulesetVer.Value = Convert.ToDecimal(
                 $"{this.ersProgram.Version.Major}.{this.ersProgram.Version.Minor}",
-                LanguageOptions.FromCurrentCulture().CultureInfo);
+                System.Globalization.CultureInfo.InvariantCulture);
             this.ErsRes.Tsv.RulesetType.Value = this.ersProgram.EnglishName;
             this.ErsRes.Tsv.HeatedFloorArea.Value = this.HeatedFloorArea();
             this.ErsRes.Tsv.ERSSpaceCoolEnergy.Value = this.ERSSpaceCoolEnergy();
