@@ -129,7 +129,8 @@ namespace ca.pelleria.gc.VELVARIX.ERS
 
         AboveGroundArea += BasArea;
 
-        // A zero RSI skips the division, so RSI keeps whatever it held from the step before.
+        // A zero RSI skips the division, so this part adds nothing to the area/RSI sum.
+        RSI = Decimal.Zero;
         if (FoundTotalRSI != Decimal.Zero)
         {
           RSI = BasArea / FoundTotalRSI;
@@ -185,6 +186,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
         WalArea = TotArea;
 
         AboveGroundArea += WalArea;
+        RSI = Decimal.Zero;
 
         if (FoundTotalRSI != Decimal.Zero)
         {
@@ -222,6 +224,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
         BasArea = b.UpdateSummary().ExteriorBelowGroundArea + b.UpdateSummary().InteriorBelowGroundArea;
 
         Area = Area + BasArea;
+        RSI = Decimal.Zero;
 
         if (FoundTotalRSI != Decimal.Zero)
         {
@@ -251,6 +254,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
         WalArea = w.UpdateSummary().ExteriorBelowGroundArea + w.UpdateSummary().InteriorBelowGroundArea;
 
         Area = Area + WalArea;
+        RSI = Decimal.Zero;
 
         if (FoundTotalRSI != Decimal.Zero)
         {
