@@ -56,9 +56,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                 // FWR relates outer (width times height) area to the measured area, and FracDoor
                 // is the door share of openings. Both are computed here in the same way as in
                 // setFenestration.
-                decimal FWR = SUM_AreaOuter / SUM_Area;
-                decimal FracFrame = SUM_win_AreaFrame / SUM_win_Area;
-                decimal FracDoor = SUM_door_Area / SUM_Area;
+                decimal FWR = (SUM_Area > 0.0m) ? SUM_AreaOuter / SUM_Area : 1.0m;
+                decimal FracFrame = (SUM_win_Area > 0.0m) ? SUM_win_AreaFrame / SUM_win_Area : 1.0m;
+                decimal FracDoor = (SUM_Area > 0.0m) ? SUM_door_Area / SUM_Area : 1.0m;
 
                 decimal aboveGroundWallArea = getAboveGroundGrossWallArea(houseToChange, resultsHouse) ;
                 calculateFDWR(SUM_AreaOuter, aboveGroundWallArea);
@@ -734,9 +734,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                 {
                     parentIDList[theIndex].parentHasPonywall = basements[c].Wall.HasPonyWall;
                     // The exposed area above grade is the wall height minus depth, times the
-                    // exposed perimeter. This reads ExposedSurfacePerimeter.Value without the null
-                    // check used in getAboveGroundGrossWallArea.
-                    parentIDList[theIndex].parentGrossAreaAG = (basements[c].Wall.Measurements.Height - basements[c].Wall.Measurements.Depth) * basements[c].ExposedSurfacePerimeter.Value;
+                    // exposed perimeter. As in getAboveGroundGrossWallArea, a basement without an
+                    // exposed perimeter adds nothing.
+                    parentIDList[theIndex].parentGrossAreaAG = (basements[c].ExposedSurfacePerimeter != null) ? (basements[c].Wall.Measurements.Height - basements[c].Wall.Measurements.Depth) * basements[c].ExposedSurfacePerimeter.Value : 0.0m;
                     parentIDList[theIndex].parentType = typeof(Basement);
                 }
             }
@@ -881,7 +881,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                 if (theIndex >= 0)
                 {
                     parentIDList[theIndex].parentHasPonywall = basements[c].Wall.HasPonyWall;
-                    parentIDList[theIndex].parentGrossAreaAG = (basements[c].Wall.Measurements.Height - basements[c].Wall.Measurements.Depth) * basements[c].ExposedSurfacePerimeter.Value;
+                    parentIDList[theIndex].parentGrossAreaAG = (basements[c].ExposedSurfacePerimeter != null) ? (basements[c].Wall.Measurements.Height - basements[c].Wall.Measurements.Depth) * basements[c].ExposedSurfacePerimeter.Value : 0.0m;
                     parentIDList[theIndex].parentType = typeof(Basement);
                 }
             }
