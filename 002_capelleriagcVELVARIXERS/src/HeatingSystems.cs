@@ -646,13 +646,11 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             HeatingCooling heatingCoolingChange = houseToChange.House.HeatingCooling;
             HeatingCooling heatingComparison = comparisonHouse.House.HeatingCooling;
 
-            // Unlike the air heat pump routine, this call passes the comparison house first. It is
-            // kept as written.
             HeatPump heatCoolChangeSystem = houseToChange.House.HeatingCooling.Type2.WaterHeatPump;
             HeatPump heatCoolCompareSystem = comparisonHouse.House.HeatingCooling.Type2.WaterHeatPump;
 
             //Output Capacity becomes bigger...instead of HP.Output, it becomes the HP.Output + Baseboard.Output
-            HelperFunctions.SetType1OutputCapacity_For_Type2Systems(heatingComparison, heatingCoolingChange);
+            HelperFunctions.SetType1OutputCapacity_For_Type2Systems(heatingCoolingChange, heatingComparison);
 
             //Remove the original HP
             heatingCoolingChange.Type2.WaterHeatPump = null;
@@ -702,7 +700,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             HeatPump heatCoolCompareSystem = comparisonHouse.House.HeatingCooling.Type2.GroundHeatPump;
 
             //Output Capacity becomes bigger...instead of HP.Output, it becomes the HP.Output + Baseboard.Output
-            HelperFunctions.SetType1OutputCapacity_For_Type2Systems(heatingComparison, heatingCoolingChange);
+            HelperFunctions.SetType1OutputCapacity_For_Type2Systems(heatingCoolingChange, heatingComparison);
 
             //Remove the original HP
             heatingCoolingChange.Type2.GroundHeatPump = null;
