@@ -217,8 +217,8 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                     if (floorArea > maxArea)
                     {
                         maxArea = floorArea;
-                        // If the type fails to parse, the type index becomes 0, so the lookup
-                        // below would use index -1.
+                        // If the type fails to parse, the type index becomes 0 and is reset to
+                        // the fallback below.
                         short.TryParse(basementFOund.Configuration.Type, out typeidx);
                     }
                 }
@@ -268,6 +268,12 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                         maxArea = floorArea;
                         short.TryParse(walkoutFound.Configuration.Type, out typeidx);
                     }
+                }
+
+                // Type indices outside the 4 table rows use the fallback.
+                if (typeidx < 1 || typeidx > 4)
+                {
+                    typeidx = 3;
                 }
 
                 // Indices are 1-based. For example, frame construction, type 3 and 2 storeys give
