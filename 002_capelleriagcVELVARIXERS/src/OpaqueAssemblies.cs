@@ -155,6 +155,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS {
             if (houseToChange.GetComponentsByType<Slab>().Count > 0) {
                 List<Slab> slabs = houseToChange.GetComponentsByType<Slab>();
                 for (int i = 0; i < slabs.Count; i++) {
+                    candidate = 0;
                     Configuration config = slabs[i].Configuration;
                     // The configuration is forced to type SCB, subtype 17, so the insulation
                     // written below is stored against a single known layout.
@@ -249,6 +250,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS {
             decimal target = 0;
             decimal candidate = 0;
             foreach (Crawlspace crawlspace in houseToChange.GetComponentsByType<Crawlspace>()) {
+                candidate = 0;
                 // The wall construction is rebuilt from scratch, so any layers it had before are
                 // dropped.
                 crawlspace.Wall.Construction = new CrawlspaceWallConstruction();
@@ -328,6 +330,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS {
             decimal target = 0;
             decimal candidate = 0;
             foreach (Basement basement in houseToChange.GetComponentsByType<Basement>()) {
+                candidate = 0;
                 // Above-grade height is Height minus Depth. For example, 2.4 minus 1.5 gives 0.9
                 // m, which exceeds 0.6, so a pony wall of 0.899 m is created.
                 if ((basement.Wall.Measurements.Height - basement.Wall.Measurements.Depth) > 0.6m) {
@@ -398,6 +401,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS {
             List<Walkout> walkouts = houseToChange.GetComponentsByType<Walkout>();
             if (walkouts.Count > 0) {
                 for (int i = 0; i < walkouts.Count; i++) {
+                    candidate = 0;
                     //build a slab exterior/interior (4/(0))
                     Configuration config = walkouts[i].Configuration;
                     config.Type = "BCCB";
@@ -462,9 +466,10 @@ namespace ca.pelleria.gc.VELVARIX.ERS {
 
                     FoundationWallConstruction tempConstruct;
                     // A walkout with no wall construction gets a new one here. That new object is
-                    // not assigned back to the walkout in the shown code.
+                    // assigned back to the walkout's wall.
                     if(walkouts[i].Wall.Construction == null) {
                         tempConstruct = new FoundationWallConstruction();
+                        walkouts[i].Wall.Construction = tempConstruct;
                     }else {
                         tempConstruct = walkouts[i].Wall.Construction;
                     }
