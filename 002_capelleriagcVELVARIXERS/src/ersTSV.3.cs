@@ -71,11 +71,10 @@ namespace ca.pelleria.gc.VELVARIX.ERS
 		private decimal FloorArea()
 		{
 			decimal ceilingHeight = 2.5M;
-			// Volume is read before the null check below, so a null Specifications or House throws
-			// here; an empty list throws as well.
-			decimal HouseVolume = NaturalAirInfiltrationBaseList[0].Specifications.House.Volume;
+			// Volume is read only after the null check below; an empty list throws here.
 			if (NaturalAirInfiltrationBaseList[0].Specifications != null && NaturalAirInfiltrationBaseList[0].Specifications.House != null)
 			{
+				decimal HouseVolume = NaturalAirInfiltrationBaseList[0].Specifications.House.Volume;
 				return Math.Round(HouseVolume / ceilingHeight,1);
 			}
 			return 0;
@@ -235,20 +234,19 @@ namespace ca.pelleria.gc.VELVARIX.ERS
 						{
 							DHWvalues.pDHWType = "Conventional tank";
 						}
-						else if (HeatingCoolingBaseList.Count > 0 && HeatingCoolingBaseList[0].Type1.ComboHeatDhw != null && HeatingCoolingBaseList[0].Type1.ComboHeatDhw.Equipment.EquipmentType != null)
+						else if (HeatingCoolingLST.Count > 0 && HeatingCoolingLST[0].Type1.ComboHeatDhw != null && HeatingCoolingLST[0].Type1.ComboHeatDhw.Equipment.EquipmentType != null)
 						{
-							DHWvalues.pDHWType = HeatingCoolingBaseList[0].Type1.ComboHeatDhw.Equipment.EquipmentType.English;
+							DHWvalues.pDHWType = HeatingCoolingLST[0].Type1.ComboHeatDhw.Equipment.EquipmentType.English;
 						}
 
 
-						// Reads Primary before the null check below, so a null Primary fails here
-						// rather than being skipped.
-						DHWvalues.pDHWEF = HotWaterLST[0].Primary.EnergyFactor.Value;
+						// Primary values are read only inside the null check below.
 						DHWvalues.pDHWFuel = GetDHWFuel(HeatingCoolingLST[0].Type1.ComboHeatDhw.Equipment.EnergySource.Code);
 						DHWvalues.DHWHPtype = "";
 
 						if (HotWaterLST[0].Primary != null)
 						{
+							DHWvalues.pDHWEF = HotWaterLST[0].Primary.EnergyFactor.Value;
 							DHWvalues.DHWHPcop = HotWaterLST[0].Primary.HeatPumpCoefficient;
 						}
 						DHWvalues.CSIA = GetPrimarySolarDHW(HotWaterLST);
