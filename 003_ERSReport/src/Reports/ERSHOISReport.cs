@@ -1551,6 +1551,10 @@ namespace ERSReport.Reports
                         int roundedBtu = 500 * (Convert.ToInt32(Math.Ceiling(item.output_size_btu/500)));
                         component.ComponentTable.AddCell(TableCellColRest(string.Format("{0:0.##} {1}\n {2} {3}", item.output_size, HOISLabels.kW, roundedBtu, HOISLabels.BTU_hr)));
                     }
+                    else
+                    {
+                        component.ComponentTable.AddCell(TableCellColRest(HOISLabels.N_A));
+                    }
                     component.ComponentTable.AddCell(TableCellColRest(string.Format("{0} {1}", item.efficiency_level, item.EfficiencyUnit)));
                 }
             }
