@@ -95,6 +95,10 @@ namespace ERSReport.Reports
 
         private float CalculateChevronUnit(float scale)
         {
+            if (HouseReferenceRating <= 0)
+            {
+                return HouseRating > 0 ? scale / HouseRating : 0f;
+            }
             return scale / HouseReferenceRating;
         }
 
