@@ -243,9 +243,6 @@ namespace ERSReport.Reports
                     table.AddCell(c1);
 
                     ct.AddElement(table);
-
-                    Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(SelectedCulture);
-                    Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(SelectedCulture);
                 }
                 catch (Exception ex)
                 {
@@ -264,6 +261,11 @@ namespace ERSReport.Reports
                     ct.AddElement(table);
 
                     string tt = ex.Message;
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(SelectedCulture);
+                    Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(SelectedCulture);
                 }
             }
 
