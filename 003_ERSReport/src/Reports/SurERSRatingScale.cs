@@ -99,7 +99,7 @@ namespace ERSReport.Reports
             if (this.HouseReferenceRating < 0) this.HouseReferenceRating = 0;
 
             this.ScaleRatio = CalculateChevronUnit(Utilities.InchesToPoints(1.65f));
-            this.xHouseReferenceValue = xZero + (this.HouseReferenceRating * ScaleRatio);
+            this.xHouseReferenceValue = this.HouseReferenceRating > 0 ? xZero + (this.HouseReferenceRating * ScaleRatio) : xZero;
             DrawSurChevronImage(widthRatio, heightRatio);
             WriteSurLeftZeroArrow(ct, this.xZeroForArrow, 16);
             WriteSurUsesMostEnergy(xWallRight);
@@ -438,9 +438,10 @@ namespace ERSReport.Reports
         private PdfPTable TextSurTablePotential(float valueGHG)
         {
             Chunk text1 = new Chunk(URLabels.s01_fr033_t002_potential, itFont.GetBlack(9));
+            Chunk text2 = new Chunk(string.Format("{0:0.#}", valueGHG), itFont.GetBlackBold(20));
             float textWidth = 0.0f;
-            // Unlike TextSurTable, the column width comes from the label alone.
-            textWidth = text1.GetWidthPoint();
+            // As in TextSurTable, the column fits the wider of the label and the value.
+            textWidth = Math.Max(text1.GetWidthPoint(), text2.GetWidthPoint());
 
             PdfPTable vertRefTable = new PdfPTable(1);
             float[] widthOfTextTable = new float[] { textWidth + 2 };
