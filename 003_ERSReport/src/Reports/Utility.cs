@@ -379,11 +379,11 @@ namespace ERSReport.Reports //House Report
 
                     using (Graphics grph = Graphics.FromImage(blackAndWhiteBmp))
                     {
-                        grph.DrawImage(originalBmp, 0, 0);
+                        grph.DrawImage(originalBmp, 0, 0, newWidth, 200);
                     }
                     try
                     {
-                        blackAndWhiteBmp.Save(ms, System.Drawing.Imaging.ImageFormat.MemoryBmp);
+                        blackAndWhiteBmp.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                     }
                     catch (Exception jokijo)
                     {
