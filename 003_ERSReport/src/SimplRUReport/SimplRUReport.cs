@@ -1825,6 +1825,8 @@ namespace ERSReport.SimplRUReport
                 }
                 catch (Exception)
                 {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(SelectedCulture);
+                    System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(SelectedCulture);
                 }
             }
             return containerTable;
