@@ -246,7 +246,7 @@ namespace ca.pelleria.gc.VELVARIX.ProgramSDK
                     {
                         // Text that starts with "{\rtf" after leading whitespace is loaded as RTF;
                         // anything else is shown as plain text.
-                        if (notes.Length > 5 && notes.TrimStart(null).Substring(0, 5) == "{\\rtf")
+                        if (notes.Length > 5 && notes.TrimStart(null).StartsWith("{\\rtf", StringComparison.Ordinal))
                         {
                             this.richNotes.Text = String.Empty;
                             this.richNotes.Rtf = notes;
@@ -306,7 +306,7 @@ namespace ca.pelleria.gc.VELVARIX.ProgramSDK
                     string messageText = message.Value;
                     if (messageText != null)
                     {
-                        if (messageText.Length > 5 && messageText.TrimStart(null).Substring(0, 5) == "{\\rtf")
+                        if (messageText.Length > 5 && messageText.TrimStart(null).StartsWith("{\\rtf", StringComparison.Ordinal))
                         {
                             richMessage.Text = String.Empty;
                             richMessage.Rtf = message.Value;
