@@ -517,6 +517,10 @@ namespace ReportGeneratorWinApp
 		private void txtHousePath_DragDrop(object sender, DragEventArgs e)
 		{
 			string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
+			if (files == null)
+			{
+				return;
+			}
 			// When several files are dropped, the last one wins.
 			foreach (string file in files)
 			{
@@ -535,11 +539,23 @@ namespace ReportGeneratorWinApp
 		private void txtPicturePath_DragDrop(object sender, DragEventArgs e)
 		{
 			string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
+			if (files == null)
+			{
+				return;
+			}
 			// Each dropped file is loaded in turn, so the preview ends on the last one.
 			foreach (string file in files)
 			{
 				txtPicturePath.Text = file;
-				updatePicture(file);
+				try
+				{
+					updatePicture(file);
+				}
+				catch
+				{
+					MessageBox.Show(string.Format(Resources.LabelsReports.errorFileRead), Resources.LabelsReports.errorDialogueName,
+							 MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
 			}
 		}
 
