@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -7,6 +8,8 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using ca.pelleria.gc.VELVARIX.ERS;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type2;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.NaturalAirInfiltrationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents;
@@ -105,6 +108,24 @@ namespace ERS.Tests
             Assert.Equal(2.5M, reference.GetComponentsByType<NaturalAirInfiltration>()[0].Specifications.BlowerTest.AirChangeRate);
             Assert.InRange(program.ErsResults.RefHse.theHouseFDWR.Value, 0.10M, 0.11M);
             Assert.InRange(program.ErsResults.RefHse.theRefHseFDWR.Value, 0.17M, 0.22M);
+
+            // A ground heat pump's load goes to the reference house's furnace; the user's own furnace keeps its capacity.
+            // Each basement slab of the reference house gets its own insulation.
+            house = House();
+            house.GetComponentsByType<Basement>()[0].Floor.Construction.HeatedFloor = true;
+            house.SaveComponent(new Basement { Id = house.NextId, Label = "Unheated" }, null);
+            house.House.HeatingCooling.Type1.Furnace.Specifications.OutputCapacity = new CodeTextAndValue("1", "User specified", "Spécifié", 20M);
+            house.House.HeatingCooling.Type2.GroundHeatPump = new HeatPump();
+            program = Program(house);
+            soc = program.GetStandardOperatingConditions(house);
+            Simulate(house, soc);
+            houses = program.GetHousesToCalculate(soc);
+            Assert.Equal("2", houses[3].House.HeatingCooling.Type1.Furnace.Specifications.OutputCapacity.Code);
+            Assert.Null(houses[3].House.HeatingCooling.Type2?.GroundHeatPump);
+            Assert.Equal(20M, houses[4].House.HeatingCooling.Type1.Furnace.Specifications.OutputCapacity.Value);
+            Assert.Equal("1", houses[4].House.HeatingCooling.Type1.Furnace.Specifications.OutputCapacity.Code);
+            var slabs = houses[3].GetComponentsByType<Basement>().Select(b => b.Floor.Construction.AddedToSlab.RValue).ToList();
+            Assert.True(slabs[0] > slabs[1]);
         }
 
         [Fact]
@@ -119,6 +140,23 @@ namespace ERS.Tests
             Assert.Equal(Math.Round(expected), program.ErsResults.Tsv.ERSRating.Value);
             Assert.Equal(97, program.ErsResults.Tsv.ERSRefHouseRating.Value);
             Assert.Equal(new[] { "HCV", "HOC", "ROC", "Reference", "SOC", "UserHouse" }, rated.AllResults.Select(r => r.HouseCode).Distinct().OrderBy(c => c, StringComparer.Ordinal));
+
+            // On a French system: the ruleset version is still read.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture, ui = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = LanguageOptions.French.CultureInfo;
+            try
+            {
+                var log = new StringWriter();
+                program = Program(house);
+                Rate(program, House(), log);
+                Assert.Equal(1.0M, program.ErsResults.Tsv.RulesetVer.Value);
+                Assert.Equal(Math.Round(expected), program.ErsResults.Tsv.ERSRating.Value);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Thread.CurrentThread.CurrentUICulture = ui;
+            }
         }
 
         [Fact]

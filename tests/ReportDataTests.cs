@@ -4,6 +4,8 @@ using System.Linq;
 using System.Xml.Linq;
 using BusinessObjects.ERS;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
@@ -116,6 +118,23 @@ namespace ERS.Tests
             Assert.Equal(figure("EGHFconNGas"), output.EnergySources.NaturalGas.EquivalentUnits);
             Assert.Equal(figure("ERSNGasGHG"), output.EnergySources.NaturalGas.GHG);
             Assert.Equal(figure("EGHFconTotal") / 1000, output.EnergySources.TotalEstimatedAmount);
+        }
+
+        [Fact]
+        public void FoundationRowsKeepEveryPartAndGiveSquareFeet()
+        {
+            HouseFile house = RatedHouse();
+            house.SaveComponent(new Crawlspace { Id = house.NextId, Label = "Crawl", VentilationType = VentilationTypes.Open }, null);
+            house.SaveComponent(new Walkout { Id = house.NextId, Label = "Walkout", Configuration = { Type = "WBCB" }, Measurements = { Height = 2.4M, L1 = 10M, L2 = 8M } }, null);
+            var report = new ERSHouseBO { CultureLanguage = "en-CA" };
+            report.PopulateFromH2K(house, false, ERSReportType.HOIS);
+
+            Assert.Empty(report.FieldErrorList);
+            var rows = report.HouseOutput.HouseComponentsList.Foundations;
+            Assert.Contains(rows, r => r.SubCategory == "Basement");
+            var walkout = rows.First(r => r.SubCategory == "Walkout");
+            Assert.Equal(86.4M, walkout.exposed_area_m2);
+            Assert.InRange(walkout.exposed_area_ft2, 929M, 931M);
         }
     }
 }
