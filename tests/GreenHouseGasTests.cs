@@ -3,7 +3,7 @@ using Xunit;
 
 namespace ERS.Tests
 {
-    // L1: emission factors looked up by province (English name, French name or code) and by fuel.
+    // Emission factors looked up by province (English name, French name or code) and by fuel.
     public class GreenHouseGasTests
     {
         [Fact]

@@ -22,7 +22,7 @@ using static Host.Host;
 
 namespace ERS.Tests
 {
-    // The rating program (jobs P1-P10) driven through the host stand-in's own steps, on the example house of the README.
+    // The rating program driven through the host stand-in's own steps, on the example house of the README.
     public class RatingTests
     {
         static string Example(string name)
@@ -58,7 +58,7 @@ namespace ERS.Tests
         static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true)[0];
 
         [Fact]
-        public void P1_ErsIsFoundInProgramsAndTheSavedOptionsAreLoaded()
+        public void ErsIsFoundInProgramsAndTheSavedOptionsAreLoaded()
         {
             ErsProgram program = Program(House());
             Assert.Contains(ProgramManager.Programs, p => p.Class == ErsClass);
@@ -67,7 +67,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void P2_HouseWithoutHotWaterStopsAtThePrecheck()
+        public void HouseWithoutHotWaterStopsAtThePrecheck()
         {
             HouseFile house = House();
             house.RemoveComponent(house.GetComponentsByType<HotWater>()[0]);
@@ -77,7 +77,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void P3_StandardOperatingConditionsSetThermostatsAndFanSchedules()
+        public void StandardOperatingConditionsSetThermostatsAndFanSchedules()
         {
             HouseFile house = House();
             house.House.Temperatures.MainFloors.DaytimeHeatingSetPoint = 23M;
@@ -93,7 +93,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void P4_ReferenceHouseGetsTheZoneValuesAndAClampedWindowRatio()
+        public void ReferenceHouseGetsTheZoneValuesAndAClampedWindowRatio()
         {
             HouseFile house = House();
             ErsProgram program = Program(house);
@@ -129,7 +129,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void P5_RatingIsTheStoredConsumptionLessRenewables()
+        public void RatingIsTheStoredConsumptionLessRenewables()
         {
             HouseFile house = House();
             ErsProgram program = Program(house);
@@ -160,7 +160,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void P6_OptionsScreenAddsATabAndWritesWhatTheUserTypes()
+        public void OptionsScreenAddsATabAndWritesWhatTheUserTypes()
         {
             ErsProgram program = Program(House());
             var loader = new ScreenLoader();
@@ -179,7 +179,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void P7_ResultsScreenShowsTheRatingAndSwitchesLanguage()
+        public void ResultsScreenShowsTheRatingAndSwitchesLanguage()
         {
             HouseFile house = House();
             ErsProgram program = Program(house);
@@ -196,7 +196,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void P8_ProgramElementRestoresOptionsAndResultsAndANewerOneIsRefused()
+        public void ProgramElementRestoresOptionsAndResultsAndANewerOneIsRefused()
         {
             HouseFile house = House();
             ErsProgram program = Program(house);
@@ -211,7 +211,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void P9_RemodelWindowAirConditionersReachTheRecord()
+        public void RemodelWindowAirConditionersReachTheRecord()
         {
             HouseFile house = House();
             ErsProgram program = Program(house);
@@ -222,7 +222,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void P10_UpdateCheckListsNewerNewAndDeprecatedModules()
+        public void UpdateCheckListsNewerNewAndDeprecatedModules()
         {
             Program(House());
             UpdatesDialog dialog = InstalledModules();

@@ -17,7 +17,7 @@ namespace ERS.Tests
     [CollectionDefinition("Report generator window", DisableParallelization = true)]
     public class ReportGeneratorWindow { }
 
-    // Issue 7: the report generator window (006) run under Xvfb through its own controls and handlers.
+    // The report generator window (006) run under Xvfb through its own controls and handlers.
     [Collection("Report generator window")]
     public class ReportGeneratorTests
     {
@@ -49,7 +49,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void R1_WindowListsTheSixReportsOfThePlugin()
+        public void WindowListsTheSixReportsOfThePlugin()
         {
             WithWindow(form =>
             {
@@ -62,7 +62,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void R7_FrenchMenuSetsTheCultureAndIsReadAtTheNextStart()
+        public void FrenchMenuSetsTheCultureAndIsReadAtTheNextStart()
         {
             var settings = (ApplicationSettingsBase)typeof(ReportGenerator).Assembly
                 .GetType("ReportGeneratorWinApp.Properties.Settings").GetProperty("Default").GetValue(null);
@@ -94,7 +94,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void R8_DroppedPictureIsScaledAndHouseJpgBesideTheChosenHouseIsPickedUp()
+        public void DroppedPictureIsScaledAndHouseJpgBesideTheChosenHouseIsPickedUp()
         {
             string dir = Path.Combine(Path.GetTempPath(), "ers-house-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -135,7 +135,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void R9_AboutBoxShowsTheProductAndCloses()
+        public void AboutBoxShowsTheProductAndCloses()
         {
             string title = null;
             string[] texts = null;

@@ -13,7 +13,7 @@ using static ERS.Tests.TestHouse;
 
 namespace ERS.Tests
 {
-    // Issue 8: the label (R2) and HOIS (R3) PDFs called through 007 as the window calls them, and the messages (R6).
+    // The label and HOIS PDFs called through 007 as the window calls them, and the messages.
     public class ReportPdfTests
     {
         static ReportPdfTests() => Init();
@@ -31,7 +31,7 @@ namespace ERS.Tests
         static string[] Codes(IEnumerable<ERSFieldError> errors) => errors.Select(e => e.ErrorCode).ToArray();
 
         [Fact]
-        public void R2_LabelShowsTheRatingOfTheHouseInBothLanguages()
+        public void LabelShowsTheRatingOfTheHouseInBothLanguages()
         {
             string house = Save("label.h2k");
             // Each language reads its own texts: the French label's come from the French resources.
@@ -49,7 +49,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void R3_HoisHasFourPagesWithTheRatingAndTheLabelPage()
+        public void HoisHasFourPagesWithTheRatingAndTheLabelPage()
         {
             string house = Save("hois.h2k");
             foreach (var (language, rating, page) in new[] { ("EN", "Rating ", "Page 4 of 4"), ("FR", "Cote ", "Page 4 de 4") })
@@ -65,7 +65,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void R6_ReportsRefuseAnEmptyMissingOrWrongHousePath()
+        public void ReportsRefuseAnEmptyMissingOrWrongHousePath()
         {
             File.WriteAllText(Path.Combine(dir, "house.txt"), "");
             foreach (string report in new[] { "ERSReport", "HOISReport" })
@@ -77,7 +77,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void R6_HouseFailingValidationGetsItsCodesAndNoPdf()
+        public void HouseFailingValidationGetsItsCodesAndNoPdf()
         {
             string house = Save("nocompany.h2k", h => h.ProgramInformation.File.Company = "");
             foreach (var report in new[] { new[] { "ERSReport", "LBL" }, new[] { "HOISReport", "HOIS" } })
@@ -88,7 +88,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void R6_ReportThatCannotBeWrittenGivesS10001()
+        public void ReportThatCannotBeWrittenGivesS10001()
         {
             // A folder where the PDF goes: the window's check finds no file to delete, the report cannot write it.
             string house = Save("blocked.h2k");
@@ -117,7 +117,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void R6_WindowShowsItsOwnMessagesAndStopsAtTheFirstCCode()
+        public void WindowShowsItsOwnMessagesAndStopsAtTheFirstCCode()
         {
             Assert.Equal(new[] { "S10004", "S10005" }, Generate(""));
             // Label and HOIS (rows 0 and 1): the label's C code stops the HOIS report.

@@ -11,7 +11,7 @@ using static ERS.Tests.TestHouse;
 
 namespace ERS.Tests
 {
-    // Issue 9: the renovation upgrade reports, simplified (R4, SRUReport) and full (R5, UPGReport, not on the menu),
+    // The renovation upgrade reports, simplified (SRUReport) and full (UPGReport, not on the menu),
     // called through 007 as the window calls them, and the upgrade lists of 001 they are built from.
     public class UpgradeReportTests
     {
@@ -34,7 +34,7 @@ namespace ERS.Tests
             decimal.Parse(house.Program.Element("Results").Element(name == "ERSRating" ? "Tsv" : "Ers").Element(name).Attribute("value").Value, CultureInfo.InvariantCulture);
 
         [Fact]
-        public void R4_SimplifiedReportListsTheUpgradesWithTheirSavings()
+        public void SimplifiedReportListsTheUpgradesWithTheirSavings()
         {
             File.Delete(Pdf("SRUR"));
             Assert.Empty(Report("SRUReport", RatedHouse()));
@@ -46,7 +46,7 @@ namespace ERS.Tests
         }
 
         [Fact]
-        public void R5_UpgradeReportListsTheUpgradesWithTheirRatingReductions()
+        public void UpgradeReportListsTheUpgradesWithTheirRatingReductions()
         {
             File.Delete(Pdf("RUR"));
             Assert.Empty(Report("UPGReport", RatedHouse()));

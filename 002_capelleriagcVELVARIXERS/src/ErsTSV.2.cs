@@ -256,7 +256,6 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             this.ErsRes.Tsv.BatteryStorage.Value = this.batteryStorage();
             this.ErsRes.Tsv.UGRBatteryStorage.Value = this.UGRbatteryStorage();
 
-            // Added per GitHub
             this.ErsRes.Tsv.HRVEFF0C.Value = this.HRVEFF0C();
             // The MURB summary fields are reset to empty or zero at this point. BaseloadsMURB is
             // filled again further down for multi-unit buildings and single-detached components.

@@ -402,7 +402,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                     }
             }
 
-            //#1246 Check if tank is in basement. If not, but if there is one in the model house, then set it to the main floor
+            //Check if tank is in basement. If not, but if there is one in the model house, then set it to the main floor
             if (heatingComparison.Type1.ComboHeatDhw.ComboTankAndPump.TankLocation.Code == "3" || heatingComparison.Type1.ComboHeatDhw.ComboTankAndPump.TankLocation.Code == "5" ||
                 heatingComparison.Type1.ComboHeatDhw.ComboTankAndPump.TankLocation.Code == "7" || heatingComparison.Type1.ComboHeatDhw.ComboTankAndPump.TankLocation.Code == "6")
             {

@@ -16,7 +16,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
         /// <remarks>The house base loads must be existing enabled and prepared for if they are present in the comparison house.</remarks>
         public static void SetReducedOperatingConditions(HouseFile houseToChange, HouseFile comparisonHouse, ErsOptions programOptions)
         {
-            // Changes done when Show Advanced User Specified is selected [#5273]
+            // Changes done when Show Advanced User Specified is selected
             houseToChange.House.BaseLoads.AdvancedUserSpecified = null;
             // Both usage groups are created when absent, because every later step writes into them
             // and would otherwise fail on null.
