@@ -1485,13 +1485,13 @@ namespace BusinessObjects.ERS
                         // Only the tied largest shares are adjusted. Changing the largest shares
                         // alters their relative size the least.
                         sorterPercent.DefaultView.RowFilter = string.Format("number in ( {0} )", posMax);
-                        int signal = 1;
+                        int step = 1;
                         int cursor = 0;
                         if (diff < 0)
-                            signal = -1;
+                            step = -1;
 
                         // After this point, diff counts the remaining single-point steps, and
-                        // signal holds their direction.
+                        // step holds their direction.
                         diff = Math.Abs(diff);
                         maxRows = sorterPercent.DefaultView.Count;
                         // Each step moves one point and then advances to the next tied row,
@@ -1500,7 +1500,7 @@ namespace BusinessObjects.ERS
                         // largest row puts both points on that row.
                         while (diff != 0)
                         {
-                            sorterPercent.DefaultView[cursor][1] = (int)sorterPercent.DefaultView[cursor][1] + signal;
+                            sorterPercent.DefaultView[cursor][1] = (int)sorterPercent.DefaultView[cursor][1] + step;
                             cursor = cursor + 1;
                             diff = diff - 1;
                             if (cursor == maxRows)
@@ -1735,10 +1735,10 @@ namespace BusinessObjects.ERS
                     // The tied rows are picked again by their number, because the adjustment loop
                     // below works on the filtered view.
                     sorterPercent.DefaultView.RowFilter = string.Format("number in ( {0} )", posMax);
-                    int signal = 1;
+                    int step = 1;
                     int cursor = 0;
                     if (diff < 0)
-                        signal = -1;
+                        step = -1;
 
                     diff = Math.Abs(diff);
                     maxRows = sorterPercent.DefaultView.Count;
@@ -1746,7 +1746,7 @@ namespace BusinessObjects.ERS
                     // For example, a diff of -1 with a single largest share of 41 makes it 40.
                     while (diff != 0)
                     {
-                        sorterPercent.DefaultView[cursor][1] = (int)sorterPercent.DefaultView[cursor][1] + signal;
+                        sorterPercent.DefaultView[cursor][1] = (int)sorterPercent.DefaultView[cursor][1] + step;
                         cursor = cursor + 1;
                         diff = diff - 1;
                         if (cursor == maxRows)

@@ -210,15 +210,15 @@ namespace BusinessObjects.ERS
                     UpgradeOption UpgradeOption = new UpgradeOption();
                     bool PhotoUpgradeFlag = false;
                     bool WindUpgradeFlag = false;
-                    Generation HouseUpgradeWind = new Generation();
-                    Generation HouseComponentWind = new Generation();
+                    Generation generationUpgrade = new Generation();
+                    Generation generationComponent = new Generation();
 
                     // Only the first Generation entry of the upgrade house and of the existing
                     // house is compared.
-                    HouseUpgradeWind = this.h2k.GetUpgradesByType<Generation>().FirstOrDefault();
-                    HouseComponentWind = this.h2k.GetComponentsByType<Generation>().FirstOrDefault();
+                    generationUpgrade = this.h2k.GetUpgradesByType<Generation>().FirstOrDefault();
+                    generationComponent = this.h2k.GetComponentsByType<Generation>().FirstOrDefault();
                     UpgradeItem.UpgradeType = UpgradeType.Renewables;
-                    if (HouseUpgradeWind != null)
+                    if (generationUpgrade != null)
                     {
                         UpgradeItem.UpgradeFlag = true;
                         UpgradeItem.Order = (int)this.h2k.EnergyUpgrades.Settings.PhotovoltaicGeneration.priority;
@@ -234,14 +234,14 @@ namespace BusinessObjects.ERS
                         #region Solar Photovoltaic
                         // Photovoltaic is only considered when the upgrade's available PV energy
                         // is greater than the base house's; an equal or lower value skips it.
-                        if (HouseUpgradeWind.PhotovoltaicSystems != null && this.ersProgram.ErsResults.Ers.UGRERSPVAvailableEnergy.Value > this.ersProgram.ErsResults.Ers.ERSPVAvailableEnergy.Value)
+                        if (generationUpgrade.PhotovoltaicSystems != null && this.ersProgram.ErsResults.Ers.UGRERSPVAvailableEnergy.Value > this.ersProgram.ErsResults.Ers.ERSPVAvailableEnergy.Value)
                         {
                             UpgradeOption = new UpgradeOption();
-                            foreach (Photovoltaic photoUpgrade in HouseUpgradeWind.PhotovoltaicSystems)
+                            foreach (Photovoltaic photoUpgrade in generationUpgrade.PhotovoltaicSystems)
                             {
                                 // PV arrays are paired by Rank. An upgrade array with no array of
                                 // the same rank in the existing house counts as new.
-                                Photovoltaic pvComponent = HouseComponentWind.PhotovoltaicSystems.Where(x => x.Rank == photoUpgrade.Rank).FirstOrDefault();
+                                Photovoltaic pvComponent = generationComponent.PhotovoltaicSystems.Where(x => x.Rank == photoUpgrade.Rank).FirstOrDefault();
                                 // Counts as an upgrade when the array is new or its inverter
                                 // efficiency is higher. The null check must come first: when
                                 // pvComponent is null, the left side short-circuits before
@@ -288,20 +288,20 @@ namespace BusinessObjects.ERS
                         // A missing wind contribution on the existing house counts as zero, so any
                         // positive upgrade value is a gain.
                         decimal windComponentContribution = default(decimal);
-                        if (HouseComponentWind.WindEnergyContribution.HasValue)
+                        if (generationComponent.WindEnergyContribution.HasValue)
                         {
-                            windComponentContribution = HouseComponentWind.WindEnergyContribution.Value;
+                            windComponentContribution = generationComponent.WindEnergyContribution.Value;
                         }
                         
                         // The upgrade must state a positive wind contribution that is larger than
                         // the existing one.
-                        if (HouseUpgradeWind.WindEnergyContribution.HasValue && HouseUpgradeWind.WindEnergyContribution.Value > 0 && HouseUpgradeWind.WindEnergyContribution.Value > windComponentContribution)
+                        if (generationUpgrade.WindEnergyContribution.HasValue && generationUpgrade.WindEnergyContribution.Value > 0 && generationUpgrade.WindEnergyContribution.Value > windComponentContribution)
                         {
                             WindUpgradeFlag = true;
                             // Unlike PV, this is the full upgraded wind credit, not the difference
                             // from the base.
                             UpgradeOption.Value = this.ersProgram.ErsResults.Tsv.UGRCredit_Wind.Value;
-                            UpgradeOption.UpgradeText.Add(string.Format(ResourcesLibrary.ERSReports.URLabels.s04_upgRec_reneweable_wind, HouseUpgradeWind.WindEnergyContribution.Value));
+                            UpgradeOption.UpgradeText.Add(string.Format(ResourcesLibrary.ERSReports.URLabels.s04_upgRec_reneweable_wind, generationUpgrade.WindEnergyContribution.Value));
                             UpgradeOption.BulletTextList.Add("s04_bullet_wind1", ResourcesLibrary.ERSReports.URLabels.s04_bullet_wind1);
                             UpgradeOption.BulletTextList.Add("s04_bullet_wind2", ResourcesLibrary.ERSReports.URLabels.s04_bullet_wind2);
                             UpgradeOption.BulletTextList.Add("s04_bullet_wind3", ResourcesLibrary.ERSReports.URLabels.s04_bullet_wind3);

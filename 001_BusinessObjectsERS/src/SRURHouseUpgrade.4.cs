@@ -46,7 +46,7 @@ namespace BusinessObjects.ERS
                 List<Walkout> walkoutBase = new List<Walkout>();
                 List<Crawlspace> crawlspaceBase = new List<Crawlspace>();
                 List<FloorHeader> floorHeaderBase = new List<FloorHeader>();
-                List<FloorHeader> floorHaderUpgrade = new List<FloorHeader>();
+                List<FloorHeader> currentFloorHeaders = new List<FloorHeader>();
                 List<Slab> slabBase = new List<Slab>();
                 // Each upgrade component is paired with the current component that has the same
                 // Id, and only differences between the two are reported.
@@ -82,12 +82,12 @@ namespace BusinessObjects.ERS
                     // baseFoundation is null and is still passed to CalculateSlab.
                     var baseFoundation = slabBase.FirstOrDefault(x => x.Id.Equals(foundationUpgrade.Id));
                     FoundationComponentItems slab = FoundationComponents.CalculateSlab(foundationUpgrade);
-                    FoundationComponentItems artiBase = FoundationComponents.CalculateSlab(baseFoundation);
+                    FoundationComponentItems baseItems = FoundationComponents.CalculateSlab(baseFoundation);
                     //Slab Edge difference
-                    if (slab.ThermalBreakEdge.nominal_rsi != artiBase.ThermalBreakEdge.nominal_rsi)
+                    if (slab.ThermalBreakEdge.nominal_rsi != baseItems.ThermalBreakEdge.nominal_rsi)
                     {
                         upgradeOption = new UpgradeOption();
-                        upgradeOption.DifferenceRSI = slab.ThermalBreakEdge.nominal_rsi - artiBase.ThermalBreakEdge.nominal_rsi;
+                        upgradeOption.DifferenceRSI = slab.ThermalBreakEdge.nominal_rsi - baseItems.ThermalBreakEdge.nominal_rsi;
                         // The RSI difference is converted to an imperial R value and rounded to
                         // one decimal, so the text carries both units.
                         upgradeOption.DifferenceInsulationValue = Math.Round(Conversions.ConvertUnits(eConversionType.RSIToR, eUnitType.NA, upgradeOption.DifferenceRSI), 1);
@@ -98,10 +98,10 @@ namespace BusinessObjects.ERS
                         upgradeItem.OptionList.Add(upgradeOption);
                     }
                     //Slab Added to the Slab Difference
-                    if (slab.AddedToSlab.nominal_rsi != artiBase.AddedToSlab.nominal_rsi)
+                    if (slab.AddedToSlab.nominal_rsi != baseItems.AddedToSlab.nominal_rsi)
                     {
                         upgradeOption = new UpgradeOption();
-                        upgradeOption.DifferenceRSI = slab.AddedToSlab.nominal_rsi - artiBase.AddedToSlab.nominal_rsi;
+                        upgradeOption.DifferenceRSI = slab.AddedToSlab.nominal_rsi - baseItems.AddedToSlab.nominal_rsi;
                         upgradeOption.DifferenceInsulationValue = Math.Round(Conversions.ConvertUnits(eConversionType.RSIToR, eUnitType.NA, upgradeOption.DifferenceRSI), 1);
                         upgradeOption.UpgradeText.Add(String.Format(SRURLabels.Foundation_Upgrade_Slab_On_Grade, slab.Typename, upgradeOption.DifferenceRSI, upgradeOption.DifferenceInsulationValue));
                         upgradeOption.ComponentName = slab.Typename;
@@ -139,29 +139,29 @@ namespace BusinessObjects.ERS
                             floorHeaderBase.Add((FloorHeader)foundationBase.Components[i]);
                     }
                 }
-                floorHaderUpgrade = new List<FloorHeader>();
-                floorHaderUpgrade = new List<FloorHeader>();
-                List<FloorHeader> floorHaderUpgrades = h2k.GetUpgradesByType<FloorHeader>();
+                currentFloorHeaders = new List<FloorHeader>();
+                currentFloorHeaders = new List<FloorHeader>();
+                List<FloorHeader> floorHeaderUpgrades = h2k.GetUpgradesByType<FloorHeader>();
                 // The upgrade floor headers are matched against this list when the current header
                 // values are looked up below. The Id loop only confirms that a current header with
                 // the same Id exists.
-                floorHaderUpgrade = h2k.GetComponentsByType<FloorHeader>();
+                currentFloorHeaders = h2k.GetComponentsByType<FloorHeader>();
                 // One option is added for each current header whose Id matches, so duplicate Ids
                 // among the collected headers would repeat the option.
-                foreach (FloorHeader foundationUpgrade in floorHaderUpgrades)
+                foreach (FloorHeader foundationUpgrade in floorHeaderUpgrades)
                 {
                     foreach (FloorHeader foundationBase in floorHeaderBase)
                     {
                         if (foundationBase.Id.Equals(foundationUpgrade.Id))
                         {
-                            var baseFoundation = floorHaderUpgrade.FirstOrDefault(x => x.Id.Equals(foundationUpgrade.Id));
+                            var baseFoundation = currentFloorHeaders.FirstOrDefault(x => x.Id.Equals(foundationUpgrade.Id));
                             FoundationComponentItems floorheader = FoundationComponents.CalculateFloorHeader(foundationUpgrade);
-                            FoundationComponentItems artiBase = FoundationComponents.CalculateFloorHeader(baseFoundation);
+                            FoundationComponentItems baseItems = FoundationComponents.CalculateFloorHeader(baseFoundation);
                             //Floor Header
-                            if (floorheader.Header.nominal_rsi != artiBase.Header.nominal_rsi)
+                            if (floorheader.Header.nominal_rsi != baseItems.Header.nominal_rsi)
                             {
                                 upgradeOption = new UpgradeOption();
-                                upgradeOption.DifferenceRSI = floorheader.Header.nominal_rsi - artiBase.Header.nominal_rsi;
+                                upgradeOption.DifferenceRSI = floorheader.Header.nominal_rsi - baseItems.Header.nominal_rsi;
                                 upgradeOption.DifferenceInsulationValue = Math.Round(Conversions.ConvertUnits(eConversionType.RSIToR, eUnitType.NA, upgradeOption.DifferenceRSI), 1);
                                 upgradeOption.ComponentName = floorheader.Typename;
                                 upgradeOption.UpgradeText.Add(String.Format(SRURLabels.Foundation_Upgrade_Header, floorheader.Header.name, upgradeOption.DifferenceRSI, upgradeOption.DifferenceInsulationValue));

@@ -29,8 +29,8 @@ namespace BusinessObjects.ERS
                 if (h2k.EnergyUpgrades.Settings.HotWater != null)
                 {
                     UpgradeItem upgradeItem = new UpgradeItem();
-                    HotWater baseHotWater = h2k.GetUpgradesByType<HotWater>().FirstOrDefault();
-                    HotWater upgradedHotWater = h2k.GetComponentsByType<HotWater>().FirstOrDefault();
+                    HotWater upgradeHotWater = h2k.GetUpgradesByType<HotWater>().FirstOrDefault();
+                    HotWater currentHotWater = h2k.GetComponentsByType<HotWater>().FirstOrDefault();
 
                     // A reduction is the current rating minus the rating after this upgrade. For
                     // example, a rating of 120 that drops to 110 gives 10, and a negative value
@@ -45,63 +45,63 @@ namespace BusinessObjects.ERS
                     upgradeItem.Icon = ERSImages.RUR_image_dhw_icon;
                     upgradeItem.AdvisorComments = this.ersProgram.ErsOptions.RURComments.HotWaterSystem;
 
-                    if (baseHotWater != null && baseHotWater.Primary != null && upgradedHotWater != null && upgradedHotWater.Primary != null)
+                    if (upgradeHotWater != null && upgradeHotWater.Primary != null && currentHotWater != null && currentHotWater.Primary != null)
                     {
-                        // Energy source code "6" on the base primary with a different code on the
-                        // upgraded primary takes the solar path. In that path the base secondary
-                        // is compared against the upgraded primary or secondary, never the base
+                        // Energy source code "6" on the upgrade primary with a different code on the
+                        // current primary takes the solar path. In that path the upgrade secondary
+                        // is compared against the current primary or secondary, never the upgrade
                         // primary.
-                        if (baseHotWater.Primary.EnergySource.Code.Equals("6") &&
-                            !upgradedHotWater.Primary.EnergySource.Code.Equals("6"))
+                        if (upgradeHotWater.Primary.EnergySource.Code.Equals("6") &&
+                            !currentHotWater.Primary.EnergySource.Code.Equals("6"))
                         {
-                            // SWH to something else
-                            SolarWaterHeatRecoveryUpgrade(baseHotWater.Primary, upgradedHotWater.Primary, upgradeItem);                            
+                            // Something else to SWH
+                            SolarWaterHeatRecoveryUpgrade(upgradeHotWater.Primary, currentHotWater.Primary, upgradeItem);                            
 
-                            // When the base secondary matches the upgraded primary, the upgraded
-                            // primary is taken to be the old secondary promoted, so no heating
+                            // When the upgrade secondary matches the current primary, the current
+                            // primary is taken to be kept on as the upgrade secondary, so no heating
                             // type or drain recovery options are added for it.
-                            if (!DHWcomponentsEqual(baseHotWater.Secondary, upgradedHotWater.Primary))
+                            if (!DHWcomponentsEqual(upgradeHotWater.Secondary, currentHotWater.Primary))
                             {
-                                // A remaining upgraded secondary is compared with the base
-                                // secondary. Without one, the upgraded primary is compared with
-                                // the base secondary instead.
-                                if (upgradedHotWater.Secondary != null)
+                                // A current secondary is compared with the upgrade
+                                // secondary. Without one, the current primary is compared with
+                                // the upgrade secondary instead.
+                                if (currentHotWater.Secondary != null)
                                 {
                                     // New Hot Water Heat Type
-                                    this.WaterHeatingType(baseHotWater.Secondary, upgradedHotWater.Secondary, upgradeItem, this.ersProgram, false);
+                                    this.WaterHeatingType(upgradeHotWater.Secondary, currentHotWater.Secondary, upgradeItem, this.ersProgram, false);
                                     // Grey Water Heat Recovery Upgrade
-                                    this.DrainWaterHeatRecoveryUpgrade(baseHotWater.Secondary, upgradedHotWater.Secondary, upgradeItem);
+                                    this.DrainWaterHeatRecoveryUpgrade(upgradeHotWater.Secondary, currentHotWater.Secondary, upgradeItem);
                                 }
                                 else
                                 {
                                     // New Hot Water Heat Type
-                                    this.WaterHeatingType(baseHotWater.Secondary, upgradedHotWater.Primary, upgradeItem, this.ersProgram, false);
+                                    this.WaterHeatingType(upgradeHotWater.Secondary, currentHotWater.Primary, upgradeItem, this.ersProgram, false);
                                     // Grey Water Heat Recovery Upgrade
-                                    this.DrainWaterHeatRecoveryUpgrade(baseHotWater.Secondary, upgradedHotWater.Primary, upgradeItem);
+                                    this.DrainWaterHeatRecoveryUpgrade(upgradeHotWater.Secondary, currentHotWater.Primary, upgradeItem);
                                 }
                             }
                         }
                         else
                         {
                             // New Hot Water Heat Type
-                            this.WaterHeatingType(baseHotWater.Primary, upgradedHotWater.Primary, upgradeItem, this.ersProgram, true);
+                            this.WaterHeatingType(upgradeHotWater.Primary, currentHotWater.Primary, upgradeItem, this.ersProgram, true);
                             // Grey Water Heat Recovery Upgrade
-                            this.DrainWaterHeatRecoveryUpgrade(baseHotWater.Primary, upgradedHotWater.Primary, upgradeItem);
+                            this.DrainWaterHeatRecoveryUpgrade(upgradeHotWater.Primary, currentHotWater.Primary, upgradeItem);
                         }
                     }
 
                     // This block runs on top of the one above, so it can add options to the same
-                    // item a second time. It skips the solar-removed case because that case
-                    // already handled the base secondary. Primary is dereferenced here without the
+                    // item a second time. It skips the solar-added case because that case
+                    // already handled the upgrade secondary. Primary is dereferenced here without the
                     // null checks used above.
-                    if (baseHotWater !=null && baseHotWater.Secondary != null && upgradedHotWater != null)
+                    if (upgradeHotWater !=null && upgradeHotWater.Secondary != null && currentHotWater != null)
                     {
-                        if (!baseHotWater.Primary.EnergySource.Code.Equals("6") ||
-                            upgradedHotWater.Primary.EnergySource.Code.Equals("6"))
+                        if (!upgradeHotWater.Primary.EnergySource.Code.Equals("6") ||
+                            currentHotWater.Primary.EnergySource.Code.Equals("6"))
                         {
-                            this.WaterHeatingType(baseHotWater.Secondary, upgradedHotWater.Secondary, upgradeItem, this.ersProgram, false);
+                            this.WaterHeatingType(upgradeHotWater.Secondary, currentHotWater.Secondary, upgradeItem, this.ersProgram, false);
                             // Grey Water Heat Recovery Upgrade
-                            this.DrainWaterHeatRecoveryUpgrade(baseHotWater.Secondary, upgradedHotWater.Secondary, upgradeItem);
+                            this.DrainWaterHeatRecoveryUpgrade(upgradeHotWater.Secondary, currentHotWater.Secondary, upgradeItem);
                         }
                     }
 

@@ -15,7 +15,7 @@ namespace BusinessObjects.ERS
 		{
 			var op = new UpgradeOption();
 
-			var storing = false;
+			var textAdded = false;
 			var EFterm = componentUpgrade.EnergyFactor.isUniform ? SRURLabels.UEF : SRURLabels.EF;
 
 			// A missing base counts as a change. Otherwise any difference in the listed fields
@@ -48,44 +48,44 @@ namespace BusinessObjects.ERS
 						if (componentUpgrade.EnergyFactor.Code.Equals("1") ||
 						    componentUpgrade.EnergyFactor.Code.Equals("2"))
 						{
-							storing = true;
+							textAdded = true;
 							op.Value = componentUpgrade.EnergyFactor.Value;
 							op.UpgradeText.Add(string.Format(
 								SRURLabels.Hot_Water_System_Upgrade_gas_condensing_tank_EF, EFterm, op.Value));
 						}
 
-				// Each branch runs only while storing is still false, so the first matching branch
+				// Each branch runs only while textAdded is still false, so the first matching branch
 				// wins and sets the text. Reordering the branches changes which wording a
 				// component gets when it matches more than one.
-				if (!storing && (componentUpgrade.EnergySource.Code.Equals("2") || componentUpgrade.EnergySource.Code.Equals("4")))
+				if (!textAdded && (componentUpgrade.EnergySource.Code.Equals("2") || componentUpgrade.EnergySource.Code.Equals("4")))
 					if (componentUpgrade.TankType.Code.Equals("11") && componentUpgrade.EnergyFactor.Code.Equals("3"))
 					{
-						storing = true;
+						textAdded = true;
 						op.Value = componentUpgrade.EnergyFactor.ThermalEfficiency;
 						op.UpgradeText.Add(
 							string.Format(SRURLabels.Hot_Water_System_Upgrade_gas_condensing_tank_TE, op.Value));
 					}
 
-				if (!storing && (componentUpgrade.EnergySource.Code.Equals("2") || componentUpgrade.EnergySource.Code.Equals("4")))
+				if (!textAdded && (componentUpgrade.EnergySource.Code.Equals("2") || componentUpgrade.EnergySource.Code.Equals("4")))
 					if (componentUpgrade.TankType.Code.Equals("2") || componentUpgrade.TankType.Code.Equals("3") ||
 					    componentUpgrade.TankType.Code.Equals("7") || componentUpgrade.TankType.Code.Equals("8") ||
 					    componentUpgrade.TankType.Code.Equals("9") || componentUpgrade.TankType.Code.Equals("10"))
 						if (componentUpgrade.EnergyFactor.Code.Equals("1") ||
 						    componentUpgrade.EnergyFactor.Code.Equals("2"))
 						{
-							storing = true;
+							textAdded = true;
 							op.Value = componentUpgrade.EnergyFactor.Value;
 							op.UpgradeText.Add(
 								string.Format(SRURLabels.Hot_Water_System_Upgrade_gas_tank, EFterm, op.Value));
 						}
 
-				if (!storing && (componentUpgrade.EnergySource.Code.Equals("2") || componentUpgrade.EnergySource.Code.Equals("4")))
+				if (!textAdded && (componentUpgrade.EnergySource.Code.Equals("2") || componentUpgrade.EnergySource.Code.Equals("4")))
 					if (componentUpgrade.TankType.Code.Equals("5") || componentUpgrade.TankType.Code.Equals("6") ||
 					    componentUpgrade.TankType.Code.Equals("12"))
 						if (componentUpgrade.EnergyFactor.Code.Equals("1") ||
 						    componentUpgrade.EnergyFactor.Code.Equals("2"))
 						{
-							storing = true;
+							textAdded = true;
 							op.Value = componentUpgrade.EnergyFactor.Value;
 							op.UpgradeText.Add(string.Format(
 								SRURLabels.Hot_Water_System_Upgrade_gas_tankless, EFterm, op.Value));
@@ -93,19 +93,19 @@ namespace BusinessObjects.ERS
 
 				// When this branch matches, the else block is skipped entirely. When an earlier
 				// branch already matched, the else block still runs, but every branch inside it is
-				// guarded by !storing.
-				if (!storing && componentUpgrade.EnergySource.Code.Equals("1") && componentUpgrade.TankType.Code.Equals("4"))
+				// guarded by !textAdded.
+				if (!textAdded && componentUpgrade.EnergySource.Code.Equals("1") && componentUpgrade.TankType.Code.Equals("4"))
 				{
-					storing = true;
+					textAdded = true;
 					op.Value = componentUpgrade.EnergyFactor.Value;
 					op.UpgradeText.Add(string.Format(SRURLabels.Hot_Water_System_Upgrade_electric_tankless));
 				}
 				else
 				{
-					if (!storing && componentUpgrade.EnergySource.Code.Equals("1"))
+					if (!textAdded && componentUpgrade.EnergySource.Code.Equals("1"))
 						if (componentUpgrade.TankType.Code.Equals("6") || componentUpgrade.TankType.Code.Equals("7"))
 						{
-							storing = true;
+							textAdded = true;
 							// The heat pump value comes from the results, not from the component.
 							// primary selects UGRDHWHPcop, otherwise UGRsDHWHPcop. The value is
 							// scaled by 0.9, e.g. a COP of 3.0 is reported as 2.7.
@@ -119,12 +119,12 @@ namespace BusinessObjects.ERS
 
 					// This branch only applies when StandbyHeatLoss is zero, so the mode 1 product
 					// below is always zero here.
-					if (!storing && componentUpgrade.EnergySource.Code.Equals("1"))
+					if (!textAdded && componentUpgrade.EnergySource.Code.Equals("1"))
 						if (componentUpgrade.TankType.Code.Equals("2") || componentUpgrade.TankType.Code.Equals("3"))
 							if (componentUpgrade.EnergyFactor.Code.Equals("3") &&
 							    componentUpgrade.EnergyFactor.StandbyHeatLoss == 0)
 							{
-								storing = true;
+								textAdded = true;
 								op.Value = componentUpgrade.EnergyFactor.ThermalEfficiency;
 								var StandHourly = componentUpgrade.EnergyFactor.StandbyHeatLoss;
 								// In mode 1 the loss is computed as volume × loss × 0.432 in BTU/h
@@ -139,23 +139,23 @@ namespace BusinessObjects.ERS
 									string.Format(SRURLabels.Hot_Water_System_Upgrade_electric_tank, StandHourly));
 							}
 
-					if (!storing && componentUpgrade.EnergySource.Code.Equals("1"))
+					if (!textAdded && componentUpgrade.EnergySource.Code.Equals("1"))
 						if (componentUpgrade.TankType.Code.Equals("2") || componentUpgrade.TankType.Code.Equals("3"))
 							if (componentUpgrade.EnergyFactor.Code.Equals("1") ||
 							    componentUpgrade.EnergyFactor.Code.Equals("2"))
 							{
-								storing = true;
+								textAdded = true;
 								op.Value = componentUpgrade.EnergyFactor.Value;
 								op.UpgradeText.Add(
 									string.Format(SRURLabels.Hot_Water_System_Upgrade_electric_tank_EF,
 										EFterm, op.Value));
 							}
 
-					if (!storing && componentUpgrade.EnergySource.Code.Equals("3") && componentUpgrade.TankType.Code.Equals("2"))
+					if (!textAdded && componentUpgrade.EnergySource.Code.Equals("3") && componentUpgrade.TankType.Code.Equals("2"))
 						if (componentUpgrade.EnergyFactor.Code.Equals("1") ||
 						    componentUpgrade.EnergyFactor.Code.Equals("2"))
 						{
-							storing = true;
+							textAdded = true;
 							op.Value = componentUpgrade.EnergyFactor.Value;
 							op.UpgradeText.Add(
 								string.Format(SRURLabels.Hot_Water_System_Upgrade_oil_tank, EFterm, op.Value));
@@ -165,7 +165,7 @@ namespace BusinessObjects.ERS
 
 			// Bullets and the option are attached only when some branch produced wording. When
 			// this returns false, the upgrade is left untouched.
-			if (storing)
+			if (textAdded)
 			{
 				// The first bullet is keyed by its resource name and the second by its URL label.
 				// The same pair is added by the solar and drain recovery options.
@@ -176,7 +176,7 @@ namespace BusinessObjects.ERS
 				upgrade.OptionList.Add(op);
 			}
 
-			return storing;
+			return textAdded;
 		}
 
 
@@ -218,7 +218,7 @@ namespace BusinessObjects.ERS
 			HotWaterComponent componentBase, UpgradeItem upgrade)
 		{
 			var fSolar = false;
-			var outop = new UpgradeOption();
+			var solarOption = new UpgradeOption();
 			// && binds tighter than ||, so there are two cases. The first is an upgrade that newly
 			// uses source code 6. The second is both using code 6 with a different Solar.Rating.
 			// componentBase is dereferenced without a null check, so callers must pass a base.
@@ -228,17 +228,17 @@ namespace BusinessObjects.ERS
 			{
 				fSolar = true;
 				// The rating is divided by 1000 for display, e.g. 4000 is shown as 4.
-				outop.Value = (componentUpgrade.Solar.Rating / 1000);
-				outop.UpgradeText.Add(string.Format(SRURLabels.Hot_Water_System_Upgrade_solar, outop.Value));
+				solarOption.Value = (componentUpgrade.Solar.Rating / 1000);
+				solarOption.UpgradeText.Add(string.Format(SRURLabels.Hot_Water_System_Upgrade_solar, solarOption.Value));
 			}
 
 			if (fSolar)
 			{
 				//Jira_Defect_3586 fix bulletLists
-				outop.BulletTextList.Add("Hot_Water_System_Bullet1", SRURLabels.Hot_Water_System_Bullet1);
-				outop.BulletTextList.Add(SRURLabels.Hot_Water_System_Bullet2_URL, SRURLabels.Hot_Water_System_Bullet2);
+				solarOption.BulletTextList.Add("Hot_Water_System_Bullet1", SRURLabels.Hot_Water_System_Bullet1);
+				solarOption.BulletTextList.Add(SRURLabels.Hot_Water_System_Bullet2_URL, SRURLabels.Hot_Water_System_Bullet2);
 
-				upgrade.OptionList.Add(outop);
+				upgrade.OptionList.Add(solarOption);
 			}
 
 			return fSolar;
@@ -248,7 +248,7 @@ namespace BusinessObjects.ERS
 			HotWaterComponent componentBase, UpgradeItem upgrade)
 		{
 			var fDrain = false;
-			var outop = new UpgradeOption();
+			var option = new UpgradeOption();
 			// This counts as an upgrade when recovery is added to a base that lacks it, or when
 			// both have it and any listed setting differs. A differing efficiency code only counts
 			// when the upgrade's code is "2". The equipment and connected-unit comparisons read
@@ -272,19 +272,19 @@ namespace BusinessObjects.ERS
 					? componentUpgrade.DrainWaterHeatRecovery.Effectiveness
 					: 0;
 				fDrain = true;
-				outop.Value = eff;
-				outop.UpgradeText.Add(
-					string.Format(SRURLabels.Hot_Water_System_Upgrade_drain_recovery, outop.Value));
+				option.Value = eff;
+				option.UpgradeText.Add(
+					string.Format(SRURLabels.Hot_Water_System_Upgrade_drain_recovery, option.Value));
 				//Jira_Defect_3586 fix bulletLists
-				outop.BulletTextList.Add("Hot_Water_System_Bullet1", SRURLabels.Hot_Water_System_Bullet1);
-				outop.BulletTextList.Add(SRURLabels.Hot_Water_System_Bullet2_URL, SRURLabels.Hot_Water_System_Bullet2);
+				option.BulletTextList.Add("Hot_Water_System_Bullet1", SRURLabels.Hot_Water_System_Bullet1);
+				option.BulletTextList.Add(SRURLabels.Hot_Water_System_Bullet2_URL, SRURLabels.Hot_Water_System_Bullet2);
 			}
 
 			// The option is added only when a change was found. Otherwise the method returns false
 			// and the upgrade is not changed.
 			if (fDrain)
 			{
-				upgrade.OptionList.Add(outop);
+				upgrade.OptionList.Add(option);
 			}
 
 			return fDrain;
