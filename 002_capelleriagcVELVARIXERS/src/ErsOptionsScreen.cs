@@ -946,24 +946,24 @@ namespace ca.pelleria.gc.VELVARIX.ERS
         {
             if (chkEnergyStar.Checked)
             {
-                CodeTextAndValue charged = ((ErsProgram)programInstance).ErsOptions.ReducedOperatingConditions.Lighting;
-                charged.Code = this.cbxLighting.SelectedIndex.ToString();
-                charged.EnglishText = this.cbxLighting.SelectedItem.ToString();
-                charged.FrenchText = this.cbxLighting.SelectedItem.ToString();
-                // A value entry that does not parse leaves charged.Value at 0, because TryParse
+                CodeTextAndValue lighting = ((ErsProgram)programInstance).ErsOptions.ReducedOperatingConditions.Lighting;
+                lighting.Code = this.cbxLighting.SelectedIndex.ToString();
+                lighting.EnglishText = this.cbxLighting.SelectedItem.ToString();
+                lighting.FrenchText = this.cbxLighting.SelectedItem.ToString();
+                // A value entry that does not parse leaves lighting.Value at 0, because TryParse
                 // always sets its out argument.
-                Decimal.TryParse(ca.pelleria.gc.VELVARIX.ERS.Resources.Labels.cbxLightingValueEnergyStar.Split(';')[cbxLighting.SelectedIndex], out charged.Value);
+                Decimal.TryParse(ca.pelleria.gc.VELVARIX.ERS.Resources.Labels.cbxLightingValueEnergyStar.Split(';')[cbxLighting.SelectedIndex], out lighting.Value);
                 // Records which list the saved code belongs to. The code is only a position, so
                 // the same number means different items in the two lists.
                 Helper.Source = "ES";
             }
             else
             {
-                CodeTextAndValue charged = ((ErsProgram)programInstance).ErsOptions.ReducedOperatingConditions.Lighting;
-                charged.Code = this.cbxLighting.SelectedIndex.ToString();
-                charged.EnglishText = this.cbxLighting.SelectedItem.ToString();
-                charged.FrenchText = this.cbxLighting.SelectedItem.ToString();
-                Decimal.TryParse(ca.pelleria.gc.VELVARIX.ERS.Resources.Labels.cbxLightingValue.Split(';')[cbxLighting.SelectedIndex], out charged.Value);
+                CodeTextAndValue lighting = ((ErsProgram)programInstance).ErsOptions.ReducedOperatingConditions.Lighting;
+                lighting.Code = this.cbxLighting.SelectedIndex.ToString();
+                lighting.EnglishText = this.cbxLighting.SelectedItem.ToString();
+                lighting.FrenchText = this.cbxLighting.SelectedItem.ToString();
+                Decimal.TryParse(ca.pelleria.gc.VELVARIX.ERS.Resources.Labels.cbxLightingValue.Split(';')[cbxLighting.SelectedIndex], out lighting.Value);
                 Helper.Source = "NES";
             }
         }
@@ -1012,10 +1012,10 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                 if (selectedLight == 0)
                 {
                     this.cbxLighting.SelectedIndex = 0;
-                    CodeTextAndValue charged = ((ErsProgram)programInstance).ErsOptions.ReducedOperatingConditions.Lighting;
-                    charged.FrenchText = "25 % -75 % LFC ou DEL";
-                    charged.EnglishText = "25% - 75% CFL or LED";
-                    Decimal.TryParse(dvalues[cbxLighting.SelectedIndex], out charged.Value);
+                    CodeTextAndValue lighting = ((ErsProgram)programInstance).ErsOptions.ReducedOperatingConditions.Lighting;
+                    lighting.FrenchText = "25 % -75 % LFC ou DEL";
+                    lighting.EnglishText = "25% - 75% CFL or LED";
+                    Decimal.TryParse(dvalues[cbxLighting.SelectedIndex], out lighting.Value);
                 }
 
 

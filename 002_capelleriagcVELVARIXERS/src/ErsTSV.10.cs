@@ -551,8 +551,8 @@ namespace ca.pelleria.gc.VELVARIX.ERS
         {
             // This call runs before the null checks below. The first entry must exist whether or
             // not it has air conditioning.
-            Type2SystemValues T2Sval = new Type2SystemValues();
-            GetType2SysValues(HeatingCoolingBaseList[0], T2Sval);
+            Type2SystemValues type2Values = new Type2SystemValues();
+            GetType2SysValues(HeatingCoolingBaseList[0], type2Values);
             if (HeatingCoolingBaseList[0].Type2 != null && HeatingCoolingBaseList[0].Type2.AirConditioning != null)
             {
                 // The month count is the inclusive distance between the start and end codes. Start

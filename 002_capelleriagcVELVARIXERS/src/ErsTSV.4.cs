@@ -510,7 +510,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
         private decimal CeilIns()
         {
             // Uses the base R-value of every ceiling.
-            return GetCeilinglnsulation(CeilingBaseList, false);
+            return GetCeilingInsulation(CeilingBaseList, false);
         }
 
         /// <summary>
@@ -521,7 +521,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
         {
             // Uses the same base ceiling list; an upgraded R-value replaces a base one only for
             // ceilings that have a matching Id in CeilingUpgradeList.
-            return GetCeilinglnsulation(CeilingBaseList, true);
+            return GetCeilingInsulation(CeilingBaseList, true);
         }
 
         /// <summary>
@@ -531,7 +531,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
         /// ceiling found by Id in CeilingUpgradeList uses the upgraded R-value; any other ceiling
         /// keeps its base value.
         /// </summary>
-        private decimal GetCeilinglnsulation(List<Ceiling> CeilingLST, bool modeUpgrade)
+        private decimal GetCeilingInsulation(List<Ceiling> CeilingLST, bool modeUpgrade)
         {
             //Declare local variables
             decimal sumAreaRSI = new decimal();

@@ -1118,12 +1118,12 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             }
 
         }
-        static void fillWindowCharacteristics(WindowUserDefined overallPedigree,  string glazingType, string windowStyle , string fillGas, string lowECoating)
+        static void fillWindowCharacteristics(WindowUserDefined window,  string glazingType, string windowStyle , string fillGas, string lowECoating)
         {
-            overallPedigree.GlazingType.Code = glazingType;
-            overallPedigree.WindowStyle.Code = windowStyle;
-            overallPedigree.FillGas.Code = fillGas;
-            overallPedigree.LowECoating.Code = lowECoating;
+            window.GlazingType.Code = glazingType;
+            window.WindowStyle.Code = windowStyle;
+            window.FillGas.Code = fillGas;
+            window.LowECoating.Code = lowECoating;
         }
 
         /// <summary>

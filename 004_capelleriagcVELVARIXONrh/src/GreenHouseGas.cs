@@ -33,9 +33,9 @@ namespace ca.pelleria.gc.VELVARIX.ONrh {
             ghgNaturalGas = new List<GHG>();
             decimal factor = 0m;
 
-            foreach (XElement xele in doc.Root.Elements("province")) {
+            foreach (XElement provElement in doc.Root.Elements("province")) {
                 ghg = new GHG();
-                string val = xele.Value.ToString();
+                string val = provElement.Value.ToString();
                 factor = 0m;
                 // A value that does not parse leaves factor at zero, so a malformed entry yields a
                 // zero factor instead of an exception.
@@ -43,9 +43,9 @@ namespace ca.pelleria.gc.VELVARIX.ONrh {
                 ghg.Value = factor;
                 // A missing nameEn, nameFr or code attribute throws here, because Attribute
                 // returns null.
-                ghg.KeyEn = xele.Attribute("nameEn").Value.ToString();
-                ghg.KeyFr = xele.Attribute("nameFr").Value.ToString();
-                ghg.Code = xele.Attribute("code").Value.ToString();
+                ghg.KeyEn = provElement.Attribute("nameEn").Value.ToString();
+                ghg.KeyFr = provElement.Attribute("nameFr").Value.ToString();
+                ghg.Code = provElement.Attribute("code").Value.ToString();
                 ghgNaturalGas.Add(ghg);
             }
 
@@ -54,14 +54,14 @@ namespace ca.pelleria.gc.VELVARIX.ONrh {
             doc = XDocument.Load(RestoreFileStream("GHGElectricity.xml"));
             ghgElectricity = new List<GHG>();
 
-            foreach (XElement xele in doc.Root.Elements("province")) {
+            foreach (XElement provElement in doc.Root.Elements("province")) {
                 ghg = new GHG();
                 factor = 0m;
-                decimal.TryParse(xele.Value, out factor);
+                decimal.TryParse(provElement.Value, out factor);
                 ghg.Value = factor;
-                ghg.KeyEn = xele.Attribute("nameEn").Value.ToString();
-                ghg.KeyFr = xele.Attribute("nameFr").Value.ToString();
-                ghg.Code = xele.Attribute("code").Value.ToString();
+                ghg.KeyEn = provElement.Attribute("nameEn").Value.ToString();
+                ghg.KeyFr = provElement.Attribute("nameFr").Value.ToString();
+                ghg.Code = provElement.Attribute("code").Value.ToString();
                 ghgElectricity.Add(ghg);
             }
 
@@ -70,13 +70,13 @@ namespace ca.pelleria.gc.VELVARIX.ONrh {
             doc = XDocument.Load(RestoreFileStream("GHGOilPropanWood.xml"));
             ghgOilPropanWood = new List<GHG>();
 
-            foreach (XElement xele in doc.Root.Elements("fuelType")) {
+            foreach (XElement fuelTypeElement in doc.Root.Elements("fuelType")) {
                 ghg = new GHG();
                 factor = 0m;
-                decimal.TryParse(xele.Value, out factor);
+                decimal.TryParse(fuelTypeElement.Value, out factor);
                 ghg.Value = factor;
-                ghg.KeyEn = xele.Attribute("nameEn").Value.ToString();
-                ghg.KeyFr = xele.Attribute("nameFr").Value.ToString();
+                ghg.KeyEn = fuelTypeElement.Attribute("nameEn").Value.ToString();
+                ghg.KeyFr = fuelTypeElement.Attribute("nameFr").Value.ToString();
                 ghgOilPropanWood.Add(ghg);
             }
 

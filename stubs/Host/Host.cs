@@ -30,11 +30,11 @@ namespace Host
         [STAThread]
         public static int Main(string[] args)
         {
-            string[] valued = { "--window-ac", "--write-updates" };
+            string[] optionsWithValue = { "--window-ac", "--write-updates" };
             Func<string, bool> has = option => args.Contains(option);
             Func<string, string> value = option => args.SkipWhile(a => a != option).Skip(1).FirstOrDefault();
-            List<string> files = args.Where((a, i) => !a.StartsWith("--") && (i == 0 || !valued.Contains(args[i - 1]))).ToList();
-            if (files.Count != 2 || valued.Any(o => has(o) && value(o) == null))
+            List<string> files = args.Where((a, i) => !a.StartsWith("--") && (i == 0 || !optionsWithValue.Contains(args[i - 1]))).ToList();
+            if (files.Count != 2 || optionsWithValue.Any(o => has(o) && value(o) == null))
             {
                 Console.WriteLine(Usage);
                 return 2;
