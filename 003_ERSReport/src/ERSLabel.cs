@@ -147,7 +147,7 @@ namespace ERSReport
             }
             catch
             {
-                ERSFieldError herField = new ERSFieldError
+                ERSFieldError fieldError = new ERSFieldError
             {
                 ErrorCode = "S10006",
                 FieldName = ERSMessages.S10006,
@@ -155,7 +155,7 @@ namespace ERSReport
             };
             // The error is added before the throw, so a caller that keeps this instance can read
             // it from reportERS.
-            reportERS.FieldErrorList.Add(herField);
+            reportERS.FieldErrorList.Add(fieldError);
             throw new Exception(ResourcesLibrary.ErrorMessages.Correct_H2K_file);
             }
         }
@@ -356,7 +356,7 @@ namespace ERSReport
 
         private void TextBesideQR(PdfContentByte cb)
         {
-            ColumnText ctBes = new ColumnText(cb);
+            ColumnText ctBesideQr = new ColumnText(cb);
             float bSpBP = 0f;
             float bSpAP = 4.5f;
             float leading = 8f;
@@ -395,16 +395,16 @@ namespace ERSReport
                 SpacingAfter = bSpAP
             };
 
-            ctBes.AddElement(p);
+            ctBesideQr.AddElement(p);
 
-            Phrase phraseBesQr = new Phrase(8, ERSLabels.Your_utility_bills_may_be_higher, itFont.GetBlack(9));
+            Phrase phraseBesideQr = new Phrase(8, ERSLabels.Your_utility_bills_may_be_higher, itFont.GetBlack(9));
 
-            phraseBesQr.Add(Chunk.NEWLINE);
-            phraseBesQr.Add(Chunk.NEWLINE);
+            phraseBesideQr.Add(Chunk.NEWLINE);
+            phraseBesideQr.Add(Chunk.NEWLINE);
             #region 20170317
-            phraseBesQr.Add(new Chunk(string.Format("{0} ", ERSLabels.Quality_Assured_By), itFont.GetBlackBold(10)));
-            phraseBesQr.Add(new Chunk(reportERS.HouseOutput.HouseInfo.Company, itFont.ArialNarrowBlack10));
-            ph = phraseBesQr;
+            phraseBesideQr.Add(new Chunk(string.Format("{0} ", ERSLabels.Quality_Assured_By), itFont.GetBlackBold(10)));
+            phraseBesideQr.Add(new Chunk(reportERS.HouseOutput.HouseInfo.Company, itFont.ArialNarrowBlack10));
+            ph = phraseBesideQr;
             // The builder line appears only when the file number's fifth character is N or n and a
             // builder name is present. Shorter file numbers skip the check.
             if (reportERS.HouseOutput.HouseInfo.FileNumber.Length > 4)
@@ -435,11 +435,11 @@ namespace ERSReport
                 SpacingBefore = bSpBP,
                 SpacingAfter = bSpAP
             };
-            ctBes.AddElement(p);
+            ctBesideQr.AddElement(p);
 
             int status = 0;
             int nTry = 0;
-            ctBes.ExtraParagraphSpace = 1;
+            ctBesideQr.ExtraParagraphSpace = 1;
             // The column bounds are set on the first pass only. Each pass resets YLine to the
             // column top before Go writes whatever text remains.
             while (ColumnText.HasMoreText(status))
@@ -447,15 +447,15 @@ namespace ERSReport
 
                 if (nTry == 0)
                 {
-                    ctBes.SetSimpleColumn(xTopPage + Utilities.InchesToPoints(xHouseMargin),
+                    ctBesideQr.SetSimpleColumn(xTopPage + Utilities.InchesToPoints(xHouseMargin),
                                 yPhrase - 20f,
                                 xTopPage + Utilities.InchesToPoints(xHouseWidth + xHouseMargin),
                                 yThirdChuckOfText);
                     nTry++;
                 }
 
-                ctBes.YLine = yThirdChuckOfText;
-                status = ctBes.Go();
+                ctBesideQr.YLine = yThirdChuckOfText;
+                status = ctBesideQr.Go();
             }
         }
 

@@ -70,10 +70,10 @@ namespace ERSReport
             try
             {
                 MemoryStream msPdfStream = new MemoryStream();
-                XDocument xlH2KFile = new XDocument();
-                xlH2KFile = XDocument.Load(housePath);
+                XDocument houseXml = new XDocument();
+                houseXml = XDocument.Load(housePath);
                 HouseFile hf = new HouseFile();
-                hf.Load(xlH2KFile, null);
+                hf.Load(houseXml, null);
                 // This runs only after the file has loaded. If loading throws,
                 // currentThreadCulture stays empty and the final restore is skipped, because no
                 // culture was changed.

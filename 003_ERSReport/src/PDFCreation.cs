@@ -30,60 +30,60 @@ namespace ERSReport
             // Keys run 1–6, because ++i starts counting at 1. Keys 1–3 are English and 4–6 French,
             // in the order ERSReport, HOISReport, SRUReport. Each value holds five strings in this
             // order: namespace, assembly name, "Report", localized label, culture code.
-            Dictionary<int, List<string>> dxls = new Dictionary<int, List<string>>();
+            Dictionary<int, List<string>> reports = new Dictionary<int, List<string>>();
 
-            string xlNamespace = "ERSReport";
+            string reportNamespace = "ERSReport";
             int i = 0;
 
-            List<string> xlFile = new List<string>();
-            xlFile.Add(xlNamespace);
-            xlFile.Add("ERSReport");//from assemly name  "ERSReport"
-            xlFile.Add("Report");//from xliff file
-            xlFile.Add(Labels.DLL_lblERSLabel_EN);
-            xlFile.Add("EN");
-            dxls.Add(++i, xlFile);
+            List<string> reportEntry = new List<string>();
+            reportEntry.Add(reportNamespace);
+            reportEntry.Add("ERSReport");//from assemly name  "ERSReport"
+            reportEntry.Add("Report");//from xliff file
+            reportEntry.Add(Labels.DLL_lblERSLabel_EN);
+            reportEntry.Add("EN");
+            reports.Add(++i, reportEntry);
 
-            xlFile = new List<string>();
-            xlFile.Add(xlNamespace);
-            xlFile.Add("HOISReport");
-            xlFile.Add("Report");
-            xlFile.Add(Labels.DLL_lblHOISReport_EN);
-            xlFile.Add("EN");
-            dxls.Add(++i, xlFile);
+            reportEntry = new List<string>();
+            reportEntry.Add(reportNamespace);
+            reportEntry.Add("HOISReport");
+            reportEntry.Add("Report");
+            reportEntry.Add(Labels.DLL_lblHOISReport_EN);
+            reportEntry.Add("EN");
+            reports.Add(++i, reportEntry);
 
-            xlFile = new List<string>();
-            xlFile.Add(xlNamespace);
-            xlFile.Add("SRUReport");
-            xlFile.Add("Report");
-            xlFile.Add(Labels.DLL_lblSimplifyUPGReport_EN);
-            xlFile.Add("EN");
-            dxls.Add(++i, xlFile);
+            reportEntry = new List<string>();
+            reportEntry.Add(reportNamespace);
+            reportEntry.Add("SRUReport");
+            reportEntry.Add("Report");
+            reportEntry.Add(Labels.DLL_lblSimplifyUPGReport_EN);
+            reportEntry.Add("EN");
+            reports.Add(++i, reportEntry);
 
-            xlFile = new List<string>();
-            xlFile.Add(xlNamespace);
-            xlFile.Add("ERSReport");
-            xlFile.Add("Report");
-            xlFile.Add(Labels.DLL_lblERSLabel_FR);
-            xlFile.Add("FR");
-            dxls.Add(++i, xlFile);
+            reportEntry = new List<string>();
+            reportEntry.Add(reportNamespace);
+            reportEntry.Add("ERSReport");
+            reportEntry.Add("Report");
+            reportEntry.Add(Labels.DLL_lblERSLabel_FR);
+            reportEntry.Add("FR");
+            reports.Add(++i, reportEntry);
 
-            xlFile = new List<string>();
-            xlFile.Add(xlNamespace);
-            xlFile.Add("HOISReport");
-            xlFile.Add("Report");
-            xlFile.Add(Labels.DLL_lblHOISReport_FR);
-            xlFile.Add("FR");
-            dxls.Add(++i, xlFile);
+            reportEntry = new List<string>();
+            reportEntry.Add(reportNamespace);
+            reportEntry.Add("HOISReport");
+            reportEntry.Add("Report");
+            reportEntry.Add(Labels.DLL_lblHOISReport_FR);
+            reportEntry.Add("FR");
+            reports.Add(++i, reportEntry);
 
-            xlFile = new List<string>();
-            xlFile.Add(xlNamespace);
-            xlFile.Add("SRUReport");
-            xlFile.Add("Report");
-            xlFile.Add(Labels.DLL_lblSimplifyUPGReport_FR);
-            xlFile.Add("FR");
-            dxls.Add(++i, xlFile);
+            reportEntry = new List<string>();
+            reportEntry.Add(reportNamespace);
+            reportEntry.Add("SRUReport");
+            reportEntry.Add("Report");
+            reportEntry.Add(Labels.DLL_lblSimplifyUPGReport_FR);
+            reportEntry.Add("FR");
+            reports.Add(++i, reportEntry);
 
-            return dxls;
+            return reports;
         }
     }
 }

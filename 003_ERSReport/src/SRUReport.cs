@@ -66,13 +66,13 @@ namespace ERSReport
             {
                 CultureInfo selectedCulture;
                 MemoryStream msPdfStream = new MemoryStream();
-                XDocument xlH2KFile = new XDocument();
+                XDocument houseXml = new XDocument();
                 // The load uses the trimmed path, while File.Exists and the name derivation use
                 // the path as given.
-                xlH2KFile = XDocument.Load(housePath.Trim());
+                houseXml = XDocument.Load(housePath.Trim());
                 string cultureFile = string.Empty;
                 HouseFile hf = new HouseFile();
-                hf.Load(xlH2KFile, null);
+                hf.Load(houseXml, null);
                 // CurrentCulture is set to the UI culture before validation, then replaced by the
                 // selected culture below.
                 Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture;
@@ -116,7 +116,7 @@ namespace ERSReport
                     sruReport.SelectedCulture = selectedCulture.Name;
 
                     //create simplified upgrade report
-                    sruReport.CreateSuReport(msPdfStream, hf, xlH2KFile);
+                    sruReport.CreateSuReport(msPdfStream, hf, houseXml);
 
                     //Check errors while creation of simplified Upgrade report.
                     if (sruReport.RURFieldErrorList.Count > 0)

@@ -64,13 +64,13 @@ namespace ERSReport
             {
                 CultureInfo selectedCulture;
                 MemoryStream msPdfStream = new MemoryStream();
-                XDocument xlH2KFile = new XDocument();
+                XDocument houseXml = new XDocument();
                 // The load uses the trimmed path, while File.Exists and the name derivation use
                 // the path as given.
-                xlH2KFile = XDocument.Load(housePath.Trim());
+                houseXml = XDocument.Load(housePath.Trim());
                 string cultureFile = string.Empty;
                 HouseFile hf = new HouseFile();
-                hf.Load(xlH2KFile, null);
+                hf.Load(houseXml, null);
                 // CurrentCulture is set to the UI culture before validation, then replaced by the
                 // selected culture below.
                 Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture;
@@ -117,7 +117,7 @@ namespace ERSReport
                     ersUpgradeReport.SelectedCulture = selectedCulture.Name;
 
                     //create upgrade report
-                    ersUpgradeReport.CreateUpgradeReport(msPdfStream, hf, xlH2KFile);
+                    ersUpgradeReport.CreateUpgradeReport(msPdfStream, hf, houseXml);
 
                     //Check errors while creation of Upgrade report.
                     if (ersUpgradeReport.RURFieldErrorList.Count > 0)

@@ -1575,7 +1575,7 @@ namespace ERSReport.Reports
             component.HeaderTable = TableType6();
             component.ComponentTable = TableType6Structure();
 
-            var mainEference = string.Empty;
+            var mainEfficiency = string.Empty;
             var cellText = HOISLabels.N_A;
             foreach (var item in reportHOIS.HouseOutput.HouseComponentsList.Heating.HeatingList)
             {
@@ -1593,8 +1593,8 @@ namespace ERSReport.Reports
                 }
                 component.ComponentTable.AddCell(TableCellColRest(cellText));
                 // The efficiency and its unit are joined with no space between them.
-                mainEference = string.Format("{0}{1}", item.efficiency_level, item.EfficiencyUnit);
-                component.ComponentTable.AddCell(TableCellColRest(mainEference));
+                mainEfficiency = string.Format("{0}{1}", item.efficiency_level, item.EfficiencyUnit);
+                component.ComponentTable.AddCell(TableCellColRest(mainEfficiency));
             }
             var designHeatOutPut = new decimal();
             // An unset design heating rate prints as 0 rather than N/A.

@@ -152,15 +152,15 @@ namespace ERSReport.Reports
             // (46.8 pt). A PdfPCell built from an Image does not fit the image to the cell, so the
             // icon overhangs about 23 pt into the text cell. The 0.52 in (37.44 pt) left padding
             // below keeps the text clear of it.
-            float[] arrr = { Utilities.InchesToPoints(0.33f), ContentWidth - Utilities.InchesToPoints(0.33f)};
-            table.SetWidths(arrr);
-            table.SetTotalWidth(arrr);
+            float[] widths = { Utilities.InchesToPoints(0.33f), ContentWidth - Utilities.InchesToPoints(0.33f)};
+            table.SetWidths(widths);
+            table.SetTotalWidth(widths);
             table.LockedWidth = true;
 
             //Analylist Icon
-            Image sme = Utility.SetImage(iconName, "");
-            sme.ScaleAbsolute(Utilities.InchesToPoints(0.65f), Utilities.InchesToPoints(0.65f));
-            c1 = new PdfPCell(sme);
+            Image icon = Utility.SetImage(iconName, "");
+            icon.ScaleAbsolute(Utilities.InchesToPoints(0.65f), Utilities.InchesToPoints(0.65f));
+            c1 = new PdfPCell(icon);
             c1.BorderWidth = 0;
             table.AddCell(c1);
 
@@ -224,9 +224,9 @@ namespace ERSReport.Reports
                     ElementList list = ParseToElementListLocal(string.Format("<body style='font-size: 10pt;  font-family: arial narrow; line-height: 1.0;'>{0}</body>", AdvisorComments.Replace("\r\n", "<br />")), "");
 
                     PdfPTable table = new PdfPTable(1);
-                    float[] arrr = { ContentWidth };
-                    table.SetWidths(arrr);
-                    table.SetTotalWidth(arrr);
+                    float[] widths = { ContentWidth };
+                    table.SetWidths(widths);
+                    table.SetTotalWidth(widths);
                     table.LockedWidth = true;
                     Phrase p_analyst = new Phrase();
 
@@ -247,9 +247,9 @@ namespace ERSReport.Reports
                 catch (Exception ex)
                 {
                     PdfPTable table = new PdfPTable(1);
-                    float[] arrr = { ContentWidth };
-                    table.SetWidths(arrr);
-                    table.SetTotalWidth(arrr);
+                    float[] widths = { ContentWidth };
+                    table.SetWidths(widths);
+                    table.SetTotalWidth(widths);
                     table.LockedWidth = true;
                     Phrase p_analyst = new Phrase();
                     PdfPCell c1 = new PdfPCell(new Phrase(ex.Message, itFont.GetBlack(10)));
@@ -359,9 +359,9 @@ namespace ERSReport.Reports
             PdfPCell c1;
 
             PdfPTable table = new PdfPTable(2);
-            float[] arrr = { Utilities.InchesToPoints(0.58f), ContentWidth - Utilities.InchesToPoints(0.58f) };
-            table.SetWidths(arrr);
-            table.SetTotalWidth(arrr);
+            float[] widths = { Utilities.InchesToPoints(0.58f), ContentWidth - Utilities.InchesToPoints(0.58f) };
+            table.SetWidths(widths);
+            table.SetTotalWidth(widths);
             table.LockedWidth = true;
 
             // The QR image is scaled to exactly the 0.58 in (41.76 pt) first column, and that cell
@@ -441,25 +441,25 @@ namespace ERSReport.Reports
         /// </summary>
         public void getUniqueBulletList(UpgradeItem upgrade)
         {
-            Dictionary<string,string> bullerCumul = new Dictionary<string, string>();
-            Dictionary<string, string> UpgradetemBLList;
+            Dictionary<string,string> bulletsSoFar = new Dictionary<string, string>();
+            Dictionary<string, string> upgradeBullets;
             foreach (UpgradeOption option in upgrade.OptionList)
             {
-                UpgradetemBLList = new Dictionary<string, string>();
+                upgradeBullets = new Dictionary<string, string>();
                 foreach (KeyValuePair<string, string> bulletText in option.BulletTextList)
                 {
                     if (String.IsNullOrEmpty(bulletText.Key) == false)
                     {
-                        if (bullerCumul.Any(cus => cus.Key == bulletText.Key) == false)
+                        if (bulletsSoFar.Any(cus => cus.Key == bulletText.Key) == false)
                         {
-                            UpgradetemBLList.Add(bulletText.Key, bulletText.Value);
-                            bullerCumul.Add(bulletText.Key, bulletText.Value);
+                            upgradeBullets.Add(bulletText.Key, bulletText.Value);
+                            bulletsSoFar.Add(bulletText.Key, bulletText.Value);
                         }
                     }
                 }
                 // A new dictionary is assigned here rather than entries being removed, because the
                 // loop above is enumerating the original.
-                option.BulletTextList = UpgradetemBLList;
+                option.BulletTextList = upgradeBullets;
                 
             }
         }
@@ -477,9 +477,9 @@ namespace ERSReport.Reports
             float y = yTop - Utilities.InchesToPoints(.65f) - Utilities.InchesToPoints(.18f); ;
 
             PdfPTable table = new PdfPTable(1);
-            float[] arrr = { ContentWidth };
-            table.SetWidths(arrr);
-            table.SetTotalWidth(arrr);
+            float[] widths = { ContentWidth };
+            table.SetWidths(widths);
+            table.SetTotalWidth(widths);
             table.LockedWidth = true;
             PdfPCell c1;
 

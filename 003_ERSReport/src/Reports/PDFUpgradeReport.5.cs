@@ -110,22 +110,22 @@ namespace ERSReport.Reports
             OperatingConditionsTable();
             // START_COLUMN counts as having more text, so the loop calls Go at least once.
             var status = ColumnText.START_COLUMN;
-            urs.ExtraParagraphSpace = 1f;
+            operatingConditionsColumn.ExtraParagraphSpace = 1f;
             // The column runs from 0.7 in below yTop down to the page bottom, spanning the content
             // width.
-            urs.SetSimpleColumn(xLeft,
+            operatingConditionsColumn.SetSimpleColumn(xLeft,
                 Utilities.InchesToPoints(0f),
                 xLeft + ContentWidth,
                 yTop - Utilities.InchesToPoints(.7f));
             // The canvas colours are set before Go so anything the column draws uses the same
             // green as the other outlines.
-            urs.Canvas.SetColorFill(new BaseColor(153, 204, 0));
-            urs.Canvas.SetColorStroke(new BaseColor(153, 204, 0));
+            operatingConditionsColumn.Canvas.SetColorFill(new BaseColor(153, 204, 0));
+            operatingConditionsColumn.Canvas.SetColorStroke(new BaseColor(153, 204, 0));
             while (ColumnText.HasMoreText(status))
             {
                 try
                 {
-                   status = urs.Go();                  
+                   status = operatingConditionsColumn.Go();                  
                 }
                 catch (Exception Ex)
                 {
@@ -135,7 +135,7 @@ namespace ERSReport.Reports
 
             // The utility-bills note goes into a fixed area whose top is 8.5 in below yTop,
             // independent of where the text above ended.
-            urs.SetSimpleColumn(Utilities.InchesToPoints(0.69f),
+            operatingConditionsColumn.SetSimpleColumn(Utilities.InchesToPoints(0.69f),
             Utilities.InchesToPoints(0f),
             Utilities.InchesToPoints(7.81f),
                 yTop - Utilities.InchesToPoints(8.5f));
@@ -144,22 +144,22 @@ namespace ERSReport.Reports
             Paragraph paragraph = new Paragraph();
             paragraph.FirstLineIndent = 0f;
             paragraph = pdfUtility.InsertItalic(URLabels.s06_fr043_t001_billsinfo, URLabels.s01_fr043_t001_note3_2, paragraph, 10f);
-            urs.AddElement(InformationTable(URLabels.s06_fr042_t001_utilitybills, paragraph, Image_information, 2f, 2f, ContentWidth));
-            status = urs.Go();
+            operatingConditionsColumn.AddElement(InformationTable(URLabels.s06_fr042_t001_utilitybills, paragraph, Image_information, 2f, 2f, ContentWidth));
+            status = operatingConditionsColumn.Go();
         }
 
         private void CreateDocumentTitle()
         {
             var headerText = new Paragraph($"{URLabels.s02_fr042_t001_opcon.ToUpper()}", itFont.GetFontColorBold(14f, this.itFont.GetGreen()));
             headerText.SpacingAfter = Utilities.InchesToPoints(0.18f);
-            urs.AddElement(headerText);
+            operatingConditionsColumn.AddElement(headerText);
         }
         private void CreatesTextBlock(string text)
         {
             var p = new Paragraph($"{text}", this.itFont.GetBlack(10));
             p.SpacingAfter = Utilities.InchesToPoints(.1f);
             p.Leading = 12;
-            urs.AddElement(p);
+            operatingConditionsColumn.AddElement(p);
         }
 
         private void OperatingConditionsTable()
@@ -195,7 +195,7 @@ namespace ERSReport.Reports
                 cell = new PdfPCell(SingleOperatingConditionsTable(operatingConditions));
                 cell.Border = 0;
                 table.AddCell(cell);
-            urs.AddElement(table);
+            operatingConditionsColumn.AddElement(table);
         }
         private PdfPTable SingleOperatingConditionsTable(OperatingConditions OpratingConditionsData)
         {

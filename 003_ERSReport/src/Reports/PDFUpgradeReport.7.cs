@@ -177,7 +177,7 @@ namespace ERSReport.Reports
                         w.PageEvent = ev;
                         docPdf.Open();
                         cb = w.DirectContent;
-                        urs = new ColumnText(cb);
+                        operatingConditionsColumn = new ColumnText(cb);
                         pdfUtility = new iTextUtility();
                         pdfUtility.cb = w.DirectContent;
                         w.AddViewerPreference(PdfName.DISPLAYDOCTITLE, new PdfBoolean(true));

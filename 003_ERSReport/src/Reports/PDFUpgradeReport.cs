@@ -19,7 +19,7 @@ namespace ERSReport.Reports
 
         private ColumnText ct;
         private float table_y;
-        private ColumnText urs;
+        private ColumnText operatingConditionsColumn;
 
 
         private iTextUtility pdfUtility;
@@ -223,13 +223,13 @@ namespace ERSReport.Reports
                 result.SetTotalWidth(widths);
                 result.LockedWidth = true;
 
-                ERSRatingScale fancyBalls = new ERSRatingScale("");
+                ERSRatingScale ratingScale = new ERSRatingScale("");
                 int spacer = 292;
 
-                fancyBalls.HouseRating = ERSHouseBO.StringToFloat(reportUR.HouseOutput.RatingCurrent.ToString());
-                fancyBalls.HouseReferenceRating = ERSHouseBO.StringToFloat(reportUR.HouseOutput.RatingReference.ToString());
-                fancyBalls.xLeft = xLeft + Utilities.InchesToPoints(0.03f);
-                fancyBalls.yTop = spacer;
+                ratingScale.HouseRating = ERSHouseBO.StringToFloat(reportUR.HouseOutput.RatingCurrent.ToString());
+                ratingScale.HouseReferenceRating = ERSHouseBO.StringToFloat(reportUR.HouseOutput.RatingReference.ToString());
+                ratingScale.xLeft = xLeft + Utilities.InchesToPoints(0.03f);
+                ratingScale.yTop = spacer;
 
                 // This column flows down from the table top, while the chevron, the
                 // energy-intensity box and the GHG scale sit at fixed page coordinates. The spacer
@@ -419,21 +419,21 @@ namespace ERSReport.Reports
 
 
             //The Shevron
-            ERSRatingScale HTrating = new ERSRatingScale("");
+            ERSRatingScale ratingScale = new ERSRatingScale("");
             // This is a new ColumnText local to this method. It hides the ct field, which
             // CreateChevron does not receive.
             ColumnText ct = new ColumnText(cb);
 
-            HTrating.HouseRating = ERSHouseBO.StringToFloat(reportUR.HouseOutput.RatingCurrent.ToString());
-            HTrating.HouseReferenceRating = ERSHouseBO.StringToFloat(reportUR.HouseOutput.RatingReference.ToString());
+            ratingScale.HouseRating = ERSHouseBO.StringToFloat(reportUR.HouseOutput.RatingCurrent.ToString());
+            ratingScale.HouseReferenceRating = ERSHouseBO.StringToFloat(reportUR.HouseOutput.RatingReference.ToString());
 
             // Set the rating graph location
-            HTrating.xLeft = xLeft + Utilities.InchesToPoints(0.03f);
-            HTrating.yTop = spacer;
+            ratingScale.xLeft = xLeft + Utilities.InchesToPoints(0.03f);
+            ratingScale.yTop = spacer;
 
-            HTrating.cb = cb;
+            ratingScale.cb = cb;
 
-            HTrating.CreateChevron(ct);
+            ratingScale.CreateChevron(ct);
 
             RatedEnergyIntensity();
 
@@ -444,15 +444,15 @@ namespace ERSReport.Reports
             pdfUtility.WriteTextOneLine(phrase, xLeft, Utilities.InchesToPoints(2.5f), Utilities.InchesToPoints(7.12f), Utilities.InchesToPoints(0.1f), 0);
 
             //Rating Graph GHG
-            ERSScaleRatingGHG fancyBallsGHG = new ERSScaleRatingGHG();
+            ERSScaleRatingGHG ghgRatingScale = new ERSScaleRatingGHG();
             {
-                fancyBallsGHG.cb = cb;
-                fancyBallsGHG.CurrentGHG = (float)reportUR.HouseOutput.GreenHouseGasEmission;
-                fancyBallsGHG.PotencialGHG = (float)reportUR.HouseOutput.UGRGreenHouseGasEmission;
-                fancyBallsGHG.xLeft = xLeft + Utilities.InchesToPoints(0.03f);
-                fancyBallsGHG.yTop = Utilities.InchesToPoints(1.45f);
+                ghgRatingScale.cb = cb;
+                ghgRatingScale.CurrentGHG = (float)reportUR.HouseOutput.GreenHouseGasEmission;
+                ghgRatingScale.PotencialGHG = (float)reportUR.HouseOutput.UGRGreenHouseGasEmission;
+                ghgRatingScale.xLeft = xLeft + Utilities.InchesToPoints(0.03f);
+                ghgRatingScale.yTop = Utilities.InchesToPoints(1.45f);
 
-                fancyBallsGHG.DrawRatingGHG();
+                ghgRatingScale.DrawRatingGHG();
             }
         }
 

@@ -385,9 +385,9 @@ namespace ERSReport.Reports //House Report
                     {
                         blackAndWhiteBmp.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                     }
-                    catch (Exception jokijo)
+                    catch (Exception ex)
                     {
-                        string spuria = jokijo.Message;
+                        string message = ex.Message;
                     }
                 }
             }

@@ -755,7 +755,7 @@ namespace ERSReport.SimplRUReport
             int UpgradeCount = upgradelist.Count;
             if (UpgradeCount > 0)
             {
-                PdfPTable noMore;
+                PdfPTable iconCaptionsTable;
 
                 string textForLastCell;
                 // With fewer than five items, every item gets a slot and the table has exactly
@@ -763,14 +763,14 @@ namespace ERSReport.SimplRUReport
                 // count must match the cells added, because a PdfPTable writes only complete rows.
                 if (UpgradeCount < 5)
                 {
-                    noMore = new PdfPTable(UpgradeCount);
-                    noMore.TotalWidth = UpgradeCount * _biasX;
+                    iconCaptionsTable = new PdfPTable(UpgradeCount);
+                    iconCaptionsTable.TotalWidth = UpgradeCount * _biasX;
                     textForLastCell = SRURLabels.More_details_on_next_pages;
                 }
                 else
                 {
-                    noMore = new PdfPTable(4);
-                    noMore.TotalWidth = 4*_biasX;
+                    iconCaptionsTable = new PdfPTable(4);
+                    iconCaptionsTable.TotalWidth = 4*_biasX;
                     textForLastCell = SRURLabels.Addtional_Recommendations;
                 }
                 // The fifth slot always shows the arrow icon, whatever the number of upgrades.
@@ -812,10 +812,10 @@ namespace ERSReport.SimplRUReport
                     {
                         BorderWidth = 0,
                     };
-                    noMore.AddCell(cell);
+                    iconCaptionsTable.AddCell(cell);
                     i++;
                 }
-                noMore.WriteSelectedRows(0, -1, xLeft065, iconPosition - Utilities.InchesToPoints(0.5f), cb);
+                iconCaptionsTable.WriteSelectedRows(0, -1, xLeft065, iconPosition - Utilities.InchesToPoints(0.5f), cb);
             }
         }
 
@@ -1051,13 +1051,13 @@ namespace ERSReport.SimplRUReport
 
         private PdfPTable GetAssessmentDetailsTable()
         {
-            PdfPTable cytable = new PdfPTable(3);
+            PdfPTable assessmentTable = new PdfPTable(3);
             // The table has three equal columns of 172.8 pt. The nine cells form three rows:
             // headings, values, then phone numbers.
-            float[] cywidths = new[] { ContentWidth065 / 3, ContentWidth065 / 3, ContentWidth065 / 3 };
-            cytable.SetWidths(cywidths);
-            cytable.SetTotalWidth(cywidths);
-            cytable.LockedWidth = true;
+            float[] assessmentWidths = new[] { ContentWidth065 / 3, ContentWidth065 / 3, ContentWidth065 / 3 };
+            assessmentTable.SetWidths(assessmentWidths);
+            assessmentTable.SetTotalWidth(assessmentWidths);
+            assessmentTable.LockedWidth = true;
 
             PdfPCell cell = new PdfPCell(new Phrase(SRURLabels.Assessment_date, itFont.GetBlackBold(text_size11)))
             {
@@ -1065,7 +1065,7 @@ namespace ERSReport.SimplRUReport
                 BorderWidth = 0,
                 PaddingTop = 0f
             };
-            cytable.AddCell(cell);
+            assessmentTable.AddCell(cell);
 
             cell = new PdfPCell(new Phrase(SRURLabels.Evaluated_by, itFont.GetBlackBold(text_size11)))
             {
@@ -1073,7 +1073,7 @@ namespace ERSReport.SimplRUReport
                 BorderWidth = 0,
                 PaddingTop = 0f
             };
-            cytable.AddCell(cell);
+            assessmentTable.AddCell(cell);
 
             cell = new PdfPCell(new Phrase(SRURLabels.Quality_assured_by, itFont.GetBlackBold(text_size11)))
             {
@@ -1081,7 +1081,7 @@ namespace ERSReport.SimplRUReport
                 BorderWidth = 0,
                 PaddingTop = 0f
             };
-            cytable.AddCell(cell);
+            assessmentTable.AddCell(cell);
 
             cell = new PdfPCell(new Phrase(Utility.GetFormattedDate(ReportSurHouseBo.ersProgram.ErsResults.Tsv.EntryDate.Value), itFont.GetBlack(text_size11)))
             {
@@ -1089,7 +1089,7 @@ namespace ERSReport.SimplRUReport
                 BorderWidth = 0,
                 PaddingTop = 0f
             };
-            cytable.AddCell(cell);
+            assessmentTable.AddCell(cell);
 
             cell = new PdfPCell(new Phrase(ReportSurHouseBo.ersProgram.ErsResults.Tsv.EntryBy.Value, itFont.GetBlack(text_size11)))
             {
@@ -1097,7 +1097,7 @@ namespace ERSReport.SimplRUReport
                 BorderWidth = 0,
                 PaddingTop = 0f
             };
-            cytable.AddCell(cell);
+            assessmentTable.AddCell(cell);
 
             cell = new PdfPCell(new Phrase(ReportSurHouseBo.HouseOutput.HouseInfo.Company, itFont.GetBlack(text_size11)))
             {
@@ -1105,7 +1105,7 @@ namespace ERSReport.SimplRUReport
                 BorderWidth = 0,
                 PaddingTop = 0f
             };
-            cytable.AddCell(cell);
+            assessmentTable.AddCell(cell);
 
             // There is no phone number under the date. This empty cell keeps the phone numbers
             // under the second and third headings.
@@ -1114,7 +1114,7 @@ namespace ERSReport.SimplRUReport
                 BorderWidth = 0,
                 PaddingTop = 0f
             };
-            cytable.AddCell(cell);
+            assessmentTable.AddCell(cell);
 
             cell = new PdfPCell(new Phrase(string.Format("{0} {1}", ReportSurHouseBo.ersProgram.ErsResults.Ers.EAphone.Value, ReportSurHouseBo.ersProgram.ErsResults.Ers.EAextension.Value), itFont.GetBlack(text_size11)))
             {
@@ -1122,7 +1122,7 @@ namespace ERSReport.SimplRUReport
                 BorderWidth = 0,
                 PaddingTop = 0f
             };
-            cytable.AddCell(cell);
+            assessmentTable.AddCell(cell);
 
             cell = new PdfPCell(new Phrase(string.Format("{0} {1}", ReportSurHouseBo.ersProgram.ErsResults.Ers.SOphone.Value, ReportSurHouseBo.ersProgram.ErsResults.Ers.SOextension.Value), itFont.GetBlack(text_size11)))
             {
@@ -1130,8 +1130,8 @@ namespace ERSReport.SimplRUReport
                 BorderWidth = 0,
                 PaddingTop = 0f
             };
-            cytable.AddCell(cell);
-            return cytable;
+            assessmentTable.AddCell(cell);
+            return assessmentTable;
         }
         #endregion
 
@@ -1320,11 +1320,11 @@ namespace ERSReport.SimplRUReport
             // row heights, restarting when the sum passes pageAreaHight. Any other element must be
             // a Paragraph, which counts its font size plus 2 pt for each chunk; for example, three
             // 11 pt chunks count as 39 pt.
-            foreach (object databasid in ct.CompositeElements)
+            foreach (object element in ct.CompositeElements)
             {
-                if (databasid is PdfPTable)
+                if (element is PdfPTable)
                 {
-                    PdfPTable containerTable = (PdfPTable)databasid;
+                    PdfPTable containerTable = (PdfPTable)element;
 
                     foreach (PdfPRow pdfPRow in containerTable.Rows)
                     {
@@ -1338,7 +1338,7 @@ namespace ERSReport.SimplRUReport
                 else
                 {
                     int ch;
-                    Paragraph _p = (Paragraph)databasid;
+                    Paragraph _p = (Paragraph)element;
                     for (ch = 0; ch < _p.Chunks.Count; ch++)
                     {
                         spaceTakenOnCPage = spaceTakenOnCPage + _p.Chunks[ch].Font.CalculatedSize;
@@ -1347,12 +1347,12 @@ namespace ERSReport.SimplRUReport
                 }
             }
 
-            var nextBalance = pageAreaHight - spaceTakenOnCPage;
+            var spaceLeft = pageAreaHight - spaceTakenOnCPage;
             // If the new table does not fit in the space left, a spacer 5 pt shorter than that
             // space is added so the table starts on the next page.
-            if (nextBalance < newTableHeight)
+            if (spaceLeft < newTableHeight)
             {
-                PdfPCell theSpacerCell = SpacerCell(nextBalance - 5);
+                PdfPCell theSpacerCell = SpacerCell(spaceLeft - 5);
                 theSpacerCell.Border = Rectangle.NO_BORDER;
                 theSpacerCell.BorderWidth = 0;
                 table.AddCell(theSpacerCell);
@@ -1375,12 +1375,12 @@ namespace ERSReport.SimplRUReport
                 }
             }
 
-            var nextBalance = pageAreaHight - i;
+            var spaceLeft = pageAreaHight - i;
 
             // Worked numbers: with an estimate of 615 pt, 61.8 pt remain. A 70 pt row does not
             // fit, so a 56.8 pt spacer (61.8 - 5) fills the page, and the method returns true so
             // the caller restarts the row on the next page.
-            if (nextBalance < newTableHeight)
+            if (spaceLeft < newTableHeight)
             {
                 secondColumnNeed = true;
                 PdfPTable subTable = new PdfPTable(1);
@@ -1391,7 +1391,7 @@ namespace ERSReport.SimplRUReport
                 subTable.DefaultCell.BorderWidth = 0;
 
 
-                var theSpacerCell = SpacerCell(nextBalance - 5f);
+                var theSpacerCell = SpacerCell(spaceLeft - 5f);
                 theSpacerCell.BorderWidthBottom = 0;
                 // The first row of a comment has nothing above it, so the spacer has no top edge.
                 // For later rows, the spacer draws a grey top border under the rows already
@@ -2507,12 +2507,12 @@ namespace ERSReport.SimplRUReport
 
                 // Colours are in HTML notation such as "#FFC000" and are read with
                 // ColorTranslator. Only the RGB values are used.
-                System.Drawing.Color borderKalar = System.Drawing.ColorTranslator.FromHtml(borderColor);
+                System.Drawing.Color borderRgb = System.Drawing.ColorTranslator.FromHtml(borderColor);
 
-                System.Drawing.Color bodyKalar = System.Drawing.ColorTranslator.FromHtml(fillColor);
+                System.Drawing.Color fillRgb = System.Drawing.ColorTranslator.FromHtml(fillColor);
                 cb.SetLineWidth(1);
-                cb.SetColorStroke(new BaseColor(borderKalar.R, borderKalar.G, borderKalar.B));
-                cb.SetColorFill(new BaseColor(bodyKalar.R, bodyKalar.G, bodyKalar.B));
+                cb.SetColorStroke(new BaseColor(borderRgb.R, borderRgb.G, borderRgb.B));
+                cb.SetColorFill(new BaseColor(fillRgb.R, fillRgb.G, fillRgb.B));
                 cb.FillStroke();
             }
         }
@@ -2571,7 +2571,7 @@ namespace ERSReport.SimplRUReport
         {
             yTop += Utilities.InchesToPoints(0.1f);
 
-            PdfPTable leafTable = new PdfPTable(1)
+            PdfPTable imageTable = new PdfPTable(1)
             {
                 TotalWidth = descWidth,
                 LockedWidth = true
@@ -2582,10 +2582,10 @@ namespace ERSReport.SimplRUReport
             cellDesc.BorderWidth = 0;
             cellDesc.HorizontalAlignment = Element.ALIGN_LEFT;
             cellDesc.VerticalAlignment = Element.ALIGN_BASELINE;
-            leafTable.AddCell(cellDesc);
+            imageTable.AddCell(cellDesc);
 
             // The image and text start at x = 46.8 + 270 + 15.84 = 332.64 pt.
-            leafTable.WriteSelectedRows(0, -1, xLeft065 + (ContentWidth / 2) + Utilities.InchesToPoints(0.22f), yTop - Utilities.InchesToPoints(8f), cb);
+            imageTable.WriteSelectedRows(0, -1, xLeft065 + (ContentWidth / 2) + Utilities.InchesToPoints(0.22f), yTop - Utilities.InchesToPoints(8f), cb);
 
             PdfPTable table = new PdfPTable(1)
             {
