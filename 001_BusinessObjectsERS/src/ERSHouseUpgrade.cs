@@ -210,13 +210,11 @@ namespace BusinessObjects.ERS
                     UpgradeOption UpgradeOption = new UpgradeOption();
                     bool PhotoUpgradeFlag = false;
                     bool WindUpgradeFlag = false;
-                    Generation generationUpgrade = new Generation();
-                    Generation generationComponent = new Generation();
 
                     // Only the first Generation entry of the upgrade house and of the existing
                     // house is compared.
-                    generationUpgrade = this.h2k.GetUpgradesByType<Generation>().FirstOrDefault();
-                    generationComponent = this.h2k.GetComponentsByType<Generation>().FirstOrDefault();
+                    Generation generationUpgrade = this.h2k.GetUpgradesByType<Generation>().FirstOrDefault();
+                    Generation generationComponent = this.h2k.GetComponentsByType<Generation>().FirstOrDefault();
                     UpgradeItem.UpgradeType = UpgradeType.Renewables;
                     if (generationUpgrade != null)
                     {
@@ -345,11 +343,9 @@ namespace BusinessObjects.ERS
                     {
                         UpgradeItem UpgradeItem = new UpgradeItem();
                         UpgradeOption UpgradeOption = new UpgradeOption();
-                        NaturalAirInfiltration nAirOption = new NaturalAirInfiltration();
-                        NaturalAirInfiltration nAirComponent = new NaturalAirInfiltration();
 
-                        nAirOption = this.h2k.GetUpgradesByType<NaturalAirInfiltration>().FirstOrDefault();
-                        nAirComponent = this.h2k.GetComponentsByType<NaturalAirInfiltration>().FirstOrDefault();
+                        NaturalAirInfiltration nAirOption = this.h2k.GetUpgradesByType<NaturalAirInfiltration>().FirstOrDefault();
+                        NaturalAirInfiltration nAirComponent = this.h2k.GetComponentsByType<NaturalAirInfiltration>().FirstOrDefault();
                         UpgradeItem.Order = (int)this.h2k.EnergyUpgrades.Settings.AirTightness.priority;
                         // Same rating-reduction rule as the other steps: base rating minus the
                         // upgraded rating, for both the SOC and HOC ratings.
@@ -430,11 +426,10 @@ namespace BusinessObjects.ERS
                     ERSHouseInput.ceiling calCeilingUpg = new ERSHouseInput.ceiling();
                     ERSHouseInput.ceiling calCeilingComp = new ERSHouseInput.ceiling();
                     List<Ceiling> ceilingUpgrade = new List<Ceiling>();
-                    List<Ceiling> ceilingComponent = new List<Ceiling>();
                     // Both lists use the same type filter so each upgrade ceiling is matched only
                     // against an existing ceiling of the same group.
                     List<Ceiling> ceilingUpg = this.h2k.GetUpgradesByType<Ceiling>().Where(x => x.Construction.Type.Code != "4" && x.Construction.Type.Code != "5").ToList();
-                    ceilingComponent = this.h2k.GetComponentsByType<Ceiling>().Where(x => x.Construction.Type.Code != "4" && x.Construction.Type.Code != "5").ToList();
+                    List<Ceiling> ceilingComponent = this.h2k.GetComponentsByType<Ceiling>().Where(x => x.Construction.Type.Code != "4" && x.Construction.Type.Code != "5").ToList();
                     UpgradeItem UpgradeItem = new UpgradeItem();
                     UpgradeOption UpgradeOption = new UpgradeOption();
                     // Reduction is base rating minus upgraded rating; the check above makes it
@@ -517,9 +512,8 @@ namespace BusinessObjects.ERS
                     ERSHouseInput.ceiling calCathedralUpg = new ERSHouseInput.ceiling();
                     ERSHouseInput.ceiling calCathedralComp = new ERSHouseInput.ceiling();
                     List<Ceiling> cathedralUpgrade = new List<Ceiling>();
-                    List<Ceiling> cathedralComponent = new List<Ceiling>();
                     List<Ceiling> cathedralUpg = this.h2k.GetUpgradesByType<Ceiling>().Where(x => x.Construction.Type.Code == "4" || x.Construction.Type.Code == "5").ToList();
-                    cathedralComponent = this.h2k.GetComponentsByType<Ceiling>().Where(x => x.Construction.Type.Code == "4" || x.Construction.Type.Code == "5").ToList();
+                    List<Ceiling> cathedralComponent = this.h2k.GetComponentsByType<Ceiling>().Where(x => x.Construction.Type.Code == "4" || x.Construction.Type.Code == "5").ToList();
                     UpgradeItem UpgradeItem = new UpgradeItem();
                     UpgradeItem.SOCRatingReduction = (decimal)this.ersProgram.ErsResults.Tsv.ERSRating.Value - ERSHouseBO.setStringToDecimal(this.ersProgram.ErsResults.Ers.UGRCeilingCathFlatERSRating.Value);
                     UpgradeItem.HOCRatingReduction = ERSHouseBO.setStringToDecimal(this.ersProgram.ErsResults.Tsv.HOCERSRating.Value) - ERSHouseBO.setStringToDecimal(this.ersProgram.ErsResults.Ers.HOCUGRCeilingCathFlatERSRating.Value);
@@ -591,9 +585,8 @@ namespace BusinessObjects.ERS
                     ERSHouseInput.wall calWallUpgrade = new ERSHouseInput.wall();
                     ERSHouseInput.wall calWallComponent = new ERSHouseInput.wall();
                     List<Wall> mainWallsUpg = new List<Wall>();
-                    List<Wall> mainWallsComponent = new List<Wall>();
                     List<Wall> mainWallsUpgrade = this.h2k.GetUpgradesByType<Wall>();
-                    mainWallsComponent = this.h2k.GetComponentsByType<Wall>();
+                    List<Wall> mainWallsComponent = this.h2k.GetComponentsByType<Wall>();
                     UpgradeItem UpgradeItem = new UpgradeItem();
                     UpgradeOption UpgradeOption = new UpgradeOption();
                     UpgradeItem.SOCRatingReduction = (decimal)this.ersProgram.ErsResults.Tsv.ERSRating.Value - ERSHouseBO.setStringToDecimal(this.ersProgram.ErsResults.Ers.UGRWallsERSRating.Value);
@@ -697,9 +690,8 @@ namespace BusinessObjects.ERS
                         ERSHouseInput.floor calFloorUpgrade = new ERSHouseInput.floor();
                         ERSHouseInput.floor calFloorComponent = new ERSHouseInput.floor();
                         List<Floor> floorUpgrade;
-                        List<Floor> floorComponent = new List<Floor>();
                         floorUpgrade = this.h2k.GetUpgradesByType<Floor>();
-                        floorComponent = this.h2k.GetComponentsByType<Floor>();
+                        List<Floor> floorComponent = this.h2k.GetComponentsByType<Floor>();
                         UpgradeItem UpgradeItem = new UpgradeItem();
                         UpgradeOption UpgradeOption = new UpgradeOption();
                         UpgradeItem.SOCRatingReduction = ((decimal)this.ersProgram.ErsResults.Tsv.ERSRating.Value) - ERSHouseBO.setStringToDecimal(this.ersProgram.ErsResults.Ers.UGRExposedFloorERSRating.Value);

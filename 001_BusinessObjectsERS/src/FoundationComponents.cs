@@ -59,9 +59,8 @@ namespace BusinessObjects.ERS {
 
 					// Options are appended in this order: basements, walkouts, slabs, crawlspaces,
 					// then standalone floor headers. The report lists them in the same order.
-					List<Basement> basementBase = new List<Basement>();
 					List<Basement> basementUpgrade = h2k.GetUpgradesByType<Basement>();
-					basementBase = h2k.GetComponentsByType<Basement>();
+					List<Basement> basementBase = h2k.GetComponentsByType<Basement>();
 
 					// These two holders are reused by the floor-header loop below. Each loop
 					// assigns both of them before reading them.
@@ -72,17 +71,15 @@ namespace BusinessObjects.ERS {
 						UpgradeBasement(foundationUpgrade, basementBase, upgradeItem);
 					}
 
-					List<Walkout> walkoutBase = new List<Walkout>();
 					List<Walkout> walkoutUpgrade = h2k.GetUpgradesByType<Walkout>();
-					walkoutBase = h2k.GetComponentsByType<Walkout>();
+					List<Walkout> walkoutBase = h2k.GetComponentsByType<Walkout>();
 
 					foreach (Walkout foundationUpgrade in walkoutUpgrade){
 						UpgradeWalkout(foundationUpgrade, walkoutBase, upgradeItem);
 					}
 
-					List<Slab> slabBase = new List<Slab>();
 					List<Slab> slabUpgrade = h2k.GetUpgradesByType<Slab>();
-					slabBase = h2k.GetComponentsByType<Slab>();
+					List<Slab> slabBase = h2k.GetComponentsByType<Slab>();
 					// CREATE UPGRADE ITEM
 					foreach (Slab foundationUpgrade in slabUpgrade) {
 						// Each upgraded slab is paired with the existing slab that has the same
@@ -155,16 +152,14 @@ namespace BusinessObjects.ERS {
 						}
 					}
 
-					List<Crawlspace> crawlspaceBase = new List<Crawlspace>();
 					List<Crawlspace> crawlspaceUpgrade = h2k.GetUpgradesByType<Crawlspace>();
-					crawlspaceBase = h2k.GetComponentsByType <Crawlspace> ();
+					List<Crawlspace> crawlspaceBase = h2k.GetComponentsByType <Crawlspace> ();
 					foreach (Crawlspace foundationUpgrade in crawlspaceUpgrade) {
 						UpgradeCrawlspace(foundationUpgrade, crawlspaceBase, upgradeItem);
 					}
 
-					List<ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents.FloorHeader> floorheaderBase = new List<ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents.FloorHeader>();
 					List<ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents.FloorHeader> floorheaderUpgrade = h2k.GetUpgradesByType<ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents.FloorHeader>();
-					floorheaderBase = h2k.GetComponentsByType <ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents.FloorHeader> ();
+					List<ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents.FloorHeader> floorheaderBase = h2k.GetComponentsByType <ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents.FloorHeader> ();
 					// CREATE UPGRADE ITEM
 					foreach (ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents.FloorHeader foundationUpgrade in floorheaderUpgrade) {
 						// Standalone floor headers are paired by Id in the same way as slabs.
@@ -230,8 +225,7 @@ namespace BusinessObjects.ERS {
 			// Wall sections are matched by Rank, not by position. A reordered composite still
 			// compares like with like.
 			foreach (RsiSection sectionUpgrade in foundationUpgrade.Wall.Construction.InteriorAddedInsulation.Composite) {
-				RsiSection matchedSection = new RsiSection();
-				matchedSection = matchedFoundation.Wall.Construction.InteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
+				RsiSection matchedSection = matchedFoundation.Wall.Construction.InteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
 				// A section with no match in the existing model is compared against a new
 				// RsiSection, so it is compared with that object's default values.
 				if (matchedSection == null) {
@@ -278,8 +272,7 @@ namespace BusinessObjects.ERS {
 			// interior option that has already been added.
 			upOption = new UpgradeOption();
 			foreach (RsiSection sectionUpgrade in foundationUpgrade.Wall.Construction.ExteriorAddedInsulation.Composite) {
-				RsiSection matchedSection = new RsiSection();
-				matchedSection = matchedFoundation.Wall.Construction.ExteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
+				RsiSection matchedSection = matchedFoundation.Wall.Construction.ExteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
 				if (matchedSection == null) {
 					matchedSection = new RsiSection();
 				}
@@ -318,8 +311,7 @@ namespace BusinessObjects.ERS {
 			// option is possible.
 			if (foundationUpgrade.Wall.Construction.PonyWallType != null) {
 				foreach (RsiSection sectionUpgrade in foundationUpgrade.Wall.Construction.PonyWallType.Composite) {
-					RsiSection matchedSection = new RsiSection();
-					matchedSection = matchedFoundation.Wall.Construction.PonyWallType.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
+					RsiSection matchedSection = matchedFoundation.Wall.Construction.PonyWallType.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
 					if (matchedSection == null) {
 						matchedSection = new RsiSection();
 					}
@@ -458,8 +450,7 @@ namespace BusinessObjects.ERS {
 			// Interior sections are matched by Rank. A missing existing section falls back to a
 			// new RsiSection.
 			foreach (RsiSection sectionUpgrade in foundationUpgrade.Wall.Construction.InteriorAddedInsulation.Composite) {
-				RsiSection matchedSection = new RsiSection();
-				matchedSection = matchedFoundation.Wall.Construction.InteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
+				RsiSection matchedSection = matchedFoundation.Wall.Construction.InteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
 				if (matchedSection == null) {
 					matchedSection = new RsiSection();
 				}
@@ -495,8 +486,7 @@ namespace BusinessObjects.ERS {
 			// Exterior lines get a new option so they stay separate from the interior option.
 			upOption = new UpgradeOption();
 			foreach (RsiSection sectionUpgrade in foundationUpgrade.Wall.Construction.ExteriorAddedInsulation.Composite) {
-				RsiSection matchedSection = new RsiSection();
-				matchedSection = matchedFoundation.Wall.Construction.ExteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
+				RsiSection matchedSection = matchedFoundation.Wall.Construction.ExteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
 				if (matchedSection == null) {
 					matchedSection = new RsiSection();
 				}
@@ -534,8 +524,7 @@ namespace BusinessObjects.ERS {
 			// basements.
 			if (foundationUpgrade.Wall.Construction.PonyWallType != null){
 				foreach (RsiSection sectionUpgrade in foundationUpgrade.Wall.Construction.PonyWallType.Composite) {
-					RsiSection matchedSection = new RsiSection();
-					matchedSection = matchedFoundation.Wall.Construction.PonyWallType.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
+					RsiSection matchedSection = matchedFoundation.Wall.Construction.PonyWallType.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
 					if (matchedSection == null) {
 						matchedSection = new RsiSection();
 					}
@@ -645,8 +634,7 @@ namespace BusinessObjects.ERS {
 			Crawlspace matchedCrawlspace = crawlspaceBase.FirstOrDefault(x => x.Id.Equals(crawlspaceUpgrade.Id));
 			// Test for Foundation Wall (do not test header, a seperate value calculation)
 			foreach (RsiSection sectionUpgrade in crawlspaceUpgrade.Wall.Construction.Type.Composite) {
-				RsiSection matchedSection = new RsiSection();
-				matchedSection = matchedCrawlspace.Wall.Construction.Type.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
+				RsiSection matchedSection = matchedCrawlspace.Wall.Construction.Type.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
 				if (matchedSection == null) {
 					matchedSection = new RsiSection();
 				}

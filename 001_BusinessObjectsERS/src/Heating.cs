@@ -78,8 +78,7 @@ namespace BusinessObjects.ERS
                     upgradeOption_Electric.BulletTextList.Add("s04_bullet_baseboardtermostat7", ResourcesLibrary.ERSReports.URLabels.s03_fr126_1_bullet_baseboard_termostat_7);
                     upgradeOption_Electric.BulletTextList.Add("s04_bullet_baseboardtermostat8", ResourcesLibrary.ERSReports.URLabels.s03_fr126_1_bullet_baseboard_termostat_8);
                     
-                    QRImageOption QrPdfElectric = new QRImageOption(); 
-                    QrPdfElectric = new QRImageOption();
+                    QRImageOption QrPdfElectric = new QRImageOption();
                     QrPdfElectric.Text = ResourcesLibrary.ERSReports.URLabels.s04_HeatingElecPdfQRCode1Text;
                     QrPdfElectric.Url = ResourcesLibrary.ERSReports.URLabels.s04_HeatingElecPdfQRCode1URL;
                     QrPdfElectric.TextItalic = ResourcesLibrary.ERSReports.URLabels.Heating_With_Electricity;

@@ -26,10 +26,8 @@ namespace BusinessObjects.ERS
         ERSHouseInput.floor exposedFloor = new ERSHouseInput.floor();
         ERSHouseInput.floor floorUpdate = new ERSHouseInput.floor();
         bool bFound = false;  
-        List<Floor> floorUpgradeList = new List<Floor>();
-        List<Floor> floorList = new List<Floor>();
-        floorList = h2k.GetComponentsByType<Floor>();
-        floorUpgradeList = h2k.GetUpgradesByType<Floor>();
+        List<Floor> floorList = h2k.GetComponentsByType<Floor>();
+        List<Floor> floorUpgradeList = h2k.GetUpgradesByType<Floor>();
 
 
            // The item is built only when the rating with this upgrade was calculated and floor
@@ -107,10 +105,8 @@ namespace BusinessObjects.ERS
        // settings exist.
        if (!string.IsNullOrEmpty(ersProgram.ErsResults.Ers.UGRVentilationERSRating.Value) && h2k.EnergyUpgrades.Settings.Ventilation != null)
        {
-                List<Ventilation> upgrades = new List<Ventilation>();
-                List<Ventilation> comp = new List<Ventilation>();
-                upgrades = h2k.GetUpgradesByType<Ventilation>();
-                comp = h2k.GetComponentsByType<Ventilation>();
+                List<Ventilation> upgrades = h2k.GetUpgradesByType<Ventilation>();
+                List<Ventilation> comp = h2k.GetComponentsByType<Ventilation>();
 
                
                // With no ventilation upgrades there is nothing to compare, so no item is created.
@@ -131,11 +127,9 @@ namespace BusinessObjects.ERS
                        // The matching base component is expected to exist with the same Id; if it
                        // is absent, componentOBj is null and reading its ventilator list throws.
                        Ventilation componentOBj =  comp.FirstOrDefault(x => x.Id.Equals(upgradeComponent.Id));
-                       List<VentilatorObjects> whUpgradeVentilatorList = new List<VentilatorObjects>();
-                       List<VentilatorObjects> whBaseVentilatorList = new List<VentilatorObjects>();
 
-                       whUpgradeVentilatorList = upgradeComponent.WholeHouseVentilatorList;
-                       whBaseVentilatorList = componentOBj.WholeHouseVentilatorList;
+                       List<VentilatorObjects> whUpgradeVentilatorList = upgradeComponent.WholeHouseVentilatorList;
+                       List<VentilatorObjects> whBaseVentilatorList = componentOBj.WholeHouseVentilatorList;
 
                         // The cast assumes every whole-house ventilator with type code "1" is an
                         // Hrv; any other class there would throw InvalidCastException.

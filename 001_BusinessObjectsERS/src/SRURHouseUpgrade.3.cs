@@ -33,10 +33,8 @@ namespace BusinessObjects.ERS
                     bool UpgradeFlagPV = false;
                     bool UpgradeFlagWind = false;
 
-                    Generation GeneUpgrade = new Generation();
-                    Generation GeneBase = new Generation();                    
-                    GeneUpgrade = h2k.GetUpgradesByType<Generation>().FirstOrDefault();                    
-                    GeneBase = h2k.GetComponentsByType<Generation>().FirstOrDefault();                    
+                    Generation GeneUpgrade = h2k.GetUpgradesByType<Generation>().FirstOrDefault();                    
+                    Generation GeneBase = h2k.GetComponentsByType<Generation>().FirstOrDefault();                    
                  
                     upgradeItem.UpgradeType = BusinessObjects.ERS.UpgradeType.Renewables;
                     if (GeneUpgrade != null)
@@ -238,10 +236,8 @@ namespace BusinessObjects.ERS
 
                     if (AirInfilUpgrades.Count > 0)
                     {
-                        NaturalAirInfiltration AirInfilUpgrd = new NaturalAirInfiltration();
-                        NaturalAirInfiltration AirInfilBase = new NaturalAirInfiltration();
-                        AirInfilUpgrd = h2k.GetUpgradesByType<NaturalAirInfiltration>().FirstOrDefault();
-                        AirInfilBase = h2k.GetComponentsByType<NaturalAirInfiltration>().FirstOrDefault();
+                        NaturalAirInfiltration AirInfilUpgrd = h2k.GetUpgradesByType<NaturalAirInfiltration>().FirstOrDefault();
+                        NaturalAirInfiltration AirInfilBase = h2k.GetComponentsByType<NaturalAirInfiltration>().FirstOrDefault();
                         AirSealingItem.Order = (int)h2k.EnergyUpgrades.Settings.AirTightness.priority;
                         AirSealingItem.SOCRatingReduction = (decimal)(ersProgram.ErsResults.Tsv.ERSRating.Value - ERSHouseBO.StringToFloat(ersProgram.ErsResults.Ers.UGRAirTightnessERSRating.Value));
                         AirSealingItem.HOCRatingReduction = (decimal)(ERSHouseBO.StringToFloat(ersProgram.ErsResults.Tsv.HOCERSRating.Value) - ERSHouseBO.StringToFloat(ersProgram.ErsResults.Ers.HOCUGRAirTightnessERSRating.Value));
@@ -377,8 +373,7 @@ namespace BusinessObjects.ERS
                 if (h2k.EnergyUpgrades.Settings.Doors != null)
                 {
                     ERSHouseInput.door newerD = new ERSHouseInput.door();
-                    List<Door> doorUpgrade = new List<Door>();
-                    doorUpgrade = h2k.GetUpgradesByType<Door>();
+                    List<Door> doorUpgrade = h2k.GetUpgradesByType<Door>();
                     UpgradeItem Item = new UpgradeItem();
                     UpgradeOption upDoors = new UpgradeOption();
                     zone = ERSHouseUpgrade.ClimateZones(h2k.ProgramInformation.Weather.HeatingDegreeDay);
@@ -428,8 +423,7 @@ namespace BusinessObjects.ERS
             {
                 if (h2k.EnergyUpgrades.Settings.Windows != null)
                 {
-                    List<Window> Upgrades = new List<Window>();
-                    Upgrades = h2k.GetUpgradesByType<Window>();
+                    List<Window> Upgrades = h2k.GetUpgradesByType<Window>();
                     ERSHouseInput.window types = new ERSHouseInput.window();
                     ERSHouseInput.window glazingW = new ERSHouseInput.window();
                     zone = ERSHouseUpgrade.ClimateZones(h2k.ProgramInformation.Weather.HeatingDegreeDay);
@@ -442,7 +436,6 @@ namespace BusinessObjects.ERS
                             sum = sum + Upgrades[i].Number;
                         }
                         UpgradeItem item = new UpgradeItem();
-                        UpgradeOption upWindows = new UpgradeOption();
                         item.UpgradeType = BusinessObjects.ERS.UpgradeType.Windows;
                         item.Order = System.Convert.ToInt32(h2k.EnergyUpgrades.Settings.Windows.priority);
                         item.SOCRatingReduction = (decimal)ersProgram.ErsResults.Tsv.ERSRating.Value - ERSHouseBO.setStringToDecimal(ersProgram.ErsResults.Ers.UGRWindowsERSRating.Value);
@@ -451,7 +444,7 @@ namespace BusinessObjects.ERS
                         item.Paragraph = string.Format(ResourcesLibrary.ERSReports.SRURLabels.Windows_Action, HouseOutput.HeatLossBase.ValuesPercent.Windows, HouseOutput.HouseInfo.BuildingTypeText_varHouse); //per house or townhouse
                         item.Icon = ResourcesLibrary.ERSReports.ERSImages.RUR_Image_upgrade_windows_doors;
                         item.AdvisorComments = ersProgram.ErsOptions.RURComments.Windows;
-                        upWindows = new UpgradeOption();
+                        UpgradeOption upWindows = new UpgradeOption();
                         // A single window upgrade uses singular text regardless of its Number.
                         // With more than one upgrade, the summed window count is shown instead of
                         // the number of upgrades.

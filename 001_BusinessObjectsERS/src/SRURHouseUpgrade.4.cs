@@ -42,40 +42,31 @@ namespace BusinessObjects.ERS
                 upgradeItem.Icon = ERSImages.RUR_Image_insulate_foundation;
                 upgradeItem.AdvisorComments = ersProgram.ErsOptions.RURComments.Foundation;
 
-                List<Basement> basementBase = new List<Basement>();
-                List<Walkout> walkoutBase = new List<Walkout>();
-                List<Crawlspace> crawlspaceBase = new List<Crawlspace>();
-                List<FloorHeader> floorHeaderBase = new List<FloorHeader>();
-                List<FloorHeader> currentFloorHeaders = new List<FloorHeader>();
-                List<Slab> slabBase = new List<Slab>();
                 // Each upgrade component is paired with the current component that has the same
                 // Id, and only differences between the two are reported.
                 List<Basement> basementsUpgrade = h2k.GetUpgradesByType<Basement>();
-                basementBase = h2k.GetComponentsByType<Basement>();
+                List<Basement> basementBase = h2k.GetComponentsByType<Basement>();
                 foreach (Basement foundationUpgrade in basementsUpgrade)
                 {
                     UpgradeBasement(foundationUpgrade, basementBase, upgradeItem);
                 }
                 // Walkout
-                walkoutBase = new List<Walkout>();
                 List<Walkout> walkoutUpgrades = h2k.GetUpgradesByType<Walkout>();
-                walkoutBase = h2k.GetComponentsByType<Walkout>();
+                List<Walkout> walkoutBase = h2k.GetComponentsByType<Walkout>();
                 foreach (Walkout foundationUpgrade in walkoutUpgrades)
                 {
                     UpgradeWalkout(foundationUpgrade, walkoutBase, upgradeItem);
                 }
                 // Crawl Space
-                crawlspaceBase = new List<Crawlspace>();
                 List<Crawlspace> crawlspaceUpgrades = h2k.GetUpgradesByType<Crawlspace>();
-                crawlspaceBase = h2k.GetComponentsByType<Crawlspace>();
+                List<Crawlspace> crawlspaceBase = h2k.GetComponentsByType<Crawlspace>();
                 foreach (Crawlspace foundationUpgrade in crawlspaceUpgrades)
                 {
                     UpgradeCrawlspace(foundationUpgrade, crawlspaceBase, upgradeItem);
                 }
                 // Slab
-                slabBase = new List<Slab>();
                 List<Slab> slabUpgrades = h2k.GetUpgradesByType<Slab>();
-                slabBase = h2k.GetComponentsByType<Slab>();
+                List<Slab> slabBase = h2k.GetComponentsByType<Slab>();
                 foreach (Slab foundationUpgrade in slabUpgrades)
                 {
                     // The current slab matching the upgrade by Id. When no slab matches,
@@ -111,7 +102,7 @@ namespace BusinessObjects.ERS
                     }
                 }
                 // Floor Header
-                floorHeaderBase = new List<FloorHeader>();
+                List<FloorHeader> floorHeaderBase = new List<FloorHeader>();
                 // Floor headers are not read at the top level here. They are collected from the
                 // Components of each current basement, crawl space and walkout. The exact type
                 // check leaves out any type derived from FloorHeader.
@@ -139,13 +130,11 @@ namespace BusinessObjects.ERS
                             floorHeaderBase.Add((FloorHeader)foundationBase.Components[i]);
                     }
                 }
-                currentFloorHeaders = new List<FloorHeader>();
-                currentFloorHeaders = new List<FloorHeader>();
                 List<FloorHeader> floorHeaderUpgrades = h2k.GetUpgradesByType<FloorHeader>();
                 // The upgrade floor headers are matched against this list when the current header
                 // values are looked up below. The Id loop only confirms that a current header with
                 // the same Id exists.
-                currentFloorHeaders = h2k.GetComponentsByType<FloorHeader>();
+                List<FloorHeader> currentFloorHeaders = h2k.GetComponentsByType<FloorHeader>();
                 // One option is added for each current header whose Id matches, so duplicate Ids
                 // among the collected headers would repeat the option.
                 foreach (FloorHeader foundationUpgrade in floorHeaderUpgrades)
@@ -195,10 +184,9 @@ namespace BusinessObjects.ERS
             //Basement: Interior Wall upgrade
             foreach (RsiSection sectionUpgrade in foundationUpgrade.Wall.Construction.InteriorAddedInsulation.Composite)
             {
-                RsiSection sectionFromBase = new RsiSection();
                 // Sections are paired by Rank. A rank missing from the current basement compares
                 // against a new RsiSection, so its whole nominal RSI is reported as added.
-                sectionFromBase = baseBasemet.Wall.Construction.InteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
+                RsiSection sectionFromBase = baseBasemet.Wall.Construction.InteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
                 if (sectionFromBase == null)
                     sectionFromBase = new RsiSection();
                 // Each differing section adds one text line with its percentage of the wall, for
@@ -224,8 +212,7 @@ namespace BusinessObjects.ERS
             //Basement: Exterior Wall upgrade
             foreach (RsiSection sectionUpgrade in foundationUpgrade.Wall.Construction.ExteriorAddedInsulation.Composite)
             {
-                RsiSection sectionFromBase = new RsiSection();
-                sectionFromBase = baseBasemet.Wall.Construction.ExteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
+                RsiSection sectionFromBase = baseBasemet.Wall.Construction.ExteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
                 if (sectionFromBase == null)
                     sectionFromBase = new RsiSection();
 
@@ -250,8 +237,7 @@ namespace BusinessObjects.ERS
             {
                 foreach (RsiSection sectionUpgrade in foundationUpgrade.Wall.Construction.PonyWallType.Composite)
                 {
-                    RsiSection sectionFromBase = new RsiSection();
-                    sectionFromBase = baseBasemet.Wall.Construction.PonyWallType.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
+                    RsiSection sectionFromBase = baseBasemet.Wall.Construction.PonyWallType.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
                     if (sectionFromBase == null)
                         sectionFromBase = new RsiSection();
 

@@ -144,8 +144,7 @@ namespace BusinessObjects.ERS
                 // that exist only in the base are ignored.
                 foreach (RsiSection sectionUpgrade in foundationUpgrade.Wall.Construction.InteriorAddedInsulation.Composite)
                 {
-                    RsiSection sectionBase = new RsiSection();
-                    sectionBase = foundationBase.Wall.Construction.InteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
+                    RsiSection sectionBase = foundationBase.Wall.Construction.InteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
 
                     if (sectionBase == null)
                     {
@@ -187,8 +186,7 @@ namespace BusinessObjects.ERS
             {
                 foreach (RsiSection sectionUpgrade in foundationUpgrade.Wall.Construction.ExteriorAddedInsulation.Composite)
                 {
-                    RsiSection sectionBase = new RsiSection();
-                    sectionBase = foundationBase.Wall.Construction.ExteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
+                    RsiSection sectionBase = foundationBase.Wall.Construction.ExteriorAddedInsulation.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
 
                     if (sectionBase == null)
                     {
@@ -227,8 +225,7 @@ namespace BusinessObjects.ERS
                 {
                     foreach (RsiSection sectionUpgrade in foundationUpgrade.Wall.Construction.PonyWallType.Composite)
                     {
-                        RsiSection sectionBase = new RsiSection();
-                        sectionBase = foundationBase.Wall.Construction.PonyWallType.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
+                        RsiSection sectionBase = foundationBase.Wall.Construction.PonyWallType.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
 
                         if (sectionBase == null)
                         {
@@ -318,8 +315,7 @@ namespace BusinessObjects.ERS
                 // collects every changed rank.
                 foreach (RsiSection sectionUpgrade in crawlspaceUpgrade.Wall.Construction.Type.Composite)
                 {
-                    RsiSection sectionBase = new RsiSection();
-                    sectionBase = crawlspaceUpgraded.Wall.Construction.Type.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
+                    RsiSection sectionBase = crawlspaceUpgraded.Wall.Construction.Type.Composite.FirstOrDefault(x => x.Rank.Equals(sectionUpgrade.Rank));
 
                     if (sectionBase == null)
                     {

@@ -141,12 +141,11 @@ namespace BusinessObjects.ERS
                     ERSHouseInput.ceiling ceilingInfoUPG = new ERSHouseInput.ceiling();
                     ERSHouseInput.ceiling ceilingInfoBase = new ERSHouseInput.ceiling();
                     List<Ceiling> Ceilings = new List<Ceiling>();
-                    List<Ceiling> BaseCeilings = new List<Ceiling>();
                     // Construction codes "4" and "5" are left out here because
                     // CathedralCeilingUpgrade handles them. Keep both filters in step so that no
                     // ceiling is reported twice or dropped.
                     List<Ceiling> CeilingUpgradeList = h2k.GetUpgradesByType<Ceiling>().Where(x => x.Construction.Type.Code != "4" && x.Construction.Type.Code != "5").ToList();
-                    BaseCeilings = h2k.GetComponentsByType<Ceiling>().Where(x => x.Construction.Type.Code != "4" && x.Construction.Type.Code != "5").ToList();
+                    List<Ceiling> BaseCeilings = h2k.GetComponentsByType<Ceiling>().Where(x => x.Construction.Type.Code != "4" && x.Construction.Type.Code != "5").ToList();
                     UpgradeItem ua = new UpgradeItem();
                     UpgradeOption o = new UpgradeOption();
 
@@ -229,11 +228,10 @@ namespace BusinessObjects.ERS
                     ERSHouseInput.ceiling ceilingInfoUPG = new ERSHouseInput.ceiling();
                     ERSHouseInput.ceiling ceilingInfoBase = new ERSHouseInput.ceiling();
                     List<Ceiling> Ceilings = new List<Ceiling>();
-                    List<Ceiling> BaseCeilings = new List<Ceiling>();
                     // Only codes "4" and "5" are handled here, which is the complement of the
                     // ceiling filter above.
                     List<Ceiling> CathedralUpgradeList = h2k.GetUpgradesByType<Ceiling>().Where(x => x.Construction.Type.Code == "4" || x.Construction.Type.Code == "5").ToList();
-                    BaseCeilings = h2k.GetComponentsByType<Ceiling>().Where(x => x.Construction.Type.Code == "4" || x.Construction.Type.Code == "5").ToList();
+                    List<Ceiling> BaseCeilings = h2k.GetComponentsByType<Ceiling>().Where(x => x.Construction.Type.Code == "4" || x.Construction.Type.Code == "5").ToList();
                     UpgradeItem ua = new UpgradeItem();
 
 
@@ -318,9 +316,8 @@ namespace BusinessObjects.ERS
                 {
                     bool Walls = false;
                     List<Wall> walls = new List<Wall>();
-                    List<Wall> BaseWalls = new List<Wall>();
 
-                    BaseWalls = h2k.GetComponentsByType<Wall>();
+                    List<Wall> BaseWalls = h2k.GetComponentsByType<Wall>();
                     List<Wall> wallUpgrades = h2k.GetUpgradesByType<Wall>();
 
                     UpgradeItem ua = new UpgradeItem();
@@ -359,10 +356,8 @@ namespace BusinessObjects.ERS
                     }
 
                     //Walls - header
-                    List<FloorHeader> floorHeaders = new List<FloorHeader>();
-                    List<FloorHeader> floorHeaderUpgrades = new List<FloorHeader>();
-                    floorHeaders = h2k.GetComponentsByType<FloorHeader>();
-                    floorHeaderUpgrades = h2k.GetUpgradesByType<FloorHeader>();
+                    List<FloorHeader> floorHeaders = h2k.GetComponentsByType<FloorHeader>();
+                    List<FloorHeader> floorHeaderUpgrades = h2k.GetUpgradesByType<FloorHeader>();
 
                     List<FloorHeader> floorHeaderlist = new List<FloorHeader>();
                     // Only floor headers found inside the base walls' Components are collected, so

@@ -22,10 +22,8 @@ namespace BusinessObjects.ERS
             if (!string.IsNullOrEmpty(ersProgram.ErsResults.Ers.UGRVentilationERSRating.Value) && h2k.EnergyUpgrades.Settings.Ventilation != null)
             {
                 var IsShow = false;
-                var h2kupgrade = new List<Ventilation>();
-                var h2kcomponents = new List<Ventilation>();
-                h2kupgrade = h2k.GetUpgradesByType<Ventilation>();
-                h2kcomponents = h2k.GetComponentsByType<Ventilation>();
+                var h2kupgrade = h2k.GetUpgradesByType<Ventilation>();
+                var h2kcomponents = h2k.GetComponentsByType<Ventilation>();
                 if (h2kupgrade.Count > 0)
                 {
                     var upgradeValues = new UpgradeItem();

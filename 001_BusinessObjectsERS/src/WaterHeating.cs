@@ -38,10 +38,8 @@ namespace BusinessObjects.ERS
                     || tsv.sDHWESTAR.Value != tsv.UGRsDHWESTAR.Value)
                 {
                     UpgradeItem objUpgrade = new UpgradeItem();
-                    HotWater hotWaterUpgrade = new HotWater();
-                    HotWater hotWaterBase = new HotWater();
-                    hotWaterUpgrade = h2k.GetUpgradesByType<HotWater>().FirstOrDefault();
-                    hotWaterBase = h2k.GetComponentsByType<HotWater>().FirstOrDefault();
+                    HotWater hotWaterUpgrade = h2k.GetUpgradesByType<HotWater>().FirstOrDefault();
+                    HotWater hotWaterBase = h2k.GetComponentsByType<HotWater>().FirstOrDefault();
                     // The rating reduction is the current rating minus the upgraded rating. For
                     // example, 120 current and 110 upgraded gives a reduction of 10.
                     objUpgrade.SOCRatingReduction = (decimal)tsv.ERSRating.Value - ERSHouseBO.setStringToDecimal(ersProgram.ErsResults.Ers.UGRHotWaterERSRating.Value);
