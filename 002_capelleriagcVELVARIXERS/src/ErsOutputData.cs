@@ -257,7 +257,6 @@ namespace ca.pelleria.gc.VELVARIX.ERS
         private void PopulateGHG()
         {
             GHG ghg;
-            var doc = new XDocument();
             var CurrentCulture =  Thread.CurrentThread.CurrentCulture.Name;
 
             // The culture is switched to en-CA while reading, so decimal.TryParse reads the XML
@@ -265,7 +264,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             Thread.CurrentThread.CurrentCulture = LanguageOptions.FromLanguageCode("en-CA");
             Thread.CurrentThread.CurrentUICulture = LanguageOptions.FromLanguageCode("en-CA");
 
-            doc = XDocument.Load(RestoreFileStream("GHGNaturalGas.xml"));
+            var doc = XDocument.Load(RestoreFileStream("GHGNaturalGas.xml"));
             ghgNaturalGas = new List<GHG>();
 
             decimal value= 0;
@@ -274,7 +273,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             {
                 ghg = new GHG();
 
-                string provEleValue = provElement.Value.ToString();
+                string provEleValue = provElement.Value;
 
                 value = 0;
                 // When a value fails to parse, TryParse leaves 0, and the entry is still added
@@ -285,16 +284,15 @@ namespace ca.pelleria.gc.VELVARIX.ERS
 
                 // Every province element must carry nameEn, nameFr and code attributes. A missing
                 // one throws.
-                ghg.KeyEn = provElement.Attribute("nameEn").Value.ToString();
-                ghg.KeyFr = provElement.Attribute("nameFr").Value.ToString();
-                ghg.Code = provElement.Attribute("code").Value.ToString();
+                ghg.KeyEn = provElement.Attribute("nameEn").Value;
+                ghg.KeyFr = provElement.Attribute("nameFr").Value;
+                ghg.Code = provElement.Attribute("code").Value;
 
                 ghgNaturalGas.Add(ghg);
             }
 
 
             //Resources.GHGElectricity  // this is a resource file and needed to be converted to an xDocument
-            doc = new XDocument();
             doc = XDocument.Load(RestoreFileStream("GHGElectricity.xml"));
             ghgElectricity = new List<GHG>();
 
@@ -305,15 +303,14 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                 decimal.TryParse(provElement.Value, out value);
 
                 ghg.Value = value;
-                ghg.KeyEn = provElement.Attribute("nameEn").Value.ToString();
-                ghg.KeyFr = provElement.Attribute("nameFr").Value.ToString();
-                ghg.Code = provElement.Attribute("code").Value.ToString();
+                ghg.KeyEn = provElement.Attribute("nameEn").Value;
+                ghg.KeyFr = provElement.Attribute("nameFr").Value;
+                ghg.Code = provElement.Attribute("code").Value;
 
                 ghgElectricity.Add(ghg);
             }
 
             //Resources.GHGOilPropanWood, this is a resource file and needed to be converted to an xDocument
-            doc = new XDocument();
             doc = XDocument.Load(RestoreFileStream("GHGOilPropanWood.xml"));
             ghgOilPropanWood = new List<GHG>();
 
@@ -325,8 +322,8 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                 value = 0;
                 decimal.TryParse(provElement.Value, out value);
                 ghg.Value = value;
-                ghg.KeyEn = provElement.Attribute("nameEn").Value.ToString();
-                ghg.KeyFr = provElement.Attribute("nameFr").Value.ToString();
+                ghg.KeyEn = provElement.Attribute("nameEn").Value;
+                ghg.KeyFr = provElement.Attribute("nameFr").Value;
 
                 ghgOilPropanWood.Add(ghg);
             }

@@ -654,10 +654,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             // The SOC house is not in the list of simulated houses, so it is added back before the
             // results are calculated.
             resultHouses.Add(socHouse);
-            RefHseRes refHouse = new RefHseRes();
             // CalculateTSV replaces the results object, so the reference-house results built in
             // FullHouseCalculation are held here and restored afterwards.
-            refHouse = results.RefHse;
+            RefHseRes refHouse = results.RefHse;
             HouseFile houseWithReducedOperatingConditions = resultHouses.Where(h => h.House.Code == "ROC").FirstOrDefault();
             // Reduced conditions apply only when the option is on and the ROC house exists with
             // results. They then also need net-zero base consumption or the ENERGY STAR option.

@@ -58,9 +58,8 @@ namespace ca.pelleria.gc.VELVARIX.ERS {
 		//*** 1 *** Exposed floors
 		private Decimal EGHInExposedFlr()
 		{
-			decimal result = 0;
 			//*** 1 ***
-			result = this.ExposedFloorInsulation(this.FloorBaseList, false);
+			decimal result = this.ExposedFloorInsulation(this.FloorBaseList, false);
 
 			return result;
 		}
@@ -337,11 +336,10 @@ namespace ca.pelleria.gc.VELVARIX.ERS {
 
 		private void UGREnergyConsumptionFuel() {
 			decimal woodGHG = (decimal)0.0;
-			decimal woodConsumptionTonnage = (decimal)0.0;
 
 			SourcesOfEnergy dataBlock;
 
-			woodConsumptionTonnage = GetEnergyConsumptionTonnageUpgrade(HotWaterBaseList, HotWaterUpgradeList, out dataBlock, socHouse, socUpgradeHouse, socResultBase, socResultUpgrade);
+			decimal woodConsumptionTonnage = GetEnergyConsumptionTonnageUpgrade(HotWaterBaseList, HotWaterUpgradeList, out dataBlock, socHouse, socUpgradeHouse, socResultBase, socResultUpgrade);
 
 			this.ErsRes.Tsv.UGRERSRating.Value = (int)dataBlock.Rating;
 			this.ErsRes.Tsv.UGRERSEnergyIntensity.Value = dataBlock.EnergyIntensity;

@@ -40,9 +40,8 @@ namespace ca.pelleria.gc.VELVARIX.ERS
 		private string WeatherLoc()
 		{
 
-			string province = "";
 			string city = socHouse.ProgramInformation.Weather.LocationXml.EnglishText;
-			province = socHouse.ProgramInformation.Weather.RegionXml.EnglishText;
+			string province = socHouse.ProgramInformation.Weather.RegionXml.EnglishText;
 
 			// Produces "CITY,PROVINCE" in upper case with no space after the comma.
 			return (city + "," + province).ToUpper();

@@ -20,7 +20,6 @@ namespace ca.pelleria.gc.VELVARIX.ONrh {
         }
 
         private void PopulateGHG() {
-            XDocument doc = new XDocument();
             GHG ghg;
             string cult = Thread.CurrentThread.CurrentCulture.Name;
             // decimal.TryParse below uses the current culture, so it is forced to en-CA for the
@@ -29,13 +28,13 @@ namespace ca.pelleria.gc.VELVARIX.ONrh {
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-CA");
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-CA");
 
-            doc = XDocument.Load(RestoreFileStream("GHGNaturalGas.xml"));
+            XDocument doc = XDocument.Load(RestoreFileStream("GHGNaturalGas.xml"));
             ghgNaturalGas = new List<GHG>();
             decimal factor = 0m;
 
             foreach (XElement provElement in doc.Root.Elements("province")) {
                 ghg = new GHG();
-                string val = provElement.Value.ToString();
+                string val = provElement.Value;
                 factor = 0m;
                 // A value that does not parse leaves factor at zero, so a malformed entry yields a
                 // zero factor instead of an exception.
@@ -43,14 +42,13 @@ namespace ca.pelleria.gc.VELVARIX.ONrh {
                 ghg.Value = factor;
                 // A missing nameEn, nameFr or code attribute throws here, because Attribute
                 // returns null.
-                ghg.KeyEn = provElement.Attribute("nameEn").Value.ToString();
-                ghg.KeyFr = provElement.Attribute("nameFr").Value.ToString();
-                ghg.Code = provElement.Attribute("code").Value.ToString();
+                ghg.KeyEn = provElement.Attribute("nameEn").Value;
+                ghg.KeyFr = provElement.Attribute("nameFr").Value;
+                ghg.Code = provElement.Attribute("code").Value;
                 ghgNaturalGas.Add(ghg);
             }
 
             //Electricity
-            doc = new XDocument();
             doc = XDocument.Load(RestoreFileStream("GHGElectricity.xml"));
             ghgElectricity = new List<GHG>();
 
@@ -59,14 +57,13 @@ namespace ca.pelleria.gc.VELVARIX.ONrh {
                 factor = 0m;
                 decimal.TryParse(provElement.Value, out factor);
                 ghg.Value = factor;
-                ghg.KeyEn = provElement.Attribute("nameEn").Value.ToString();
-                ghg.KeyFr = provElement.Attribute("nameFr").Value.ToString();
-                ghg.Code = provElement.Attribute("code").Value.ToString();
+                ghg.KeyEn = provElement.Attribute("nameEn").Value;
+                ghg.KeyFr = provElement.Attribute("nameFr").Value;
+                ghg.Code = provElement.Attribute("code").Value;
                 ghgElectricity.Add(ghg);
             }
 
             //Oil, Propan, Wood
-            doc = new XDocument();
             doc = XDocument.Load(RestoreFileStream("GHGOilPropanWood.xml"));
             ghgOilPropanWood = new List<GHG>();
 
@@ -75,8 +72,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh {
                 factor = 0m;
                 decimal.TryParse(fuelTypeElement.Value, out factor);
                 ghg.Value = factor;
-                ghg.KeyEn = fuelTypeElement.Attribute("nameEn").Value.ToString();
-                ghg.KeyFr = fuelTypeElement.Attribute("nameFr").Value.ToString();
+                ghg.KeyEn = fuelTypeElement.Attribute("nameEn").Value;
+                ghg.KeyFr = fuelTypeElement.Attribute("nameFr").Value;
                 ghgOilPropanWood.Add(ghg);
             }
 
