@@ -148,14 +148,14 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                         houseToChange_DHW.EnergyFactor.StandbyHeatLoss = 40 + 0.20M * comparisonHouse_DHW.TankVolume.Value;
                         // Only an input capacity below 500 W is treated as unset and recalculated.
                         // A larger reference value is kept as it is.
-                        if (comparisonHouse_DHW.EnergyFactor.InputCapacity < 500)
+                        if (comparisonHouse_DHW.EnergyFactor.InputCapacity < Constants.ERSRefHouseAssumed.minimumInputCapacity)
                         {
                             calculatedInputCapacity = calcInputCapacity(EnergyFactor, thermalEfficiencyRatio, houseToChange_DHW.EnergyFactor.StandbyHeatLoss);
                             // A zero result means the search gave an unusable value, so a 3000 W
                             // default is used instead.
                             if (calculatedInputCapacity == 0.0M)
                             {
-                                houseToChange_DHW.EnergyFactor.InputCapacity = 3000;
+                                houseToChange_DHW.EnergyFactor.InputCapacity = Constants.ERSRefHouseAssumed.smallElectTankCapacity;
                             }
                             else
                             {
@@ -170,12 +170,12 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                     {
                         // Example: a 1000 L tank gives 0.0472 × 1000 − 33.5 = 13.7 W.
                         houseToChange_DHW.EnergyFactor.StandbyHeatLoss = 0.0472M * comparisonHouse_DHW.TankVolume.Value - 33.5M;
-                        if (comparisonHouse_DHW.EnergyFactor.InputCapacity < 500)
+                        if (comparisonHouse_DHW.EnergyFactor.InputCapacity < Constants.ERSRefHouseAssumed.minimumInputCapacity)
                         {
                             calculatedInputCapacity = calcInputCapacity(EnergyFactor, thermalEfficiencyRatio, houseToChange_DHW.EnergyFactor.StandbyHeatLoss);
                             if (calculatedInputCapacity == 0.0M)
                             {
-                                houseToChange_DHW.EnergyFactor.InputCapacity = 4500;
+                                houseToChange_DHW.EnergyFactor.InputCapacity = Constants.ERSRefHouseAssumed.largeElectTankCapacity;
                             }
                             else
                             {
@@ -187,7 +187,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                     {
                         // A volume below 2 L is treated as unset and replaced with a 184 L
                         // user-specified tank.
-                        if (comparisonHouse_DHW.TankVolume.Value < 2)
+                        if (comparisonHouse_DHW.TankVolume.Value < Constants.ERSRefHouseAssumed.minimumTankSize)
                         {
                             houseToChange_DHW.TankVolume = DhwTankVolumes.UserSpecified;
                             houseToChange_DHW.TankVolume.Value = 184.0M;
@@ -195,12 +195,12 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                         // Uses the volume of the house to change, because the 184 L replacement
                         // above may have just been written.
                         houseToChange_DHW.EnergyFactor.StandbyHeatLoss = 40 + 0.20M * houseToChange_DHW.TankVolume.Value;
-                        if (comparisonHouse_DHW.EnergyFactor.InputCapacity < 500)
+                        if (comparisonHouse_DHW.EnergyFactor.InputCapacity < Constants.ERSRefHouseAssumed.minimumInputCapacity)
                         {
                             calculatedInputCapacity = calcInputCapacity(EnergyFactor, thermalEfficiencyRatio, houseToChange_DHW.EnergyFactor.StandbyHeatLoss);
                             if (calculatedInputCapacity == 0.0M)
                             {
-                                houseToChange_DHW.EnergyFactor.InputCapacity = 3000;
+                                houseToChange_DHW.EnergyFactor.InputCapacity = Constants.ERSRefHouseAssumed.smallElectTankCapacity;
                             }
                             else
                             {
@@ -217,7 +217,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                     houseToChange_DHW.TankVolume = DhwTankVolumes.UserSpecified;
                     houseToChange_DHW.TankVolume.Value = 184.0M;
                     houseToChange_DHW.EnergyFactor.StandbyHeatLoss = 40.0M + 0.20M * houseToChange_DHW.TankVolume.Value;
-                    houseToChange_DHW.EnergyFactor.InputCapacity = 3000;
+                    houseToChange_DHW.EnergyFactor.InputCapacity = Constants.ERSRefHouseAssumed.smallElectTankCapacity;
                 }
                 else if (comparisonHouse_DHW.TankType == DhwTankTypeElectric.IntegratedHeatPump || comparisonHouse_DHW.TankType == DhwTankTypeElectric.HeatPump)
                 {
@@ -232,12 +232,12 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                     if (houseToChange_DHW.TankVolume.Value > 270)
                     {
                         houseToChange_DHW.EnergyFactor.StandbyHeatLoss = 0.0472M * houseToChange_DHW.TankVolume.Value - 33.5M;
-                        houseToChange_DHW.EnergyFactor.InputCapacity = 4500;
+                        houseToChange_DHW.EnergyFactor.InputCapacity = Constants.ERSRefHouseAssumed.largeElectTankCapacity;
                     }
                     else
                     {
                         houseToChange_DHW.EnergyFactor.StandbyHeatLoss = 40 + 0.20M * houseToChange_DHW.TankVolume.Value;
-                        houseToChange_DHW.EnergyFactor.InputCapacity = 3000;
+                        houseToChange_DHW.EnergyFactor.InputCapacity = Constants.ERSRefHouseAssumed.smallElectTankCapacity;
                     }
                 }
             }
@@ -252,7 +252,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                     // route.
                     if (houseToChange_DHW.TankVolume.Value <= 270 || comparisonHouse_DHW.EnergyFactor.InputCapacity <= 22000)
                     {
-                        if (comparisonHouse_DHW.TankVolume.Value < 2)
+                        if (comparisonHouse_DHW.TankVolume.Value < Constants.ERSRefHouseAssumed.minimumTankSize)
                         {
                             houseToChange_DHW.TankVolume = DhwTankVolumes.UserSpecified;
                             houseToChange_DHW.TankVolume.Value = 184.0M;
@@ -263,7 +263,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                     }
                     else if (comparisonHouse_DHW.EnergyFactor.InputCapacity > 22000)
                     {
-                        if (comparisonHouse_DHW.TankVolume.Value < 2)
+                        if (comparisonHouse_DHW.TankVolume.Value < Constants.ERSRefHouseAssumed.minimumTankSize)
                         {
                             houseToChange_DHW.TankVolume = DhwTankVolumes.UserSpecified;
                             houseToChange_DHW.TankVolume.Value = 279.0M;
@@ -325,7 +325,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                     // Same split as gas, with a 30500 input limit.
                     if (houseToChange_DHW.TankVolume.Value <= 270 || comparisonHouse_DHW.EnergyFactor.InputCapacity <= 30500)
                     {
-                        if (comparisonHouse_DHW.TankVolume.Value < 2)
+                        if (comparisonHouse_DHW.TankVolume.Value < Constants.ERSRefHouseAssumed.minimumTankSize)
                         {
                             houseToChange_DHW.TankVolume = DhwTankVolumes.UserSpecified;
                             houseToChange_DHW.TankVolume.Value = 184.0M;
@@ -336,7 +336,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                     }
                     else if (comparisonHouse_DHW.EnergyFactor.InputCapacity > 30500)
                     {
-                        if (comparisonHouse_DHW.TankVolume.Value < 2)
+                        if (comparisonHouse_DHW.TankVolume.Value < Constants.ERSRefHouseAssumed.minimumTankSize)
                         {
                             houseToChange_DHW.TankVolume = DhwTankVolumes.UserSpecified;
                             houseToChange_DHW.TankVolume.Value = 279.0M;

@@ -354,7 +354,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                         heatingCoolingChange.Type1.ComboHeatDhw.ComboTankAndPump.TankCapacity = DhwTankVolumes.UserSpecified;
                         // The tank type must be switched to user specified before a value is
                         // assigned, or the value would not apply.
-                        heatingCoolingChange.Type1.ComboHeatDhw.ComboTankAndPump.TankCapacity.Value = 184;
+                        heatingCoolingChange.Type1.ComboHeatDhw.ComboTankAndPump.TankCapacity.Value = Constants.ERH.assumedDHWTankSize;
 
                         //40100; Average EF for storage type tank hot water heaters in 2008++;1=0.67-(0.0005*#Tanks)
                         //40102; Average EF for demand type tank hot water heaters in 2008++;2=0.62-(0.0008*#Tanks)
@@ -390,7 +390,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                         heatingCoolingChange.Type1.ComboHeatDhw.ComboTankAndPump.TankCapacity = DhwTankVolumes.UserSpecified;
                         // The tank type must be switched to user specified before a value is
                         // assigned, or the value would not apply.
-                        heatingCoolingChange.Type1.ComboHeatDhw.ComboTankAndPump.TankCapacity.Value = 184;
+                        heatingCoolingChange.Type1.ComboHeatDhw.ComboTankAndPump.TankCapacity.Value = Constants.ERH.assumedDHWTankSize;
 
                         //40055; Average HE for storage type tank oil hot water heaters in 2008++;1=0.59-(0.0005*#Tanks)
                         //40057; Average HE for demand type tank oil hot water heaters in 2008++;2=0.54-(0.0008*#Tanks)
@@ -432,7 +432,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             // until the factor crosses 0.65.
             var refEff = p9Comparison.SpaceHeatingEfficiency;
             //Numerator of STat check equation
-            var numerator = 2000m * (p9Comparison.SpaceHeatingCapacity / 1000m) + 4400m;
+            var numerator = Constants.CSA_P9_11.CSA_P9_spaceHeatFullLoadHours * (p9Comparison.SpaceHeatingCapacity / 1000m) + Constants.CSA_P9_11.CSA_P9_annualDHWLoad_kWh;
             //Denominator constant of the STat check equation, all else is taken from the comparison house's characteristics
             var constantDen = 6376.8115942028985507246376812m;
             // This must be set before the factor and efficiencies below are written. Otherwise the
@@ -449,7 +449,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                     {
                         //If we don't have a user specified Thermal Performance factor, change the space heating efficiency until we do.
                         //If we do have one, set the efficiency to be equal to the reference house efficiency.
-                        if (p9Comparison.ThermalPerformanceFactor > 0.65M)
+                        if (p9Comparison.ThermalPerformanceFactor > Constants.NBC_9_36_3_10.CSA_P9_TPF)
                         {
                             // The loop always steps at least once, so the change house's
                             // efficiency ends 0.1 or more below the reference value. It stops on
@@ -461,10 +461,10 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                                 // (2000 * capacity/1000 / (eff/100) + constantDen). With a
                                 // capacity of 20000 and eff 90 this is 44400 / (44444.4 + 6376.8)
                                 // ≈ 0.874.
-                                p9Change.ThermalPerformanceFactor = numerator / ((2000M * (p9Comparison.SpaceHeatingCapacity / 1000.0M)) / (refEff / 100.0M) + constantDen);
-                            } while (p9Change.ThermalPerformanceFactor > 0.65M);
+                                p9Change.ThermalPerformanceFactor = numerator / ((Constants.CSA_P9_11.CSA_P9_spaceHeatFullLoadHours * (p9Comparison.SpaceHeatingCapacity / 1000.0M)) / (refEff / 100.0M) + constantDen);
+                            } while (p9Change.ThermalPerformanceFactor > Constants.NBC_9_36_3_10.CSA_P9_TPF);
                         }
-                        else if (p9Comparison.ThermalPerformanceFactor < 0.65M)
+                        else if (p9Comparison.ThermalPerformanceFactor < Constants.NBC_9_36_3_10.CSA_P9_TPF)
                         {
                             // Mirror of the loop above: efficiency rises in 0.1 steps until the
                             // factor reaches 0.65 or more. A higher efficiency makes the
@@ -472,8 +472,8 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                             do
                             {
                                 refEff += 0.1M;
-                                p9Change.ThermalPerformanceFactor = numerator / ((2000M * (p9Comparison.SpaceHeatingCapacity / 1000.0M)) / (refEff / 100.0M) + constantDen);
-                            } while (p9Change.ThermalPerformanceFactor < 0.65M);
+                                p9Change.ThermalPerformanceFactor = numerator / ((Constants.CSA_P9_11.CSA_P9_spaceHeatFullLoadHours * (p9Comparison.SpaceHeatingCapacity / 1000.0M)) / (refEff / 100.0M) + constantDen);
+                            } while (p9Change.ThermalPerformanceFactor < Constants.NBC_9_36_3_10.CSA_P9_TPF);
                         }
                         // If the comparison factor is exactly 0.65, neither loop runs. The
                         // reference efficiency is then copied unchanged, and the change house
@@ -484,7 +484,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                         p9Change.TestData.NetEfficiency.LoadPerformance40 = refEff;
                         p9Change.TestData.NetEfficiency.LoadPerformance15 = refEff;
 
-                        p9Change.WaterHeatingPerformanceFactor = 0.69M;
+                        p9Change.WaterHeatingPerformanceFactor = Constants.ERH.CSA_P9_assumedWHPF;
                         // Rounding comes after the efficiency is fixed, so the stored factor can
                         // show 0.65 while the unrounded value sits just past it.
                         p9Change.ThermalPerformanceFactor = (Math.Round(p9Change.ThermalPerformanceFactor, 2));

@@ -62,12 +62,12 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                 if (changedDHW.TankType == DhwTankTypeElectric.IntegratedHeatPump)
                 {
                     changedDHW.PilotEnergy = 2.00M;
-                    changedDHW.FlueDiameter = 0.0m;
+                    changedDHW.FlueDiameter = Constants.DHW_Defaults.FlueDiameter_0_0;
                 }
                 else if (changedDHW.TankType != DhwTankTypeElectric.NotApplicable)
                 {
-                    changedDHW.PilotEnergy = 0.0m;
-                    changedDHW.FlueDiameter = 0.0m;
+                    changedDHW.PilotEnergy = Constants.DHW_Defaults.PilotLight_0_0;
+                    changedDHW.FlueDiameter = Constants.DHW_Defaults.FlueDiameter_0_0;
                 }
             }    
             #endregion
@@ -78,18 +78,18 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                 // and flue untouched.
                 if (changedDHW.TankType == DhwTankTypeGasPropane.ConventionalTank || changedDHW.TankType == DhwTankTypeGasPropane.InducedDraftFan)
                 {
-                    changedDHW.PilotEnergy = 0.0m;
-                    changedDHW.FlueDiameter = 76.2m;
+                    changedDHW.PilotEnergy = Constants.DHW_Defaults.PilotLight_0_0;
+                    changedDHW.FlueDiameter = Constants.DHW_Defaults.FlueDiameter_76_2;
                 }
                 else if (changedDHW.TankType == DhwTankTypeGasPropane.ConventionalTankPilot || changedDHW.TankType == DhwTankTypeGasPropane.InstantaneousPilot || changedDHW.TankType == DhwTankTypeGasPropane.InducedDraftFanPilot)
                 {
-                    changedDHW.PilotEnergy = 17.7m;
-                    changedDHW.FlueDiameter = 76.2m;
+                    changedDHW.PilotEnergy = Constants.DHW_Defaults.PilotLight_17_7;
+                    changedDHW.FlueDiameter = Constants.DHW_Defaults.FlueDiameter_76_2;
                 }
                 else if (changedDHW.TankType == DhwTankTypeGasPropane.TanklessCoil || changedDHW.TankType == DhwTankTypeGasPropane.Instantaneous || changedDHW.TankType == DhwTankTypeGasPropane.DirectVentSealed || changedDHW.TankType == DhwTankTypeGasPropane.Condensing)
                 {
-                    changedDHW.PilotEnergy = 0.0m;
-                    changedDHW.FlueDiameter = 0.0m;
+                    changedDHW.PilotEnergy = Constants.DHW_Defaults.PilotLight_0_0;
+                    changedDHW.FlueDiameter = Constants.DHW_Defaults.FlueDiameter_0_0;
                 }
             }   
             #endregion
@@ -98,7 +98,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             {
                 if (changedDHW.TankType != DhwTankTypeOil.NotApplicable)
                 {
-                    changedDHW.PilotEnergy = 0.0m;
+                    changedDHW.PilotEnergy = Constants.DHW_Defaults.PilotLight_0_0;
                     changedDHW.FlueDiameter = 101.60m;
                 }
             }    
@@ -108,7 +108,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             {
                 if (changedDHW.TankType != DhwTankTypeWood.NotApplicable)
                 {
-                    changedDHW.PilotEnergy = 0.0m;
+                    changedDHW.PilotEnergy = Constants.DHW_Defaults.PilotLight_0_0;
                     changedDHW.FlueDiameter = 127.00m;
                 }
             }
@@ -118,12 +118,12 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             {
                 if (changedDHW.TankType == DhwTankTypeSolar.SolarCollectorSystem)
                 {
-                    changedDHW.PilotEnergy = 0.0m;
-                    changedDHW.FlueDiameter = 0.0m;
+                    changedDHW.PilotEnergy = Constants.DHW_Defaults.PilotLight_0_0;
+                    changedDHW.FlueDiameter = Constants.DHW_Defaults.FlueDiameter_0_0;
                     // Only the solar collector type gets solar values; Solar must be non-null here
                     // or this throws.
                     changedDHW.Solar.Rating = 0.0m;
-                    changedDHW.Solar.Slope = 45.45m;
+                    changedDHW.Solar.Slope = Constants.DHW_Defaults.Solar_Slope_value;
                     changedDHW.Solar.Azimuth = 0.0m;
                 }
             }
@@ -131,8 +131,8 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             #region specifics for 'None' DHW
             else if (changedDHW.EnergySource == DhwEnergySources.NotApplicable && changedDHW.TankType == null)
             {
-                changedDHW.PilotEnergy = 0.0m;
-                changedDHW.FlueDiameter = 0.0m;
+                changedDHW.PilotEnergy = Constants.DHW_Defaults.PilotLight_0_0;
+                changedDHW.FlueDiameter = Constants.DHW_Defaults.FlueDiameter_0_0;
             } 
             #endregion
         }

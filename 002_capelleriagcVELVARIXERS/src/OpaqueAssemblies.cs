@@ -77,7 +77,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS {
                         BelowAttics[i].Construction.CeilingType.RValue = 0m;
                         // Every matching ceiling gets the same fixed heel height, whatever its
                         // measured height was.
-                        BelowAttics[i].Measurements.HeelHeight = 0.2m;
+                        BelowAttics[i].Measurements.HeelHeight = Constants.CeilingDefaults.heelHeight;
                     }
                 }//end if
             }//end if

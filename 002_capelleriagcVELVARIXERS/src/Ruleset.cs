@@ -211,10 +211,10 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             if (comparisonHouse.House.Temperatures.Components != null)      //Check if the house has the Temperatures component, if so run the rule.
             {
                 Temperatures houseTemperatureComponent = theHouse.House.Temperatures;
-                houseTemperatureComponent.MainFloors.DaytimeHeatingSetPoint = 21.0M;
-                houseTemperatureComponent.MainFloors.NighttimeHeatingSetPoint = 18.0M;
-                houseTemperatureComponent.MainFloors.NighttimeSetbackDuration = 8.0M;
-                houseTemperatureComponent.MainFloors.CoolingSetPoint = 25.0M;
+                houseTemperatureComponent.MainFloors.DaytimeHeatingSetPoint = Constants.SOC_Temperatures.MainFloorsHeatingSetPoint;
+                houseTemperatureComponent.MainFloors.NighttimeHeatingSetPoint = Constants.SOC_Temperatures.MainFloorsNighttimeSetback;
+                houseTemperatureComponent.MainFloors.NighttimeSetbackDuration = Constants.SOC_Temperatures.MainFloorsNighttimeSetbackDuration;
+                houseTemperatureComponent.MainFloors.CoolingSetPoint = Constants.SOC_Temperatures.MainFloorsCoolingSetPoint;
                 // This assumes at least one HeatingCooling component exists; an empty list throws
                 // on [0].
                 theHouse.GetComponentsByType<HeatingCooling>()[0].CoolingSeason.Start = Months.May;
@@ -232,7 +232,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                                     .FindAll(Fnd => Fnd.GetType() == typeof(Basement) || Fnd.GetType() == typeof(Walkout)).Count > 0)
                 {
                     houseTemperatureComponent.Basement.Heated = true;
-                    houseTemperatureComponent.Basement.HeatingSetPoint = 19.0M;
+                    houseTemperatureComponent.Basement.HeatingSetPoint = Constants.SOC_Temperatures.BasementHeatingSetPoint;
                     if (comparisonHouse.House.Specifications.BuildingType == building_types.Attached || comparisonHouse.House.Specifications.BuildingType == building_types.MultiUnit)
                     {
                         if (comparisonHouse.House.Temperatures.Basement.BasementUnit == true)
@@ -249,7 +249,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                     if (comparisonHouse.GetComponentsByType<Crawlspace>()
                         .FindAll(Fnd => Fnd.VentilationType.Code == "2").Count == 0 && comparisonHouse.House.Temperatures.Crawlspace.Heated == true)
                     {
-                        houseTemperatureComponent.Crawlspace.HeatingSetPoint = 15.0M;
+                        houseTemperatureComponent.Crawlspace.HeatingSetPoint = Constants.SOC_Temperatures.CrawlspaceHeatingSetPoint;
                     }
                 }
 
