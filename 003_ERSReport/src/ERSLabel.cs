@@ -757,10 +757,9 @@ namespace ERSReport
         private void ERSTableLegendChart(PdfContentByte cb)
         {
             PdfPTable pTable = new PdfPTable(3);
-            DataTable myDataTable = new DataTable();
             // Exactly the first six rows are read. ChartData must hold at least six rows with
             // xValue, legend and percent columns, or the loop throws.
-            myDataTable = reportERS.HouseOutput.EnergyInUse.ChartData;
+            DataTable myDataTable = reportERS.HouseOutput.EnergyInUse.ChartData;
             float[] widths = new float[] {
                 Utilities.InchesToPoints(0.1f),
                 Utilities.InchesToPoints(0.7f),

@@ -81,8 +81,7 @@ namespace ERSReport
             try
             {
                 CultureInfo culture;
-                XDocument h2kXDoc = new XDocument();
-                h2kXDoc = XDocument.Load(housePath);
+                XDocument h2kXDoc = XDocument.Load(housePath);
                 //MemoryStream to contain the report pdf file content in it.
                 MemoryStream ms = new MemoryStream();
                 //HouseFile is H2K File.

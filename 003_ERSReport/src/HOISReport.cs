@@ -70,8 +70,7 @@ namespace ERSReport
             try
             {
                 MemoryStream msPdfStream = new MemoryStream();
-                XDocument houseXml = new XDocument();
-                houseXml = XDocument.Load(housePath);
+                XDocument houseXml = XDocument.Load(housePath);
                 HouseFile hf = new HouseFile();
                 hf.Load(houseXml, null);
                 // This runs only after the file has loaded. If loading throws,

@@ -64,10 +64,9 @@ namespace ERSReport
             {
                 CultureInfo selectedCulture;
                 MemoryStream msPdfStream = new MemoryStream();
-                XDocument houseXml = new XDocument();
                 // The load uses the trimmed path, while File.Exists and the name derivation use
                 // the path as given.
-                houseXml = XDocument.Load(housePath.Trim());
+                XDocument houseXml = XDocument.Load(housePath.Trim());
                 string cultureFile = string.Empty;
                 HouseFile hf = new HouseFile();
                 hf.Load(houseXml, null);

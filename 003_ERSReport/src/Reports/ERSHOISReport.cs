@@ -1936,8 +1936,7 @@ namespace ERSReport.Reports
             PdfPCell tableCell;
             for (int i = 0; i < reportHOIS.HouseOutput.HouseComponentsList.Ceilings.Count; i++)
             {
-                ceiling ceiling = new ceiling();
-                ceiling = reportHOIS.HouseOutput.HouseComponentsList.Ceilings[i];
+                ceiling ceiling = reportHOIS.HouseOutput.HouseComponentsList.Ceilings[i];
 
 
                 // Ceiling rows show "name: type", aligned left unlike the other first cells.

@@ -202,7 +202,6 @@ namespace ERSReport.Reports
             cell.AddElement(BuildInsideTable(textCurrent, energyValueCurrent.ToString()));
             cell.BorderWidth = 0;
             table.AddCell(cell);
-            iTextSharp.text.Phrase phrase = new iTextSharp.text.Phrase();
             // spacer between
             cell = new iTextSharp.text.pdf.PdfPCell() { Border = iTextSharp.text.Rectangle.NO_BORDER, HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER };
             table.AddCell(cell);
@@ -215,7 +214,7 @@ namespace ERSReport.Reports
             cell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
             table.AddCell(cell);
             iTextSharp.text.Paragraph paragraph = new iTextSharp.text.Paragraph(paragraph_line_spacing);
-            phrase = new iTextSharp.text.Phrase(string.Format("{0}", ResourcesLibrary.ERSReports.URLabels.s02_fr031_t001_calcstandard), itFont.GetBlack(10f));
+            iTextSharp.text.Phrase phrase = new iTextSharp.text.Phrase(string.Format("{0}", ResourcesLibrary.ERSReports.URLabels.s02_fr031_t001_calcstandard), itFont.GetBlack(10f));
             paragraph.Add(phrase);
             cell = new iTextSharp.text.pdf.PdfPCell(paragraph)
             {
@@ -251,14 +250,12 @@ namespace ERSReport.Reports
             table.LockedWidth = true;
             table.WriteSelectedRows(0, -1, iTextSharp.text.Utilities.InchesToPoints(1.656f), iTextSharp.text.Utilities.InchesToPoints(0.5f), cb);
 
-            var cell = new iTextSharp.text.pdf.PdfPCell();
-
             // P.Description: Current Space Rating Title
             iTextSharp.text.Paragraph paragraph = new iTextSharp.text.Paragraph(paragraph_line_spacing);
             iTextSharp.text.Phrase phrase;
             phrase = new iTextSharp.text.Phrase(string.Format("{0}", ResourcesLibrary.ERSReports.URLabels.s02_fr027_t001_beforeupgrades), itFont.GetBlackBold(12f));
             paragraph.Add(phrase);
-            cell = new iTextSharp.text.pdf.PdfPCell(paragraph);
+            var cell = new iTextSharp.text.pdf.PdfPCell(paragraph);
             cell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
             cell.VerticalAlignment = iTextSharp.text.Element.ALIGN_TOP;
             // The 0.3-inch title height matches the after-upgrades title below, so both titles

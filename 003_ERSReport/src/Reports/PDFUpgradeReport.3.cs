@@ -376,7 +376,6 @@ namespace ERSReport.Reports
             // columns.
             foreach (string itext in option.UpgradeText)
             {
-                phrase = new Phrase();
                 chunk = new iTextSharp.text.Chunk(itext, itFont.GetBlack(text_blackBold_size_10));
 
                 // The white top border hides the 0.5-point rule on bullet lines. Only the number
@@ -430,8 +429,7 @@ namespace ERSReport.Reports
         /// </summary>
         private PdfPCell AlignCenterCell(iTextSharp.text.Phrase text, BaseColor colorBackground, BaseColor colorBorder)
         {
-            PdfPCell cell = new PdfPCell();
-            cell = new PdfPCell(text)
+            PdfPCell cell = new PdfPCell(text)
             {
                 BorderWidth = 0,
                 BackgroundColor = colorBackground,

@@ -63,8 +63,7 @@ namespace ERSReport.Reports
             t.SetTotalWidth(cols);
             t.LockedWidth = true;
 
-            PdfPCell c1 = new PdfPCell();
-            c1 = new PdfPCell(pR);
+            PdfPCell c1 = new PdfPCell(pR);
             c1.Padding = 0;
             c1.PaddingBottom = 5;
             c1.PaddingTop = 5;
@@ -76,7 +75,6 @@ namespace ERSReport.Reports
             pR = new Paragraph(new Phrase(colHeader2, new Chunk(upgrade.Paragraph, itFont.GetBlack(text_size))));
             pR.SpacingAfter = space; 
             pR.SpacingBefore = noSpace;
-            c1 = new PdfPCell();
             c1 = new PdfPCell(pR);
             c1.Padding = 0;
             c1.BorderWidth = 0;
@@ -95,9 +93,7 @@ namespace ERSReport.Reports
         /// </summary>
         public PdfPCell CategoryTitleCell(UpgradeItem upgrade)
         {
-            PdfPCell c1 = new PdfPCell();
-
-            c1 = new PdfPCell(new Phrase(new Chunk(string.Format("{0}. {1}", upgrade.Order, upgrade.Title), itFont.GetBlackBold(text_blackBold_size_14))));
+            PdfPCell c1 = new PdfPCell(new Phrase(new Chunk(string.Format("{0}. {1}", upgrade.Order, upgrade.Title), itFont.GetBlackBold(text_blackBold_size_14))));
             c1.Padding = 0;
             c1.Border = 0;
             c1.VerticalAlignment = Element.ALIGN_TOP;
@@ -107,9 +103,7 @@ namespace ERSReport.Reports
 
         public PdfPCell WaterConservationTitleCell()
         {
-            PdfPCell c1 = new PdfPCell();
-
-            c1 = new PdfPCell(new Phrase(new Chunk(URLabels.s04_fr195_t001_waterconservation, itFont.GetFontColorBold(14f, HCcolor))));
+            PdfPCell c1 = new PdfPCell(new Phrase(new Chunk(URLabels.s04_fr195_t001_waterconservation, itFont.GetFontColorBold(14f, HCcolor))));
             c1.Padding = 0;
             c1.Border = 0;
             c1.VerticalAlignment = Element.ALIGN_TOP;
@@ -119,9 +113,7 @@ namespace ERSReport.Reports
 
         public PdfPCell AdditionalCommentsTitleCell()
         {
-            PdfPCell c1 = new PdfPCell();
-
-            c1 = new PdfPCell(new Phrase(new Chunk(URLabels.ADDITIONAL_COMMENTS, itFont.GetFontColorBold(14f, HCcolor))));
+            PdfPCell c1 = new PdfPCell(new Phrase(new Chunk(URLabels.ADDITIONAL_COMMENTS, itFont.GetFontColorBold(14f, HCcolor))));
             c1.Padding = 0;
             c1.Border = 0;
             c1.VerticalAlignment = Element.ALIGN_TOP;
@@ -131,8 +123,7 @@ namespace ERSReport.Reports
 
         public PdfPCell DescriptionCell(string text)
         {
-            PdfPCell c1 = new PdfPCell();
-            c1 = new PdfPCell(new Phrase(new Chunk(text, itFont.GetBlack(text_size))));
+            PdfPCell c1 = new PdfPCell(new Phrase(new Chunk(text, itFont.GetBlack(text_size))));
             c1.Border = 0;
             c1.Padding = 0;
             c1.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -574,8 +565,8 @@ namespace ERSReport.Reports
             string[] xvals = { URLabels.s05_fr033_t006_other, URLabels.s05_fr033_t005_lights, URLabels.s05_fr033_t004_vent, URLabels.s05_fr033_t003_water, URLabels.s05_fr033_t002_spacecool, URLabels.s05_fr033_t001_spaceheat };
             // Both value arrays are index-aligned with xvals, so element i of each belongs to the
             // label at i. Reorder all three arrays together.
-            float[] yvals1 = { (float)reportUR.HouseOutput.EnergyInUse.ValuesGJ.OtherElectricity, (float)reportUR.HouseOutput.EnergyInUse.ValuesGJ.LightsAppliances, (float)reportUR.HouseOutput.EnergyInUse.ValuesGJ.Ventilation, (float)reportUR.HouseOutput.EnergyInUse.ValuesGJ.WaterHeating, (float)reportUR.HouseOutput.EnergyInUse.ValuesGJ.SpaceCooling, (float)reportUR.HouseOutput.EnergyInUse.ValuesGJ.SpaceHeating };
-            float[] yvals2 = { (float)reportUR.HouseOutput.EnergyInUseUpgrade.ValuesGJ.OtherElectricity, (float)reportUR.HouseOutput.EnergyInUseUpgrade.ValuesGJ.LightsAppliances, (float)reportUR.HouseOutput.EnergyInUseUpgrade.ValuesGJ.Ventilation, (float)reportUR.HouseOutput.EnergyInUseUpgrade.ValuesGJ.WaterHeating, (float)reportUR.HouseOutput.EnergyInUseUpgrade.ValuesGJ.SpaceCooling, (float)reportUR.HouseOutput.EnergyInUseUpgrade.ValuesGJ.SpaceHeating };
+            float[] yvals1 = { reportUR.HouseOutput.EnergyInUse.ValuesGJ.OtherElectricity, reportUR.HouseOutput.EnergyInUse.ValuesGJ.LightsAppliances, reportUR.HouseOutput.EnergyInUse.ValuesGJ.Ventilation, reportUR.HouseOutput.EnergyInUse.ValuesGJ.WaterHeating, reportUR.HouseOutput.EnergyInUse.ValuesGJ.SpaceCooling, reportUR.HouseOutput.EnergyInUse.ValuesGJ.SpaceHeating };
+            float[] yvals2 = { reportUR.HouseOutput.EnergyInUseUpgrade.ValuesGJ.OtherElectricity, reportUR.HouseOutput.EnergyInUseUpgrade.ValuesGJ.LightsAppliances, reportUR.HouseOutput.EnergyInUseUpgrade.ValuesGJ.Ventilation, reportUR.HouseOutput.EnergyInUseUpgrade.ValuesGJ.WaterHeating, reportUR.HouseOutput.EnergyInUseUpgrade.ValuesGJ.SpaceCooling, reportUR.HouseOutput.EnergyInUseUpgrade.ValuesGJ.SpaceHeating };
 
             float barWidth = 10;
             int width = 50;
@@ -593,8 +584,8 @@ namespace ERSReport.Reports
             string[] xvals = { URLabels.s05_fr008_t007_airleakage, URLabels.s05_fr008_t006_basement, URLabels.s05_fr008_t005_doors, URLabels.s05_fr008_t004_windows, URLabels.s05_fr008_t003_floors, URLabels.s05_fr008_t002_walls, URLabels.s05_fr008_t001_attic };
             // The same index alignment with xvals applies to both arrays here: seven categories in
             // one fixed order.
-            float[] yvals1 = { (float)reportUR.HouseOutput.HeatLossBase.ValuesGJ.AirLeakage, (float)reportUR.HouseOutput.HeatLossBase.ValuesGJ.BasementFoundations, (float)reportUR.HouseOutput.HeatLossBase.ValuesGJ.ExteriorDoors, (float)reportUR.HouseOutput.HeatLossBase.ValuesGJ.Windows, (float)reportUR.HouseOutput.HeatLossBase.ValuesGJ.ExposedFloors, (float)reportUR.HouseOutput.HeatLossBase.ValuesGJ.Walls, (float)reportUR.HouseOutput.HeatLossBase.ValuesGJ.AtticCeiling };
-            float[] yvals2 = { (float)reportUR.HouseOutput.HeatLossUpgrade.ValuesGJ.AirLeakage, (float)reportUR.HouseOutput.HeatLossUpgrade.ValuesGJ.BasementFoundations, (float)reportUR.HouseOutput.HeatLossUpgrade.ValuesGJ.ExteriorDoors, (float)reportUR.HouseOutput.HeatLossUpgrade.ValuesGJ.Windows, (float)reportUR.HouseOutput.HeatLossUpgrade.ValuesGJ.ExposedFloors, (float)reportUR.HouseOutput.HeatLossUpgrade.ValuesGJ.Walls, (float)reportUR.HouseOutput.HeatLossUpgrade.ValuesGJ.AtticCeiling };
+            float[] yvals1 = { reportUR.HouseOutput.HeatLossBase.ValuesGJ.AirLeakage, reportUR.HouseOutput.HeatLossBase.ValuesGJ.BasementFoundations, reportUR.HouseOutput.HeatLossBase.ValuesGJ.ExteriorDoors, reportUR.HouseOutput.HeatLossBase.ValuesGJ.Windows, reportUR.HouseOutput.HeatLossBase.ValuesGJ.ExposedFloors, reportUR.HouseOutput.HeatLossBase.ValuesGJ.Walls, reportUR.HouseOutput.HeatLossBase.ValuesGJ.AtticCeiling };
+            float[] yvals2 = { reportUR.HouseOutput.HeatLossUpgrade.ValuesGJ.AirLeakage, reportUR.HouseOutput.HeatLossUpgrade.ValuesGJ.BasementFoundations, reportUR.HouseOutput.HeatLossUpgrade.ValuesGJ.ExteriorDoors, reportUR.HouseOutput.HeatLossUpgrade.ValuesGJ.Windows, reportUR.HouseOutput.HeatLossUpgrade.ValuesGJ.ExposedFloors, reportUR.HouseOutput.HeatLossUpgrade.ValuesGJ.Walls, reportUR.HouseOutput.HeatLossUpgrade.ValuesGJ.AtticCeiling };
 
             float barWidth = 170;
             int width = 1800;

@@ -203,7 +203,6 @@ namespace ERSReport.Reports
             var headerTable = new PdfPTable(1);            
             headerTable.HorizontalAlignment = Element.ALIGN_CENTER;
             PdfPCell cell;
-            Phrase phrase = new Phrase();
             cell = new PdfPCell(new Phrase(20f, OpratingConditionsData.TitleItalicBold, itFont.GetWhiteBoldItalic(12)));
             cell.HorizontalAlignment = Element.ALIGN_CENTER;
             cell.VerticalAlignment = Element.ALIGN_BOTTOM;
@@ -226,7 +225,7 @@ namespace ERSReport.Reports
             headerTable.AddCell(cell);
             iTextSharp.text.Image HouseCellEventimage = Utility.SetImage(OpratingConditionsData.ImagePath, "");//join image
             cell = new PdfPCell();
-            phrase = new Phrase(20f, OpratingConditionsData.Bullets, OpratingConditionsData.BulletsFont);
+            Phrase phrase = new Phrase(20f, OpratingConditionsData.Bullets, OpratingConditionsData.BulletsFont);
             cell.FixedHeight = Utilities.InchesToPoints(2.264f);
             cell.Phrase = phrase;
             // Leading is 4 pt plus one times the font size, so a 10 pt bullet font gives 14 pt
@@ -299,8 +298,7 @@ namespace ERSReport.Reports
         }
         private PdfPCell CreateCell(Phrase text)
         {
-            PdfPCell cell = new PdfPCell();
-            cell = new PdfPCell(text);
+            PdfPCell cell = new PdfPCell(text);
             cell.BackgroundColor = BaseColor.WHITE;
             cell.HorizontalAlignment = Element.ALIGN_CENTER;
             // A border value of 1 is the top-edge flag, so each data cell draws only a faint line
@@ -320,8 +318,7 @@ namespace ERSReport.Reports
             table.LockedWidth = true;
             table.SpacingAfter = Utilities.InchesToPoints(.33f);
             table.SpacingBefore = Utilities.InchesToPoints(.08f);
-            var cell = new PdfPCell();
-            cell = new PdfPCell(new Paragraph(URLabels.s06_fr039_t001_infonotavailable, itFont.GetBlackBold(9)));
+            var cell = new PdfPCell(new Paragraph(URLabels.s06_fr039_t001_infonotavailable, itFont.GetBlackBold(9)));
             cell.BackgroundColor = BaseColor.WHITE;
             cell.HorizontalAlignment = Element.ALIGN_CENTER;
             cell.Border = 0;
@@ -341,10 +338,9 @@ namespace ERSReport.Reports
         }
         private void CreateSec07FinalPages()
         {
-            float yTopTmp = 0;
             // The upgrade text continues directly beneath the house-as-a-system box, on the same
             // page.
-            yTopTmp = HouseAsSystemConcept(yTop);
+            float yTopTmp = HouseAsSystemConcept(yTop);
             UpgradeConsideration(yTopTmp);
             docPdf.NewPage();
             FederalGovernementAction(yTop);

@@ -337,7 +337,6 @@ namespace ERSReport.Reports
             fgaTable.SetTotalWidth(fgaTableWidths);
             PdfPCell cell = new PdfPCell();
             Phrase phrase;
-            Paragraph paragraph = new Paragraph();
 
             float spaceBefore = 5f;
             float fontSizeFR = 9.5f;
@@ -352,7 +351,7 @@ namespace ERSReport.Reports
             phrase = new Phrase(string.Format("{0}", ResourcesLibrary.ERSReports.URLabels.s07_fr011_t001_homeeff), itFont.GetBlackBold(fontSizeFRToParagraph));
             fgaTable.AddCell(UpgradeCell(phrase));
 
-            paragraph = new Paragraph();
+            Paragraph paragraph = new Paragraph();
             phrase = new Paragraph(string.Format("{0} ", ResourcesLibrary.ERSReports.URLabels.s07_fr011_t002_nrcanpubs), itFont.GetBlack(fontSizeFR));
             paragraph.Add(phrase);
             paragraph.Add(pdfUtility.CreateLink(ResourcesLibrary.ERSReports.URLabels.s07_fr011_t003_pubsurl, fontSizeFR));

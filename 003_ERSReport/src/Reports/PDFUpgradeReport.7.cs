@@ -445,8 +445,7 @@ namespace ERSReport.Reports
         /// <returns>A styled cell.</returns>
         private PdfPCell UpgradeCell(Phrase text)
         {
-            PdfPCell cell = new PdfPCell();
-            cell = new PdfPCell(text) { Border = 0, PaddingLeft = 0, PaddingTop = 0, PaddingBottom = 0 };
+            PdfPCell cell = new PdfPCell(text) { Border = 0, PaddingLeft = 0, PaddingTop = 0, PaddingBottom = 0 };
             // Leading is 2 pt plus 1× the font size.
             cell.SetLeading(2, 1f);
             cell.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
@@ -461,8 +460,7 @@ namespace ERSReport.Reports
         /// <returns>A styled cell.</returns>
         private PdfPCell UpgradeCell(Paragraph text)
         {
-            PdfPCell cell = new PdfPCell();
-            cell = new PdfPCell(text) { Border = 0, PaddingLeft = 0, PaddingTop = 0, PaddingBottom = 0 };
+            PdfPCell cell = new PdfPCell(text) { Border = 0, PaddingLeft = 0, PaddingTop = 0, PaddingBottom = 0 };
             cell.SetLeading(2, 1f);
             cell.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
             cell.VerticalAlignment = PdfPCell.ALIGN_TOP;

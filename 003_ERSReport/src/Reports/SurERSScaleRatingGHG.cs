@@ -123,10 +123,9 @@ namespace ERSReport.Reports
 			float yAsignment = yTop + ChevronHeight + potencialtabParam.TotalHeight + ArrowHeight + 4;
 			float xLabelMove = 0;
 			float yLabelMove = 0;
-			float realDistance = 0;
 			float moduleDistance = 0;
 
-			realDistance = Math.Abs(xPotencial - xCurrent);
+			float realDistance = Math.Abs(xPotencial - xCurrent);
 
 			// Each label is shifted by half the shortfall, in opposite directions. Example:
 			// markers 10 points apart give 9 each way, so the label centres end 28 points apart.

@@ -260,9 +260,7 @@ namespace ERSReport.Reports
         /// </summary>
         public Paragraph InsertFragment(string baseText, string fragment, Paragraph paragraph, Font baseFont, Font fragmentFont, float TextSize, string URL)
         {
-            string[] subs = null;
-
-            subs = baseText.Replace(fragment, "|" + fragment + "|").Split('|');
+            string[] subs = baseText.Replace(fragment, "|" + fragment + "|").Split('|');
             foreach (string sub in subs)
             {
                 if (sub.Contains(fragment))
@@ -293,9 +291,7 @@ namespace ERSReport.Reports
         /// </summary>
         public Phrase BuildQRMessage(QRImageOption QROption, Phrase phrase, float TextSize)
         {
-            string[] subs = null;
-
-            subs = QROption.Text.Replace(QROption.Url, "|" + QROption.Url + "|").Split('|');
+            string[] subs = QROption.Text.Replace(QROption.Url, "|" + QROption.Url + "|").Split('|');
 
             if (subs.GetLength(0) == 1)
             {

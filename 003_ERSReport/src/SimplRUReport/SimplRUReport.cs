@@ -761,7 +761,7 @@ namespace ERSReport.SimplRUReport
                 // With fewer than five items, every item gets a slot and the table has exactly
                 // that many columns. With five or more, only the first four are drawn. The column
                 // count must match the cells added, because a PdfPTable writes only complete rows.
-                if (UpgradeCount < 5)
+                if (UpgradeCount < MaxNumberOfIcons)
                 {
                     iconCaptionsTable = new PdfPTable(UpgradeCount);
                     iconCaptionsTable.TotalWidth = UpgradeCount * _biasX;
@@ -769,8 +769,8 @@ namespace ERSReport.SimplRUReport
                 }
                 else
                 {
-                    iconCaptionsTable = new PdfPTable(4);
-                    iconCaptionsTable.TotalWidth = 4*_biasX;
+                    iconCaptionsTable = new PdfPTable(MaxNumberOfIcons - 1);
+                    iconCaptionsTable.TotalWidth = (MaxNumberOfIcons - 1) * _biasX;
                     textForLastCell = SRURLabels.Addtional_Recommendations;
                 }
                 // The fifth slot always shows the arrow icon, whatever the number of upgrades.
