@@ -6,7 +6,7 @@ using Xunit;
 
 namespace ERS.Tests
 {
-    // The report's own doughnut code (003 CustomChart) drawn by the chart replacement.
+    // The report's own doughnut code (ERSReport CustomChart) drawn by the chart replacement.
     public class ChartTests
     {
         [Fact]

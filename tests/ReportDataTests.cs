@@ -17,7 +17,7 @@ using static ERS.Tests.TestHouse;
 
 namespace ERS.Tests
 {
-    // The report data rules (001): the label, HOIS and upgrade report validations, and the report data of a rated house.
+    // The report data rules (BusinessObjects.ERS): the label, HOIS and upgrade report validations, and the report data of a rated house.
     public class ReportDataTests
     {
         /// <summary>The codes that a validation of the rated house with one fault gives.</summary>

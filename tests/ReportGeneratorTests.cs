@@ -17,7 +17,7 @@ namespace ERS.Tests
     [CollectionDefinition("Report generator window", DisableParallelization = true)]
     public class ReportGeneratorWindow { }
 
-    // The report generator window (006) run under Xvfb through its own controls and handlers.
+    // The report generator window run under Xvfb through its own controls and handlers.
     [Collection("Report generator window")]
     public class ReportGeneratorTests
     {

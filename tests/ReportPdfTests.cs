@@ -13,7 +13,7 @@ using static ERS.Tests.TestHouse;
 
 namespace ERS.Tests
 {
-    // The label and HOIS PDFs called through 007 as the window calls them, and the messages.
+    // The label and HOIS PDFs called through ReportGeneratorCore as the window calls them, and the messages.
     public class ReportPdfTests
     {
         static ReportPdfTests() => Init();

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace ERS.Tests
 {
-    // What the report and window tests share: the test runner made ready for 007 and the reports, the example house rated,
+    // What the report and window tests share: the test runner made ready for ReportGeneratorCore and the reports, the example house rated,
     // and the calls to the report generator as the window makes them.
     static class TestHouse
     {
@@ -22,7 +22,7 @@ namespace ERS.Tests
 
         static TestHouse()
         {
-            // 007 and the report add "reports" and the ReportsFolder to the base folder, which .NET ends with a separator;
+            // ReportGeneratorCore and the report add "reports" and the ReportsFolder to the base folder, which .NET ends with a separator;
             // Mono leaves it off for the test runner's domain.
             var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
             if (!setup.ApplicationBase.EndsWith("/"))

@@ -12,7 +12,7 @@ using static ERS.Tests.TestHouse;
 namespace ERS.Tests
 {
     // The renovation upgrade reports, simplified (SRUReport) and full (UPGReport, not on the menu),
-    // called through 007 as the window calls them, and the upgrade lists of 001 they are built from.
+    // called through ReportGeneratorCore as the window calls them, and the upgrade lists of BusinessObjects.ERS they are built from.
     public class UpgradeReportTests
     {
         static UpgradeReportTests() => Init();

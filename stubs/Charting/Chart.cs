@@ -1,5 +1,5 @@
 // Replacement for the chart control of System.Windows.Forms.DataVisualization (Mono's throws
-// NotImplementedException): only the members that the reports (003) call. SaveImage draws the
+// NotImplementedException): only the members that the reports (ERSReport) call. SaveImage draws the
 // doughnut and horizontal bar charts from the series' points with System.Drawing.
 using System.Collections;
 using System.Collections.Generic;

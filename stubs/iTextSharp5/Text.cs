@@ -1,4 +1,4 @@
-// Adapter: iTextSharp 5 names in iTextSharp.text that the reports (003) use, handed on to
+// Adapter: iTextSharp 5 names in iTextSharp.text that the reports (ERSReport) use, handed on to
 // iTextSharp.LGPLv2.Core (a port of 4.1.6) as C# 14 extension members, in the global namespace so that
 // lines naming the types in full, in files without using directives, find them too.
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in for the iTextSharp 5 XMLWorker types that the reports (003) call (absent from
+// Stand-in for the iTextSharp 5 XMLWorker types that the reports (ERSReport) call (absent from
 // iTextSharp.LGPLv2.Core): a thin facade that hands the HTML to the port's HtmlWorker.ParseToList.
 // HtmlWorker has its own tag set and reads inline style attributes itself, so the tag factory,
 // CSS appliers and CSS files only give the callers' shapes; none is applied.

@@ -27,7 +27,7 @@ namespace BusinessObjects.ERS
         AirSeal, 
         Renewables,
         WaterConservation,
-        // Used by the upgrade report (003): Ducting (no upgrade here sets it) and its spellings of the members above.
+        // Used by the upgrade report (ERSReport): Ducting (no upgrade here sets it) and its spellings of the members above.
         Ducting,
         Wall = Walls, AttachAttic = Ceilings, Basement = Foundation, AirSealing = AirSeal, Insulation = Floors, PVSystem = Renewables,
         HeatingSystem = Heating, CoolingSystem = Cooling, DuctSealing = Ventilation, WaterHeater = HotWater, Water = WaterConservation, WaterUpgrades = WaterConservation
