@@ -146,9 +146,8 @@ namespace ERS.Tests
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = LanguageOptions.French.CultureInfo;
             try
             {
-                var log = new StringWriter();
                 program = Program(house);
-                Rate(program, House(), log);
+                Rate(program, House(), TextWriter.Null);
                 Assert.Equal(1.0M, program.ErsResults.Tsv.RulesetVer.Value);
                 Assert.Equal(Math.Round(expected), program.ErsResults.Tsv.ERSRating.Value);
             }
