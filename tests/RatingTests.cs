@@ -126,6 +126,18 @@ namespace ERS.Tests
             Assert.Equal("1", houses[4].House.HeatingCooling.Type1.Furnace.Specifications.OutputCapacity.Code);
             var slabs = houses[3].GetComponentsByType<Basement>().Select(b => b.Floor.Construction.AddedToSlab.RValue).ToList();
             Assert.True(slabs[0] > slabs[1]);
+
+            // A solar water heater with a gas backup: the reference house heats with the backup's standard values, and the user's own backup keeps its rating.
+            house = House();
+            HotWater hotWater = house.GetComponentsByType<HotWater>()[0];
+            hotWater.Secondary = hotWater.Primary;
+            hotWater.Primary = new HotWaterComponent { EnergySource = DhwEnergySources.Solar, TankType = DhwTankTypeSolar.SolarCollectorSystem, Solar = new SolarHotWater() };
+            program = Program(house);
+            soc = program.GetStandardOperatingConditions(house);
+            Simulate(house, soc);
+            houses = program.GetHousesToCalculate(soc);
+            Assert.Equal(0.5943M, houses[3].GetComponentsByType<HotWater>()[0].Primary.EnergyFactor.Value);
+            Assert.Equal(0.57M, houses[4].GetComponentsByType<HotWater>()[0].Secondary.EnergyFactor.Value);
         }
 
         [Fact]
@@ -156,6 +168,16 @@ namespace ERS.Tests
                 Thread.CurrentThread.CurrentCulture = culture;
                 Thread.CurrentThread.CurrentUICulture = ui;
             }
+
+            // A house of 300 m³ or less that uses far less energy than its reference, with the same heat loss: the top tier.
+            house = House();
+            house.House.NaturalAirInfiltration.Specifications.House.Volume = 280M;
+            Results reference = house.AllResults.First(r => r.HouseCode == "Reference");
+            reference.Annual.HeatLoss.Total = stored.Annual.HeatLoss.Total;
+            reference.Annual.Consumption.Total = 400M;
+            program = Program(house);
+            Rate(program, house, TextWriter.Null);
+            Assert.Equal(5, program.ErsResults.Tsv.EnergyPerformanceTier.Value);
         }
 
         [Fact]

@@ -654,7 +654,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
                 else if (this.ErsRes.Tsv.HSEVOL.Value <= 300)
                 {
                     //IAQ
-                    if ((this.ErsRes.Tsv.OverallImprovement.Value >= 0) && (this.ErsRes.Tsv.EnvelopeImprovement.Value == 0))
+                    if ((this.ErsRes.Tsv.OverallImprovement.Value >= 0 && this.ErsRes.Tsv.OverallImprovement.Value < 9) && (this.ErsRes.Tsv.EnvelopeImprovement.Value == 0))
                     {
                         this.ErsRes.Tsv.EnergyPerformanceTier.Value = 1;
                     }
