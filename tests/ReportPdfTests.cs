@@ -74,6 +74,8 @@ namespace ERS.Tests
                 Assert.Equal(new[] { "S10003" }, Codes(Report(report, Path.Combine(dir, "missing.h2k"))));
                 Assert.Equal(new[] { "C10001" }, Codes(Report(report, Path.Combine(dir, "house.txt"))));
             }
+            // A report class that the plug-in does not hold.
+            Assert.Equal(new[] { "S10002" }, Codes(Report("UnknownReport", Path.Combine(dir, "house.txt"))));
         }
 
         [Fact]

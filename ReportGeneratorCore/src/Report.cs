@@ -26,12 +26,12 @@ namespace ReportGeneratorCore
             try
             {
                 // Expects at least five entries: assembly, class and method names at 0 to 2 and
-                // the extra argument at 4. A failure gives an empty list.
+                // the extra argument at 4. A failure gives S10002, the report could not be created.
                 ErrorList = (IList<ERSFieldError>)LoadAssembly(rptName[0], rptName[1], rptName[2], new object[] { h2kFilePath, imagePath,rptName[4]});
             }
             catch (Exception)
             {
-                ErrorList = new List<ERSFieldError>();
+                ErrorList = new List<ERSFieldError> { new ERSFieldError(ERSFieldError.enErrorLevel.Error, "S10002", ResourcesLibrary.ERSReports.ERSMessages.S10002) };
             }
 
             return ErrorList;
