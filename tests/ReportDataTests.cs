@@ -125,7 +125,7 @@ namespace ERS.Tests
         {
             HouseFile house = RatedHouse();
             house.SaveComponent(new Crawlspace { Id = house.NextId, Label = "Crawl", VentilationType = VentilationTypes.Open }, null);
-            house.SaveComponent(new Walkout { Id = house.NextId, Label = "Walkout", Configuration = { Type = "WBCB" }, Measurements = { Height = 2.4M, L1 = 10M, L2 = 8M } }, null);
+            house.SaveComponent(new Walkout { Id = house.NextId, Label = "Walkout", Configuration = { Type = "WBCB" }, Measurements = { Height = 2.4M, L1 = 10M, L2 = 8M }, Wall = { HasPonyWall = true, Measurements = { PonyWallHeight = 0.6M } } }, null);
             var report = new ERSHouseBO { CultureLanguage = "en-CA" };
             report.PopulateFromH2K(house, false, ERSReportType.HOIS);
 
@@ -135,6 +135,8 @@ namespace ERS.Tests
             var walkout = rows.First(r => r.SubCategory == "Walkout");
             Assert.Equal(86.4M, walkout.exposed_area_m2);
             Assert.InRange(walkout.exposed_area_ft2, 929M, 931M);
+            // The walkout's pony wall: its height times the perimeter, 0.6 m × 36 m.
+            Assert.Equal(21.6M, rows.First(r => r.type == "Walkout " + ResourcesLibrary.ERSReports.HOISLabels.PonyWallType).exposed_area_m2);
         }
     }
 }

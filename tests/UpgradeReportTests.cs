@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using BusinessObjects.ERS;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 using iTextSharp.text.pdf;
 using ResourcesLibrary.ERSReports;
 using Xunit;
@@ -73,6 +75,14 @@ namespace ERS.Tests
             decimal current = Rating(house, "ERSRating");
             Assert.Equal(new[] { "UGRCeilingsERSRating", "UGRAirTightnessERSRating", "UGRHeatingERSRating", "UGRHotWaterERSRating" }.Select(r => current - Rating(house, r)),
                 list.Select(u => u.SOCRatingReduction));
+
+            // An electric tank rated by its thermal efficiency is listed with its standby loss.
+            HotWaterComponent tank = house.EnergyUpgrades.Components.OfType<HotWater>().Single().Primary;
+            tank.EnergySource = DhwEnergySources.Electricity;
+            tank.TankType = DhwTankTypeElectric.ConventionalTank;
+            tank.EnergyFactor = new EnergyFactor { Code = "3", ThermalEfficiency = 98M, StandbyHeatLoss = 76.8M };
+            UpgradeItem hotWater = Upgrades(house, ERSReportType.SRUR).Single(u => u.UpgradeType == UpgradeType.HotWater);
+            Assert.Contains(hotWater.OptionList.SelectMany(o => o.UpgradeText), t => t.Contains("76.8"));
         }
 
         [Fact]

@@ -347,7 +347,7 @@ namespace BusinessObjects.ERS
                     houseFoundation.type = component.Label + " " + HOISLabels.PonyWallType;
                 }
                 houseFoundation.composition = true;
-                houseFoundation.exposed_area_m2 = ((2 * (component.Measurements.Height * component.Measurements.L1)) + (2 * (component.Measurements.Height * component.Measurements.L2)));
+                houseFoundation.exposed_area_m2 = ((2 * (component.Wall.Measurements.PonyWallHeight * component.Measurements.L1)) + (2 * (component.Wall.Measurements.PonyWallHeight * component.Measurements.L2)));
                 houseFoundation.exposed_area_ft2 = Conversions.ConvertUnits(eConversionType.AREA, eUnitType.IMPERIAL, houseFoundation.exposed_area_m2);
                 foreach (RsiSection section in component.Wall.Construction.PonyWallType.Composite)
                 {

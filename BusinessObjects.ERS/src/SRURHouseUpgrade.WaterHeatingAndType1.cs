@@ -117,12 +117,11 @@ namespace BusinessObjects.ERS
 								string.Format(SRURLabels.Hot_Water_System_Upgrade_electric_heat_pump, EFterm, op.Value));
 						}
 
-					// This branch only applies when StandbyHeatLoss is zero, so the mode 1 product
-					// below is always zero here.
+					// This branch only applies when a standby loss is given.
 					if (!textAdded && componentUpgrade.EnergySource.Code.Equals("1"))
 						if (componentUpgrade.TankType.Code.Equals("2") || componentUpgrade.TankType.Code.Equals("3"))
 							if (componentUpgrade.EnergyFactor.Code.Equals("3") &&
-							    componentUpgrade.EnergyFactor.StandbyHeatLoss == 0)
+							    componentUpgrade.EnergyFactor.StandbyHeatLoss > 0)
 							{
 								textAdded = true;
 								op.Value = componentUpgrade.EnergyFactor.ThermalEfficiency;
