@@ -629,12 +629,12 @@ namespace ERSReport.Reports
             // there should only be one item in the option list, but the table supports multiples, just in case
             foreach (BusinessObjects.ERS.UpgradeOption option in upgrade.OptionList)
             {
-                // this is weird, but the formating for this one field
-                // should not include the "-" dash
-                table.AddCell(BuildBulletCell(iTextSharp.text.BaseColor.WHITE));
-
                 foreach (string s in option.UpgradeText)
                 {
+                    // this is weird, but the formating for this one field
+                    // should not include the "-" dash
+                    table.AddCell(BuildBulletCell(iTextSharp.text.BaseColor.WHITE));
+
                     // the extra part after the bullet
                     ch1 = new iTextSharp.text.Chunk(s, itFont.GetBlack(text_blackBold_size_10));
                     P = new iTextSharp.text.Phrase(ch1);
