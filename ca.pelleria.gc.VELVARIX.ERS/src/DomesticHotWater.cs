@@ -455,9 +455,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS
             houseToChangePrimary_DHW.EnergySource = comparisonHouseSecondary_DHW.EnergySource;
             // The EnergyFactor is copied, not shared, so the standard values set on the primary
             // afterwards leave the comparison house's secondary as it is.
-            EnergyFactor secondaryEnergyFactor = comparisonHouseSecondary_DHW.EnergyFactor;
-            houseToChangePrimary_DHW.EnergyFactor = new EnergyFactor { Code = secondaryEnergyFactor.Code, Value = secondaryEnergyFactor.Value, UseDefaults = secondaryEnergyFactor.UseDefaults, isUniform = secondaryEnergyFactor.isUniform,
-                ThermalEfficiency = secondaryEnergyFactor.ThermalEfficiency, StandbyHeatLoss = secondaryEnergyFactor.StandbyHeatLoss, StandbyHeatLossMode = secondaryEnergyFactor.StandbyHeatLossMode, InputCapacity = secondaryEnergyFactor.InputCapacity };
+            houseToChangePrimary_DHW.EnergyFactor = HouseFile.XmlDeserializer<EnergyFactor>(HouseFile.XmlSerializer(comparisonHouseSecondary_DHW.EnergyFactor));
             houseToChangePrimary_DHW.CombinedFlue = comparisonHouseSecondary_DHW.CombinedFlue;
             houseToChangePrimary_DHW.HasDrainWaterHeatRecovery = false;
             houseToChangePrimary_DHW.EcoEnergy = comparisonHouseSecondary_DHW.EcoEnergy;
